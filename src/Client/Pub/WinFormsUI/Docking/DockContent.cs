@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+using Client.Pub.GetUserInfo;
+
+namespace Client.Pub.WinFormsUI.Docking
+{
+    /// <summary>
+    /// A window of the program; it hands out the current user.
+    /// </summary>
+    public class DockContent : Form
+    {
+        public static UserInfo userinfo
+        {
+            get { return GetCurUserInfo.UserInfo; }
+        }
+    }
+
+    /// <summary>
+    /// The base of the program's screens.
+    /// </summary>
+    public class BaseForm : DockContent
+    {
+    }
+}
