@@ -5,7 +5,7 @@ using Client.Pub.GetUserInfo;
 
 namespace Client.Exp.ShareClass
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// Fills the current user from the settings and runs the main window.
