@@ -73,6 +73,14 @@ namespace Client.Exp.ShareClass
             cities.ReadXml(Application.StartupPath + @"\CacheTable\PUB\Set_CityAreaInfo.xml");
             picker.SouceList = cities;
             picker.Init_();
+            // Mono paints a row with the font of its row template only.
+            foreach (Control grid in form.Controls)
+            {
+                if (grid is DataGridView)
+                {
+                    ((DataGridView)grid).RowTemplate.DefaultCellStyle.Font = form.Font;
+                }
+            }
             return form;
         }
     }
