@@ -1,7 +1,7 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
-using Client.Pub.GetUserInfo;
+using Client.Pub;
 
 namespace Client.Exp.ShareClass
 {
@@ -24,14 +24,14 @@ namespace Client.Exp.ShareClass
         /// </summary>
         public static void LoadUser()
         {
-            UserInfo user = GetCurUserInfo.UserInfo;
+            UserInfo user = GetUserInfo.GetCurUserInfo.UserInfo;
             user.EmployeeCode = Convert.ToInt32(ConfigurationManager.AppSettings["EmployeeCode"]);
             user.EmployeeName = ConfigurationManager.AppSettings["EmployeeName"];
             user.CompanyID = Convert.ToInt32(ConfigurationManager.AppSettings["CompanyID"]);
             user.CompanyName = ConfigurationManager.AppSettings["CompanyName"];
             user.NETTYPE = Convert.ToInt32(ConfigurationManager.AppSettings["NETTYPE"]);
             user.PopedomString = ConfigurationManager.AppSettings["PopedomString"];
-            GetCurUserInfo.DECKey = ConfigurationManager.AppSettings["DECKey"];
+            GetUserInfo.GetCurUserInfo.DECKey = ConfigurationManager.AppSettings["DECKey"];
         }
     }
 }

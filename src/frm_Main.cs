@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Client.Pub.GetUserInfo;
+using Client.Pub;
 using Client.TMS.ShareUI.CommonControls;
 
 namespace Client.Exp.ShareClass
@@ -19,7 +19,7 @@ namespace Client.Exp.ShareClass
 
         public frm_Main()
         {
-            UserInfo user = GetCurUserInfo.UserInfo;
+            UserInfo user = GetUserInfo.GetCurUserInfo.UserInfo;
             Text = "快件业务 - " + user.CompanyName + " " + user.EmployeeName + "(" + user.EmployeeCode + ")";
             Size = new Size(420, 560);
             Label lblCode = new Label { Text = "运单号：", Location = new Point(10, 14), AutoSize = true };

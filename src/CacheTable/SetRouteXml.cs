@@ -13,7 +13,6 @@ using Ink.Common.Tools.Pub.WS;
 using Common.DataContract.EXP; 
 using Client.Pub;
 using Client.Pub.GetLocalData;
-using Client.Pub.GetUserInfo;
 using Common.OperaContract.EXP;
 using Client.Pub.HtmlWebService;
 

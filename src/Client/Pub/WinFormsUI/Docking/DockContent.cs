@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Client.Pub.GetUserInfo;
+using Client.Pub;
 
 namespace Client.Pub.WinFormsUI.Docking
 {
@@ -10,7 +10,7 @@ namespace Client.Pub.WinFormsUI.Docking
     {
         public static UserInfo userinfo
         {
-            get { return GetCurUserInfo.UserInfo; }
+            get { return GetUserInfo.GetCurUserInfo.UserInfo; }
         }
     }
 

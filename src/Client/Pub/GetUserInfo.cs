@@ -1,4 +1,4 @@
-namespace Client.Pub.GetUserInfo
+namespace Client.Pub
 {
     /// <summary>
     /// The user who works with the program.
@@ -14,12 +14,18 @@ namespace Client.Pub.GetUserInfo
     }
 
     /// <summary>
-    /// Hands out the current user and the key of the cache tables.
+    /// Hands out the current user.
     /// </summary>
-    public class GetCurUserInfo
+    public class GetUserInfo
     {
-        public static string DECKey = "";
+        /// <summary>
+        /// The current user and the key of the cache tables.
+        /// </summary>
+        public class GetCurUserInfo
+        {
+            public static string DECKey = "";
 
-        public static UserInfo UserInfo = new UserInfo();
+            public static UserInfo UserInfo = new UserInfo();
+        }
     }
 }
