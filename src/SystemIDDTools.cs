@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common.CommonTools.Tools;
 using System.ServiceModel;
-using Client.Pub.DBConnect;
 using System.Windows.Forms;
 
 namespace Client.Exp.ShareClass

@@ -33,6 +33,8 @@ namespace Client.Exp.ShareClass
             Controls.AddRange(new Control[] { lblCode, txtWorkCode, lstEntries });
 
             entries.Add("城市区域选择", code => CityAreaPicker());
+            entries.Add("承运商查询", code => new frm_CarriersSearch());
+            entries.Add("承运商选择控件", code => new CarrierUserControl());
             lstEntries.Items.AddRange(new List<string>(entries.Keys).ToArray());
         }
 

@@ -7,14 +7,10 @@ using System.Windows.Forms;
 
 using Common.CommonTools.Pub;
 using Common.DataContract.Pub;
-using Client.Pub.Cache;
 using Client.Pub.Tools;
-using Ink.Common.Tools.Pub.WS;
 using Common.DataContract.EXP; 
 using Client.Pub;
-using Client.Pub.GetLocalData;
 using Common.OperaContract.EXP;
-using Client.Pub.HtmlWebService;
 
 namespace Client.Exp.ShareClass.CacheTable
 {

@@ -19,5 +19,15 @@ namespace Client.Pub.WinFormsUI.Docking
     /// </summary>
     public class BaseForm : DockContent
     {
+        /// <summary>
+        /// Frames the focused input box of the screen.
+        /// </summary>
+        protected DevComponents.DotNetBar.Validator.Highlighter highlighter1;
+
+        public BaseForm()
+        {
+            highlighter1 = new DevComponents.DotNetBar.Validator.Highlighter();
+            highlighter1.ContainerControl = this;
+        }
     }
 }

@@ -1,0 +1,17 @@
+// Stand-in for the product's search-module codes that the waybill detail passes to the server.
+namespace Common.CommonTools.Pub
+{
+    /// <summary>
+    /// Which part of a waybill's detail a search asks for.
+    /// </summary>
+    public enum SearchModule
+    {
+        AbnormalSearching,
+        ComplaintSearching,
+        UpdateTracesSearching,
+        OperatingTracesSearching,
+        WeightRecordSearching,
+        ExchangeGoodsSearching,
+        CustomerRegistrationSearching
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the product's address lookup result (delivery unit and sorting code).
+namespace Common.DataSet.Exp
+{
+    /// <summary>
+    /// Delivery unit and sorting code found for an address.
+    /// </summary>
+    public class AddressObject
+    {
+        public int DeliveryUnit { get; set; }
+
+        public int SortingCode { get; set; }
+    }
+}

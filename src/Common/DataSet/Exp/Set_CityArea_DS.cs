@@ -1,0 +1,35 @@
+// Stand-in for the product's typed DataSet of the province/city/district cache.
+using System.Data;
+
+namespace Common.DataSet.Exp
+{
+    /// <summary>
+    /// The area cache: one Set_CityArea row per district or estate.
+    /// </summary>
+    public class Set_CityArea_DS : System.Data.DataSet
+    {
+        public Set_CityArea_DS()
+        {
+            DataSetName = "Set_CityArea_DS";
+            Tables.Add(new Set_CityAreaDataTable());
+        }
+
+        public Set_CityAreaDataTable Set_CityArea { get { return (Set_CityAreaDataTable)Tables["Set_CityArea"]; } }
+
+        /// <summary>
+        /// The areas with their marks and estates.
+        /// </summary>
+        public class Set_CityAreaDataTable : DataTable
+        {
+            public Set_CityAreaDataTable() : base("Set_CityArea")
+            {
+                Columns.Add("Province");
+                Columns.Add("City");
+                Columns.Add("Area");
+                Columns.Add("District");
+                Columns.Add("Mark");
+                Columns.Add("Mansion");
+            }
+        }
+    }
+}
