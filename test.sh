@@ -7,7 +7,7 @@ export MONO_IOMAP=all
 out=tests/bin/Debug
 cp -r "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/. "$out"/
 set +e
-(cd "$out" && xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -xml results.xml)
+(cd "$out" && timeout 1500 xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -xml results.xml)
 set -e
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

@@ -33,6 +33,7 @@ namespace Client.Exp.ShareClass
             Controls.AddRange(new Control[] { lblCode, txtWorkCode, lstEntries });
 
             entries.Add("城市区域选择", code => CityAreaPicker());
+            entries.Add("线路测试", code => new CacheTable.frmTestRoute());
             entries.Add("承运商查询", code => new frm_CarriersSearch());
             entries.Add("承运商选择控件", code => new CarrierUserControl());
             lstEntries.Items.AddRange(new List<string>(entries.Keys).ToArray());
@@ -71,9 +72,7 @@ namespace Client.Exp.ShareClass
             txtGetCityArea picker = new txtGetCityArea { Location = new Point(20, 20), Width = 360 };
             form.Controls.Add(picker);
             picker.HostForm = form;
-            DataTable cities = new DataTable();
-            cities.ReadXml(Application.StartupPath + @"\CacheTable\PUB\Set_CityAreaInfo.xml");
-            picker.SouceList = cities;
+            picker.SouceList = new CityAreaXML().GetCityArea().Set_CityArea;
             picker.Init_();
             // Mono paints a row with the font of its row template only.
             foreach (Control grid in form.Controls)

@@ -15,12 +15,21 @@ namespace Client.Exp.ShareClass.SqliteHelper
         public static string connectionString = "";
 
         /// <summary>
+        /// A connection to the database that stays out of any ambient transaction (under Mono a WCF call
+        /// leaves one on the thread, and enlisting would keep the database locked).
+        /// </summary>
+        private static SQLiteConnection Connect()
+        {
+            return new SQLiteConnection(new SQLiteConnectionStringBuilder(connectionString) { Enlist = false }.ConnectionString);
+        }
+
+        /// <summary>
         /// Runs a query and gives its rows as the first table of a DataSet.
         /// </summary>
         public static DataSet Query(string sql)
         {
             DataSet ds = new DataSet();
-            using (SQLiteConnection connection = new SQLiteConnection(connectionString))
+            using (SQLiteConnection connection = Connect())
             using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, connection))
             {
                 adapter.Fill(ds, "ds");
@@ -34,7 +43,7 @@ namespace Client.Exp.ShareClass.SqliteHelper
         /// </summary>
         public static bool Exists(string sql)
         {
-            using (SQLiteConnection connection = new SQLiteConnection(connectionString))
+            using (SQLiteConnection connection = Connect())
             using (SQLiteCommand command = new SQLiteCommand(sql, connection))
             {
                 connection.Open();
@@ -48,7 +57,7 @@ namespace Client.Exp.ShareClass.SqliteHelper
         /// </summary>
         public static int ExecuteSql(string sql)
         {
-            using (SQLiteConnection connection = new SQLiteConnection(connectionString))
+            using (SQLiteConnection connection = Connect())
             using (SQLiteCommand command = new SQLiteCommand(sql, connection))
             {
                 connection.Open();

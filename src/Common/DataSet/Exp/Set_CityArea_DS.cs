@@ -23,9 +23,15 @@ namespace Common.DataSet.Exp
         {
             public Set_CityAreaDataTable() : base("Set_CityArea")
             {
-                Columns.Add("Province");
-                Columns.Add("City");
-                Columns.Add("Area");
+                // The columns of the cache file CacheTable\PUB\Set_CityAreaInfo.xml, in its case.
+                Columns.Add("IID", typeof(int));
+                Columns.Add("province");
+                Columns.Add("city");
+                Columns.Add("area");
+                Columns.Add("areaCode");
+                Columns.Add("CityLevel");
+                Columns.Add("MnemonicCode");
+                Columns.Add("IsService", typeof(int));
                 Columns.Add("District");
                 Columns.Add("Mark");
                 Columns.Add("Mansion");
