@@ -5,7 +5,6 @@ using Common.DataSet.Exp;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using GoodsTracking.DesignStyle;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using Common.DataContract.EXP;

@@ -7,7 +7,6 @@ using System.IO;
 using Client.Pub;
 using Common.DataSet.Pub;
 using Client.Pub.WinFormsUI.Docking;
-using Common.DataSet.EXP;
 using Common.OperaContract.EXP;
 using Common.DataContract.EXP;
 using Common.CommonTools.Pub;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Client.Exp.ShareClass.SqliteHelper;
-using Client.Pub.ShareClass;
 using Common.DataContract.EXP;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

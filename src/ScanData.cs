@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Client.Pub.WinFormsUI.Controls;
+using Common.DataSet.Exp;
 
 namespace Client.Exp.ShareClass
 {

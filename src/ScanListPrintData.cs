@@ -1,10 +1,5 @@
 using System.Data;
-using Client.Pub.Util;
-using Client.Pub.DBAccess;
-using Client.Pub.DBConnect;
-using Client.Pub.ExceptionHandle;
 using System.Data.SQLite;
-using Client.Pub.Procedure;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

@@ -1,10 +1,8 @@
 using System;
 using System.ServiceModel;
 using System.Windows.Forms;
-using Common.DataSet.EXP;
 using Common.OperaContract.EXP;
 using Common.DataContract.EXP;
-using Common.DataType.Pub;
 using Common.CommonTools.Pub;
 using Client.Pub;
 

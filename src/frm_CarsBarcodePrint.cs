@@ -135,9 +135,9 @@ namespace Client.Exp.ShareClass
         {
             cboCarLineName.DisplayMember = "CARS_NAME";
             cboCarLineName.ValueMember = "C_ID";
-            // Select("1=1") returns every row as a DataRow array, so the combo binds to an array
-            // rather than the table.
-            cboCarLineName.DataSource = carsInfo.DataSetCarsM.Tables["SetCars"].Select("1=1");
+            // Select("1=1") returns every row as a DataRow array; it is copied into a table, since a
+            // combo bound to the array cannot read the columns named as its members.
+            cboCarLineName.DataSource = carsInfo.DataSetCarsM.Tables["SetCars"].Select("1=1").CopyToDataTable();
             // Setting SelectedIndex raises SelectedIndexChanged, which fills the detail fields for
             // the first line.
             cboCarLineName.SelectedIndex = 0;
@@ -161,7 +161,7 @@ namespace Client.Exp.ShareClass
                 {
                     cboDrivers.DisplayMember = "DRIVER_NAME";
                     cboDrivers.ValueMember = "CD_ID";
-                    cboDrivers.DataSource = drr;
+                    cboDrivers.DataSource = drr.CopyToDataTable();
                     cboDrivers.SelectedIndex = 0;
 
 

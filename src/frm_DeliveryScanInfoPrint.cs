@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using Common.CommonTools.Pub;
 
 using Client.Exp.ShareClass.Properties;
-using Client.Exp.ShareClass.ViewDataTable;
 
 namespace Client.Exp.ShareClass
 {

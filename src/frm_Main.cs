@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO.Ports;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Client.Pub;
 using Client.TMS.ShareUI.CommonControls;
@@ -36,6 +39,31 @@ namespace Client.Exp.ShareClass
             entries.Add("线路测试", code => new CacheTable.frmTestRoute());
             entries.Add("承运商查询", code => new frm_CarriersSearch());
             entries.Add("承运商选择控件", code => new CarrierUserControl());
+            entries.Add("公司选择控件", code => CompanyTree(user.CompanyID));
+            entries.Add("客户与网点控件", code => new UCClientAndSite());
+            entries.Add("仓储考核设置控件", code => new UCAssessSet());
+            entries.Add("公司查询控件", code => HostedPicker("公司查询控件", new 用户自定义控件.CompanySelectControls(), c => { }));
+            entries.Add("电子秤控件", code => ScaleControl());
+            entries.Add("运单录入", code => new frm_WorkCodeAdd());
+            entries.Add("运单补录", code => new frm_WorkCodeAdd(code));
+            entries.Add("客户选择控件", code => HostedPicker("客户选择控件", new UCClientControls(), c => c.Init(user.EmployeeCode)));
+            entries.Add("收件人信息控件", code => HostedPicker("收件人信息控件", new GetPersonInfoControl(), c => c.Init(0)));
+            entries.Add("省市区选择控件", code => HostedPicker("省市区选择控件", new CityControl(), c => c.Init()));
+            entries.Add("数据采集器", code => new ScanData(0));
+            entries.Add("单号段设置", code =>
+            {
+                frm_WorkCodeSet form = new frm_WorkCodeSet();
+                // The screen sets OK once saved; shown without ShowDialog, it is closed here.
+                form.Controls["btnSave"].Click += delegate { if (form.DialogResult == DialogResult.OK) form.Close(); };
+                return form;
+            });
+            entries.Add("子单录入", code => SubCodeEntry(code));
+            entries.Add("费用明细-应收账单", code => new frm_CostDetails(0, user.CompanyID));
+            entries.Add("费用明细-应付账单", code => new frm_CostDetails(1, user.CompanyID));
+            entries.Add("费用明细-实收账单", code => new frm_CostDetails(2, user.CompanyID));
+            entries.Add("费用明细-实付账单", code => new frm_CostDetails(3, user.CompanyID));
+            entries.Add("费用明细-应付代收到付", code => new frm_CostDetails(4, user.CompanyID));
+            entries.Add("费用明细-应收代收到付", code => new frm_CostDetails(5, user.CompanyID));
             lstEntries.Items.AddRange(new List<string>(entries.Keys).ToArray());
         }
 
@@ -64,6 +92,48 @@ namespace Client.Exp.ShareClass
         }
 
         /// <summary>
+        /// Sub-code entry for the waybill of the code: its stored sub-orders and piece count are
+        /// loaded, and the sub-codes the screen takes are saved to the waybill.
+        /// </summary>
+        private Control SubCodeEntry(string code)
+        {
+            Common.DataContract.EXP.MisWorkCode waybill = Client.Pub.ServiceProxyFactoryLib.SPF.Create<Common.OperaContract.EXP.IMisWorkcodeimport>("MisWorkCodeImport1").SelectWorkCode(code);
+            frm_SubCodeAdd form = new frm_SubCodeAdd();
+            if (waybill == null)
+            {
+                MessageBox.Show("运单号不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                form.Dispose();
+                return form;
+            }
+            form.Text = "子单录入 " + code;
+            form.subCodeInfo = waybill.subObjectList;
+            form.goodsNum = waybill.WorkCodeInfo.GoodsNum ?? 0;
+            // Runs after the screen's own save handler, which sets OK once the sub-codes are taken.
+            form.Controls["btnSave"].Click += delegate
+            {
+                if (form.DialogResult == DialogResult.OK)
+                {
+                    Client.Pub.ServiceProxyFactoryLib.SPF.Create<Common.OperaContract.EXP.IMisWorkorderSub>("MisWorkorderSubSrv").SaveSubOrders(code, form.subCodeInfo);
+                    form.Close();
+                }
+            };
+            return form;
+        }
+
+        /// <summary>
+        /// A picker control at the top of a form of its own, initialised once the form is shown
+        /// (its drop-down list is placed from the screen positions of the control and the form).
+        /// </summary>
+        private Control HostedPicker<T>(string title, T picker, Action<T> init) where T : Control
+        {
+            Form form = new Form { Text = title, ClientSize = new Size(540, 300) };
+            picker.Location = new Point(20, 20);
+            form.Controls.Add(picker);
+            form.Shown += delegate { init(picker); };
+            return form;
+        }
+
+        /// <summary>
         /// The city/area picker over the city cache table, in a form of its own.
         /// </summary>
         private Control CityAreaPicker()
@@ -84,5 +154,54 @@ namespace Client.Exp.ShareClass
             }
             return form;
         }
+
+        /// <summary>
+        /// The unit tree, filled with the units and their charge models once it has read the units.
+        /// </summary>
+        private Control CompanyTree(int unitID)
+        {
+            CompanyControls tree = new CompanyControls();
+            tree.Load += delegate { tree.RefreshCompany(unitID, "", 0); };
+            return tree;
+        }
+
+        /// <summary>
+        /// The scale control. Mono fails to set the modem lines of a pseudo-terminal and never raises
+        /// SerialPort.DataReceived: its set_signal is mapped to isatty, which succeeds on a terminal,
+        /// and a thread raises the event of the control's open ports while bytes wait.
+        /// </summary>
+        private Control ScaleControl()
+        {
+            mono_config_parse_memory("<configuration><dllmap dll=\"MonoPosixHelper\"><dllentry dll=\"libMonoPosixHelper.so\" name=\"set_signal\" target=\"isatty\"/></dllmap></configuration>");
+            EsaidControl scale = new EsaidControl();
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            object box = typeof(EsaidControl).GetField("eClass", own).GetValue(scale);
+            MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", own, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
+            new System.Threading.Thread(delegate ()
+            {
+                while (!scale.IsDisposed)
+                {
+                    foreach (SerialPort port in new[] { typeof(EsaidControl).GetField("comm", own).GetValue(scale), box.GetType().GetField("comm", own).GetValue(box) })
+                    {
+                        try
+                        {
+                            if (port.IsOpen && port.BytesToRead > 0)
+                            {
+                                raise.Invoke(port, new object[] { null });
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            // The port was closed meanwhile.
+                        }
+                    }
+                    System.Threading.Thread.Sleep(50);
+                }
+            }) { IsBackground = true }.Start();
+            return scale;
+        }
+
+        [DllImport("__Internal")]
+        private static extern void mono_config_parse_memory(string config);
     }
 }

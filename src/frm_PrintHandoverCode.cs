@@ -165,7 +165,7 @@ namespace Client.Exp.ShareClass
 
                 // Merges and borders the remaining columns of the last row as one block, from the
                 // next free slot through column 40.
-                if (k != 8)
+                if (k != 1)
                 {
                     FlexCell.Range r = grid1.Range(start, (k - 1) * 5 + 1, start, 5 * 8);
                     setBorder(r);

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Client.Pub.WinFormsUI.Docking;
 using Client.Pub.WinFormsUI.Controls;
 using Common.DataContract.EXP;
-using Client.Pub.DataExcelExport;
 using Common.OperaContract.EXP;
 using Client.Pub;
 using DevExpress.XtraGrid.Columns;

@@ -34,11 +34,11 @@ namespace Client.Exp.ShareClass
         public decimal TotalWeight;
         public DataTable PrintData;
         public string Remark;
-        public string Driver;
-        public string CarCode;
+        public string Driver = "";
+        public string CarCode = "";
         /// <summary>
         /// Load reads the public fields, so callers have to set them before showing the form.
-        /// Driver and CarCode are dereferenced in the detail templates.
+        /// Driver and CarCode start empty, since the detail templates dereference them.
         /// </summary>
         public frm_SiteSendPrite(int printType, int mouldType)
         {

@@ -82,7 +82,7 @@ namespace Client.Exp.ShareClass
             }
             // A count different from goodsNum only asks for confirmation. It never blocks the save
             // on its own.
-            if (goodsNum != gvSubCode.RowCount)
+            if (goodsNum != gvSubCode.RowCount - 1)
             {
                 if (MessageBox.Show("运单件数为：" + goodsNum + ",与表格中输入的子单数量不一致，是否确定保存？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) != DialogResult.OK)
                 {

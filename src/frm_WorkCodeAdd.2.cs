@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Client.Pub;
 using Client.Pub.WinFormsUI.Docking;
 using Client.Pub.WinFormsUI.Controls;
-using Common.DataType.Pub;
 using Common.DataContract.EXP;
 using Common.OperaContract.EXP;
 using Common.CommonTools.Pub;

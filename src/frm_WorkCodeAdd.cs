@@ -11,7 +11,6 @@ using Client.Pub.Tools;
 using Client.Pub.WinFormsUI.Controls;
 using Client.Pub.WinFormsUI.Docking;
 using Common.DataContract.EXP;
-using Common.DataType.Base;
 using Common.OperaContract.EXP;
 
 #endregion
@@ -311,7 +310,7 @@ namespace Client.Exp.ShareClass
             else if (_setSystemLogicXml.SetSystemlogicObject.Receiver == "1")
             {
                 //按登录用户
-                DataRow[] dra = dtReceiver.Select("EmployeeCode='" + (userinfo.EmployeeCode ?? "").Replace("'", "''") + "'");
+                DataRow[] dra = dtReceiver.Select("EmployeeCode='" + userinfo.EmployeeCode.ToString().Replace("'", "''") + "'");
                 if (dra.Length > 0)
                 {
                     cboGetMember.DataSource = dtReceiver;

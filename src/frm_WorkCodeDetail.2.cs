@@ -151,6 +151,9 @@ namespace Client.Exp.ShareClass
                     obj1.WorkCodeInfo.GetPhone = Tools.GetPhone(obj1.WorkCodeInfo.GetPhone);
                 }
 
+                // The tabs load their rows when selected: back to the first one, so that a caller
+                // selecting its tab again after a reload gets that tab's rows anew.
+                this.tabControl1.SelectedIndex = 0;
                 this.EditResultData(obj1);
                 CustmerReviewSearch();
                 SignRetrunReviewSearch();

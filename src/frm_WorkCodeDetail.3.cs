@@ -4,17 +4,13 @@ using System.Windows.Forms;
 using Common.OperaContract.EXP;
 using Common.DataContract.EXP;
 using Client.Pub.WinFormsUI.Docking;
-using Common.DataType.Base;
-using Common.DataType.EXP;
 using GoodsTracking;
-using Common.DataType.Pub;
 using Common.CommonTools.Pub;
 using System.Data;
 using Client.Pub;
 using System.Data.SqlClient;
 using Client.Pub.Tools;
-using Client.Exp.ShareClass.SearchThirdExpressInfo1;
-using Common.DataType.EXP.SearchExpressInfo;
+using Service = Client.Exp.ShareClass.SearchThirdExpressInfo1.Service;
 
 namespace Client.Exp.ShareClass
 {

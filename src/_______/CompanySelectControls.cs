@@ -5,7 +5,6 @@ using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using Common.DataType.Pub;
 using Client.Pub;
 using Common.DataSet.Pub;
 using Common.CommonTools.Pub;

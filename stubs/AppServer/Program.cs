@@ -26,6 +26,9 @@ namespace AppServer
         /// </summary>
         public static List<ServiceHost> Open(string baseUrl)
         {
+            // Each host keeps a pool thread waiting for requests: without spare threads Mono's pool
+            // grows slowly and the first calls wait for it.
+            ThreadPool.SetMinThreads(100, 100);
             List<ServiceHost> hosts = new List<ServiceHost>();
             foreach (Type type in typeof(Program).Assembly.GetTypes().Where(t => t.IsClass && t.Namespace == "AppServer.Services"))
             {
@@ -37,6 +40,8 @@ namespace AppServer
                     hosts.Add(host);
                 }
             }
+            // The web services of the program's web references, at their own addresses.
+            hosts.AddRange(Soap.SoapHosts.Open(baseUrl));
             return hosts;
         }
 

@@ -293,6 +293,11 @@ namespace DevExpress.XtraGrid
                         ShowRow(i);
                     }
                 }
+                // The new item row: a blank row at the bottom whose first value adds a row.
+                if (gv != null && gv.OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom && bound != null && grid.Columns.Count > 0)
+                {
+                    grid.Rows[grid.Rows.Add()].HeaderCell.Value = "*";
+                }
                 SetCurrent(v.FocusedRowHandle);
                 grid.ClearSelection();
                 foreach (int h in v.GetSelectedRows().Where(h => h < grid.Rows.Count))
@@ -394,7 +399,7 @@ namespace DevExpress.XtraGrid
 
         void GridCurrentCellChanged(object sender, EventArgs e)
         {
-            if (quiet || View == null || grid.CurrentCell == null)
+            if (quiet || View == null || grid.CurrentCell == null || grid.CurrentCell.RowIndex >= View.RowCount)
             {
                 return;
             }
@@ -408,14 +413,23 @@ namespace DevExpress.XtraGrid
             {
                 return;
             }
+            // Quiet while the view's handlers run: one that closes the editor commits the cell again.
+            quiet = true;
             try
             {
+                // A value typed in the new item row adds a row to the source first.
+                if (e.RowIndex == List.Count)
+                {
+                    (bound.AddNew() as IEditableObject)?.EndEdit();
+                    LayoutChanged();
+                }
                 View.SetRowCellValue(e.RowIndex, Col(e.ColumnIndex), grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             }
             catch (Exception)
             {
                 RefreshRow(e.RowIndex);
             }
+            quiet = false;
         }
 
         void GridCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -440,6 +454,13 @@ namespace DevExpress.XtraGrid
             if (c.ColumnEdit is RepositoryItemLookUpEdit)
             {
                 e.Value = Display(c, e.Value);
+            }
+            // The errors of a DataRow show as the grid's error icons.
+            DataRow r = View.GetDataRow(e.RowIndex);
+            if (r != null)
+            {
+                grid.Rows[e.RowIndex].ErrorText = r.RowError;
+                grid[e.ColumnIndex, e.RowIndex].ErrorText = r.Table.Columns.Contains(c.FieldName ?? "") ? r.GetColumnError(c.FieldName) : "";
             }
             RowCellCustomDrawEventArgs a = (mainView as GridView)?.RaiseCustomDrawCell(e.RowIndex);
             if (a != null && !a.Appearance.ForeColor.IsEmpty)

@@ -116,6 +116,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Detail view options.</summary>
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
 
+        /// <summary>The number of rows, plus one for the new item row when it is shown at the bottom.</summary>
+        public new int RowCount => base.RowCount + (OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom ? 1 : 0);
+
         /// <summary>Raised for each row to set the row indicator text.</summary>
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
 

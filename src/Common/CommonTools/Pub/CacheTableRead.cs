@@ -1,4 +1,3 @@
-// Stand-in for the product's cache reader: loads a cache table saved as XML with its schema.
 using System.Data;
 
 namespace Common.CommonTools.Pub

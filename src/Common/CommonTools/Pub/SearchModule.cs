@@ -1,4 +1,3 @@
-// Stand-in for the product's search-module codes that the waybill detail passes to the server.
 namespace Common.CommonTools.Pub
 {
     /// <summary>

@@ -37,6 +37,7 @@ namespace Common.DataContract.EXP
         [DataMember] public int? CarsType { get; set; }
         [DataMember] public int? CarsAttribute { get; set; }
         [DataMember] public int? DepartSiteUnit { get; set; }
+        [DataMember] public int? ArriveSiteUnit { get; set; }
         [DataMember] public string Dstate { get; set; }
     }
 
@@ -47,6 +48,7 @@ namespace Common.DataContract.EXP
     public class SetCarsdriverObject
     {
         [DataMember] public long? CdId { get; set; }
+        [DataMember] public long? CId { get; set; }
         [DataMember] public string DriverName { get; set; }
         [DataMember] public string Mobile { get; set; }
     }
@@ -105,6 +107,7 @@ namespace Common.DataContract.EXP
         [DataMember] public int? WriteCode { get; set; }
         [DataMember] public int? WriteUnit { get; set; }
         [DataMember] public int? SendUnit { get; set; }
+        [DataMember] public string Dstate { get; set; }
         [DataMember] public string Remark { get; set; }
     }
 
@@ -114,6 +117,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisCarscanlistObject
     {
+        [DataMember] public long? CsoId { get; set; }
         [DataMember] public long? SomId { get; set; }
         [DataMember] public int? WriteUnit { get; set; }
     }
@@ -164,5 +168,6 @@ namespace Common.DataContract.EXP
         [DataMember] public int? TotalHav { get; set; }
         [DataMember] public decimal? TotalWeight { get; set; }
         [DataMember] public long? ReceiveUnit { get; set; }
+        [DataMember] public int? IsTplflag { get; set; }
     }
 }

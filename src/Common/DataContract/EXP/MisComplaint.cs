@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace Common.DataContract.EXP
@@ -8,6 +9,9 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisComplaintObject
     {
+        [DataMember] public long? McId { get; set; }
+        [DataMember] public DateTime? WriteTime { get; set; }
+        [DataMember] public string DisposeDetails { get; set; }
         [DataMember] public long? WorkId { get; set; }
         [DataMember] public long? ComplaintType { get; set; }
         [DataMember] public long? ComplaintsUnit { get; set; }

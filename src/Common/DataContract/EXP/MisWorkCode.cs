@@ -108,6 +108,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisWorkStateObject
     {
+        [DataMember] public string Workcode { get; set; }
         [DataMember] public int? CurrentCode { get; set; }
         [DataMember] public int? CurrentUnit { get; set; }
         [DataMember] public int? CurrentWorkstate { get; set; }
@@ -128,6 +129,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisOperationstatusObject
     {
+        [DataMember] public string Workcode { get; set; }
         [DataMember] public long? WorkId { get; set; }
         [DataMember] public int? OperationCode { get; set; }
         [DataMember] public string OperationName { get; set; }
@@ -144,6 +146,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class NetVerificationsheetObject
     {
+        [DataMember] public string Workcode { get; set; }
         [DataMember] public long? WorkId { get; set; }
         [DataMember] public string CostType { get; set; }
         [DataMember] public decimal? GetMoney { get; set; }
@@ -163,6 +166,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisWorkorderSubObject
     {
+        [DataMember] public string Workcode { get; set; }
         [DataMember] public long? WsId { get; set; }
         [DataMember] public long? WorkId { get; set; }
         [DataMember] public string SubCode { get; set; }

@@ -40,6 +40,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisSignObject
     {
+        [DataMember] public string Workcode { get; set; }
         [DataMember] public string SignPerson { get; set; }
         [DataMember] public string SignHand { get; set; }
         [DataMember] public string PayRemark { get; set; }
@@ -53,6 +54,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisInterceptObject
     {
+        [DataMember] public string Workcode { get; set; }
         [DataMember] public string InterceptNote { get; set; }
     }
 
@@ -62,6 +64,7 @@ namespace Common.DataContract.EXP
     [DataContract]
     public class MisTplWorkcodeObject
     {
+        [DataMember] public string Workcode { get; set; }
         [DataMember] public string TplName { get; set; }
         [DataMember] public string TplWorkcode { get; set; }
     }

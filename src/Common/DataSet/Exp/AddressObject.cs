@@ -1,4 +1,3 @@
-// Stand-in for the product's address lookup result (delivery unit and sorting code).
 namespace Common.DataSet.Exp
 {
     /// <summary>

@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet of province, city and district lists.
 using System.Data;
 
 namespace Common.DataSet.Exp

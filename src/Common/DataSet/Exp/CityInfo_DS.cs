@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet of the city picker's province/city/district rows.
 using System.Data;
 
 namespace Common.DataSet.Exp

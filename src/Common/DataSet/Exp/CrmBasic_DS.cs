@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet of the client picker's customer rows.
 using System.Data;
 
 namespace Common.DataSet.Exp

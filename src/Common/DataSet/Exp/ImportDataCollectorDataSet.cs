@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet of data-collector uploads: one table per scan file.
 using System;
 using System.Data;
 

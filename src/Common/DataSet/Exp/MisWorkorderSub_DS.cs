@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet of a waybill's sub-numbers.
 using System.Data;
 
 namespace Common.DataSet.Exp

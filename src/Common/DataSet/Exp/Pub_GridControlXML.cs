@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet that holds a grid's saved column layout.
 using System.Data;
 
 namespace Common.DataSet.Exp

@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet of the province/city/district cache.
 using System.Data;
 
 namespace Common.DataSet.Exp

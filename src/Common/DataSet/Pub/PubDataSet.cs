@@ -1,4 +1,3 @@
-// Stand-in for the product's typed DataSet of shared tables: the company (unit) list.
 using System.Data;
 
 namespace Common.DataSet.Pub

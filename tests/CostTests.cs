@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Client.Exp.ShareClass;
+using Common.DataSet.Exp;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace Tests
+{
+    public class CostTests
+    {
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Answers the next save dialog with the given path while the action runs; true when one was shown.
+        /// The dialog's window is disposed after, as its finalizer fails under Mono once its owner is gone.
+        /// </summary>
+        private static bool SaveAs(string path, Action action)
+        {
+            Form shown = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                    FileDialog dialog = owner == null ? null : owner.GetValue(form) as FileDialog;
+                    if (dialog != null)
+                    {
+                        shown = form;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            shown?.Dispose();
+            return shown != null;
+        }
+
+        [Fact]
+        public void CostDetailsListTheUnitsRowsNumberedAndExportThem()
+        {
+            Server.Start();
+            frm_CostDetails form = new frm_CostDetails(0, 1);
+            form.Show();
+            GridView view = Field<GridView>(form, "gvInfo");
+            Assert.Equal("应收账单金额明细", form.Text);
+            Assert.Equal(new[] { "801260300001", "801260300002", "801260300003" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "运单号")));
+            Assert.Equal(2315.20m, view.GetRowCellValue(2, "金额"));
+            DataGridView shown = Field<GridControl>(form, "gcInfo").Controls.OfType<DataGridView>().Single();
+            Assert.Equal(new object[] { "1", "2", "3" }, shown.Rows.Cast<DataGridViewRow>().Select(r => r.HeaderCell.Value));
+
+            string path = Path.Combine(Path.GetTempPath(), "cost_" + Guid.NewGuid().ToString("N") + ".xls");
+            string[] texts = null;
+            Assert.True(SaveAs(path, () => texts = Dialogs.Capture(Field<Button>(form, "btnExport").PerformClick).ToArray()));
+            Assert.Equal(new[] { "导出成功！" }, texts);
+            using (FileStream fs = File.OpenRead(path))
+            {
+                ISheet sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+                Assert.Equal(new[] { "运单号", "金额", "发生时间", "摘要" }, sheet.GetRow(0).Cells.Select(c => c.StringCellValue));
+                Assert.Equal(3, sheet.LastRowNum);
+                Assert.Equal("801260300003", sheet.GetRow(3).GetCell(0).StringCellValue);
+                Assert.Equal(2315.2, sheet.GetRow(3).GetCell(1).NumericCellValue, 2);
+                Assert.Equal("运费应收", sheet.GetRow(3).GetCell(3).StringCellValue);
+            }
+            File.Delete(path);
+            form.Close();
+        }
+
+        [Fact]
+        public void ExportOfAnEmptyGridWarnsAndAsksForNoFile()
+        {
+            Server.Start();
+            frm_CostDetails form = new frm_CostDetails(4, 7);
+            form.Show();
+            Assert.Equal(0, Field<GridView>(form, "gvInfo").RowCount);
+            string[] texts = null;
+            Assert.False(SaveAs(Path.GetTempFileName(), () => texts = Dialogs.Capture(Field<Button>(form, "btnExport").PerformClick).ToArray()));
+            Assert.Equal(new[] { "没有要导出的数据！" }, texts);
+            form.Close();
+        }
+
+        [Fact]
+        public void BalanceCheckRefusesAUnitBelowItsLeastBalance()
+        {
+            Server.Start();
+            // Unit 7: 200 opening less 150 paid, no credit, must keep 500.
+            Assert.Equal(50m, SelectUnitCost.GetUnitBalance(7));
+            Assert.False(SelectUnitCost.SelectUnitBalanceInfo(7));
+            // Unit 1: 50000 opening, 1760.50 received, 640 paid.
+            Assert.Equal(51120.50m, SelectUnitCost.GetUnitBalance(1));
+            Assert.True(SelectUnitCost.SelectUnitBalanceInfo(1));
+            Assert.Equal(4455.70m - 1760.50m, SelectUnitCost.GetUnitReceivables(1));
+            Assert.Equal(1760.80m - 640m, SelectUnitCost.GetUnitArrears(1));
+            Assert.Equal(13, SelectUnitCost.GetAccountsiteInfoByUnit(1).Length);
+        }
+
+        [Fact]
+        public void DataSearchAppliesTheSavedLayoutAndKeepsTheGridWithoutOne()
+        {
+            // The code reads BaseDirectory + "XML//"; the runner's base directory lacks the
+            // trailing separator the program's has, so the shipped sample is put where it reads.
+            string file = "SendScanSearch_frm_SendScanList_gvSomList_set_colum.xml";
+            string read = AppDomain.CurrentDomain.BaseDirectory + "XML//" + file;
+            if (!File.Exists(read))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(read));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XML", file), read);
+            }
+            GridView view = new GridView { Name = "gvSomList" };
+            foreach (string name in new[] { "queren", "SOM_ID", "WORKCODE", "CILIEN_NAME" })
+            {
+                GridColumn column = new GridColumn { Name = name, FieldName = name };
+                view.Columns.Add(column);
+                column.Visible = true;
+            }
+            GridControlTools.data_search(view, "NoSuchForm", new Pub_GridControlXML());
+            Assert.Equal(new[] { 0, 1, 2, 3 }, view.Columns.Select(c => c.VisibleIndex));
+
+            GridControlTools.data_search(view, "SendScanSearch_frm_SendScanList", new Pub_GridControlXML());
+            Assert.False(view.Columns["SOM_ID"].Visible);
+            Assert.Equal(new[] { 1, -1, 0, 2 }, view.Columns.Select(c => c.VisibleIndex));
+        }
+    }
+}

@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Client.Exp.ShareClass;
+using Client.Exp.ShareClass.用户自定义控件;
+using Common.DataContract.EXP;
+using Xunit;
+
+namespace Tests
+{
+    public class UserControlTests
+    {
+        private const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in All(node.Nodes))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        [Fact]
+        public void CompanyTreeShowsUnitsInForceWithTheirOneChargeModelAndGivesTheCheckedOnes()
+        {
+            Server.Start();
+            frm_Main main = new frm_Main();
+            Form form = (Form)main.OpenEntry("公司选择控件");
+            CompanyControls tree = form.Controls.OfType<CompanyControls>().Single();
+            TreeView view = Find<TreeView>(tree, "tvCompany");
+
+            Assert.Equal(new[] { "北京总部" }, view.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Dictionary<string, TreeNode> nodes = All(view.Nodes).ToDictionary(n => n.Name);
+            Assert.False(nodes.ContainsKey("7"));
+            Assert.Equal("上海分公司 【标准派费】", nodes["2"].Text);
+            Assert.Equal("标准派费", nodes["2"].Tag);
+            Assert.Equal("浦东网点", nodes["5"].Text);
+            Assert.Equal("深圳网点", nodes["4"].Text);
+            Assert.Equal("", nodes["4"].Tag);
+            Assert.Equal("昆明网点 【西南派费】", nodes["67470"].Text);
+
+            tree.SetChecked("4,5");
+            Assert.Equal("5,4", tree.GetSelectedCompany());
+            view.SelectedNode = nodes["3"];
+            typeof(CompanyControls).GetMethod("tspSelectedAll_Click", Own).Invoke(tree, new object[] { null, EventArgs.Empty });
+            Assert.Equal("5,3,4,6", tree.GetSelectedCompany());
+            form.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ClientAndSiteListsTheServersEntriesAndGivesTheChosenOne()
+        {
+            Server.Start();
+            Form form = new Form();
+            UCClientAndSite all = new UCClientAndSite { IfShowAll = true };
+            UCClientAndSite first = new UCClientAndSite { Top = 30 };
+            List<ClientAndSiteObj> raised = new List<ClientAndSiteObj>();
+            all.SelectClientOrSiteClick += raised.Add;
+            form.Controls.Add(all);
+            form.Controls.Add(first);
+            form.Show();
+
+            Assert.Equal(new[] { "全部", "深圳网点", "浦东网点", "天河网点", "华联商贸有限公司", "京华电子科技", "浦江服饰" },
+                all.cboClentAndSite.Items.Cast<ClientAndSiteObj>().Select(c => c.Name));
+            Assert.Null(all.ClientAndSiteInfo);
+            all.cboClentAndSite.SelectedIndex = 4;
+            Assert.Equal(101, all.ClientAndSiteInfo.ID);
+            Assert.Equal("华联商贸有限公司", raised.Last().Name);
+            Assert.Equal("深圳网点", first.ClientAndSiteInfo.Name);
+            form.Close();
+        }
+
+        [Fact]
+        public void AssessSetShowsTheObjectItIsHandedAndGivesBackTheTicks()
+        {
+            frm_Main main = new frm_Main();
+            Form form = (Form)main.OpenEntry("仓储考核设置控件");
+            UCAssessSet set = form.Controls.OfType<UCAssessSet>().Single();
+            set.CrmStorageExamineObject = new CrmStorageExamineObject { SeId = 7, SsId = 3, Dstate = "0", Hurl24 = "1", Successrate48 = "1", Trydeliveryrate72 = "2" };
+            Assert.True(Find<CheckBox>(set, "cbHurl24").Checked);
+            Assert.True(Find<CheckBox>(set, "cbSuccessRate48").Checked);
+            Assert.False(Find<CheckBox>(set, "cbTryDeliveryRate72").Checked);
+
+            Find<CheckBox>(set, "cbState").Checked = true;
+            Find<CheckBox>(set, "cbHurl24").Checked = false;
+            CrmStorageExamineObject read = set.CrmStorageExamineObject;
+            Assert.Equal(new object[] { 7L, 3L, "1", "0", "0", "1", "0" },
+                new object[] { read.SeId, read.SsId, read.Dstate, read.Hurl24, read.Successrate24, read.Successrate48, read.Trydeliveryrate72 });
+            form.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void CompanySearchListsUnitsByCodeOrNameAndTakesTheChosenOne()
+        {
+            Program.LoadUser();
+            frm_Main main = new frm_Main();
+            Form form = (Form)main.OpenEntry("公司查询控件");
+            CompanySelectControls picker = form.Controls.OfType<CompanySelectControls>().Single();
+            TextBox box = Find<TextBox>(picker, "xTextBox1");
+            DataGridView list = form.Controls.OfType<DataGridView>().Single();
+            int scans = 0;
+            picker.ScanChanged += delegate { scans++; };
+
+            box.Focus();
+            Assert.True(list.Visible);
+            box.Text = "GZ";
+            Assert.Equal(new[] { "广州分公司", "天河网点" }, list.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Name"].Value));
+            list.Focus();
+            typeof(CompanySelectControls).GetMethod("dataGridView1_CellClick", Own).Invoke(picker, new object[] { list, new DataGridViewCellEventArgs(0, 1) });
+            Assert.Equal(new[] { "GZ02", "天河网点", "6" }, new[] { picker.UnitCode, picker.UnitName, picker.UnitId });
+            Assert.False(list.Visible);
+
+            MethodInfo keyDown = typeof(CompanySelectControls).GetMethod("xTextBox1_KeyDown", Own);
+            box.Text = "SZ01";
+            keyDown.Invoke(picker, new object[] { box, new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(new[] { "SZ01", "深圳网点", "4" }, new[] { picker.UnitCode, picker.UnitName, picker.UnitId });
+            box.Text = "杭州网点";
+            keyDown.Invoke(picker, new object[] { box, new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(new[] { "SZ01", "未找到站点", "" }, new[] { picker.UnitCode, picker.UnitName, picker.UnitId });
+            Assert.Equal(2, scans);
+            form.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ScaleShowsTheWeightOfFramesWithEqualsOnly()
+        {
+            Program.LoadUser();
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/scale/scale.py");
+            string port = "/tmp/scale-tests";
+            Process scale = Process.Start(new ProcessStartInfo("python3", script + " " + port + " -") { RedirectStandardInput = true, UseShellExecute = false });
+            try
+            {
+                WaitFor(() => File.Exists(port));
+                frm_Main main = new frm_Main();
+                Form form = (Form)main.OpenEntry("电子秤控件");
+                EsaidControl control = form.Controls.OfType<EsaidControl>().Single();
+                object reader = typeof(EsaidControl).GetField("eClass", Own).GetValue(control);
+                reader.GetType().GetProperty("PortName").SetValue(reader, port);
+                MaskedTextBox weight = Find<MaskedTextBox>(control, "myTextBox5");
+                Find<CheckBox>(control, "myCheckBox2").Checked = true;
+                Assert.Equal(1, EsaidControl.HavFlag);
+
+                scale.StandardInput.WriteLine("=05.3");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "3.50");
+                Assert.Equal(3.50m, EsaidControl.Hav);
+
+                scale.StandardInput.WriteLine("9.99");
+                scale.StandardInput.Flush();
+                WaitFor(() => false, 1500);
+                Assert.Equal("3.50", weight.Text);
+
+                scale.StandardInput.WriteLine("=52.1000");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "1.25");
+                Assert.Equal(1.25m, EsaidControl.Hav);
+
+                form.Close();
+                Assert.Equal("0", weight.Text);
+                Assert.Equal(0, EsaidControl.HavFlag);
+                main.Dispose();
+            }
+            finally
+            {
+                // The script ends its pseudo-terminal on TERM.
+                Process.Start("kill", scale.Id.ToString()).WaitForExit();
+                scale.WaitForExit();
+            }
+        }
+
+        /// <summary>
+        /// Lets the forms run until the condition holds or the time is up.
+        /// </summary>
+        private static void WaitFor(Func<bool> condition, int milliseconds = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+    }
+}

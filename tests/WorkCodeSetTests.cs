@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Client.Exp.ShareClass;
+using Client.Pub.ServiceProxyFactoryLib;
+using Common.DataContract.EXP;
+using Common.OperaContract.EXP;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Tests
+{
+    public class WorkCodeSetTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static string[] Column(GridView view, string field)
+        {
+            return Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, field)).ToArray();
+        }
+
+        [Fact]
+        public void SettingsListShowsTheCompanysFieldsAndASavedEditIsReadBack()
+        {
+            Server.Start();
+            frm_WorkCodeSet form = new frm_WorkCodeSet();
+            form.Show();
+            GridView view = Field<GridView>(form, "gvWorkCodeSet");
+            Assert.Equal(19, view.RowCount);
+            Assert.Equal(new[] { "运单号", "收货员", "寄件客户" }, Column(view, "LABLENAME").Take(3));
+            Assert.Equal(new[] { "显示", "显示", "显示" }, Column(view, "ISSHOWHIDE").Take(3));
+            Assert.Equal(new[] { "必输", "必输", "可输" }, Column(view, "NEEDSHOW").Take(3));
+
+            view.FocusedRowHandle = 2;
+            Field<Button>(form, "btnShowHide").PerformClick();
+            Field<Button>(form, "btnUp").PerformClick();
+            Field<Button>(form, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            form.Close();
+
+            frm_WorkCodeSet again = new frm_WorkCodeSet();
+            again.Show();
+            view = Field<GridView>(again, "gvWorkCodeSet");
+            Assert.Equal(new[] { "运单号", "寄件客户", "收货员" }, Column(view, "LABLENAME").Take(3));
+            Assert.Equal(new[] { "显示", "隐藏", "显示" }, Column(view, "ISSHOWHIDE").Take(3));
+            again.Close();
+        }
+
+        [Fact]
+        public void SettingsComeInPagesAndOnlyKnownLabelsAreSaved()
+        {
+            Server.Start();
+            ISetWorkcodeset service = SPF.Create<ISetWorkcodeset>("test");
+            List<string> all = service.SelectInFoPage(new SetWorkcodesetObject()).DataSetData.Tables["SetWorkcodeset"].Rows.Cast<DataRow>().Select(r => (string)r["LABLENAME"]).ToList();
+            Assert.Equal(19, all.Count);
+            DataTable page = service.SelectInFoPage(new SetWorkcodesetObject { PageIndex = 2, PageSize = 5 }).DataSetData.Tables["SetWorkcodeset"];
+            Assert.Equal(all.Skip(5).Take(5), page.Rows.Cast<DataRow>().Select(r => (string)r["LABLENAME"]));
+            Assert.Equal(4, service.SelectInFoPage(new SetWorkcodesetObject { PageIndex = 4, PageSize = 5 }).DataSetData.Tables["SetWorkcodeset"].Rows.Count);
+
+            Assert.Equal(1, service.UpdateSetWorkcodesetArray(new[] { new SetWorkcodesetObject { Lablename = "没有的项", Isshowhide = 0, Entersort = 0, NeedShow = 0 } }));
+            Assert.Equal(19, service.SelectInFoPage(new SetWorkcodesetObject()).DataSetData.Tables["SetWorkcodeset"].Rows.Count);
+        }
+
+        [Fact]
+        public void MandatoryFieldsStayShownAndTheWaybillNumberStaysMandatory()
+        {
+            Server.Start();
+            frm_WorkCodeSet form = new frm_WorkCodeSet();
+            form.Show();
+            GridView view = Field<GridView>(form, "gvWorkCodeSet");
+            view.FocusedRowHandle = 0;
+            Assert.Equal(new[] { "必输项不可隐藏" }, Dialogs.Capture(Field<Button>(form, "btnShowHide").PerformClick));
+            Assert.Equal(new[] { "运单号是必输项，不可更改" }, Dialogs.Capture(Field<Button>(form, "btnNeed").PerformClick));
+            Assert.Equal("显示", view.GetRowCellValue(0, "ISSHOWHIDE"));
+            Assert.Equal("必输", view.GetRowCellValue(0, "NEEDSHOW"));
+            form.Close();
+        }
+
+        [Fact]
+        public void SubCodeEntryRefusesSubCodesThatExistAndTakesANewOne()
+        {
+            Server.Start();
+            frm_Main main = new frm_Main();
+            Field<TextBox>(main, "txtWorkCode").Text = "100000000001";
+            frm_SubCodeAdd form = (frm_SubCodeAdd)main.OpenEntry("子单录入");
+            GridView view = Field<GridView>(form, "gvSubCode");
+            Button save = Field<Button>(form, "btnSave");
+            Assert.Equal(new[] { "100000000001-1", "100000000001-2", null }, Column(view, "SUB_CODE"));
+
+            view.FocusedRowHandle = 1;
+            typeof(frm_SubCodeAdd).GetMethod("MenuRightDeleteClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            view.AddNewRow();
+            view.SetRowCellValue(1, "SUB_CODE", "100000000002");
+            Assert.Equal(new[] { "数据有误，请修改！" }, Dialogs.Capture(save.PerformClick));
+            Assert.Equal("当前子单在运单表里存在！", view.GetDataRow(1).RowError);
+
+            view.SetRowCellValue(1, "SUB_CODE", "200000000003-1");
+            Assert.Equal(new[] { "数据有误，请修改！" }, Dialogs.Capture(save.PerformClick));
+            Assert.Equal("当前子单在子单表里存在！", view.GetDataRow(1).RowError);
+
+            view.SetRowCellValue(1, "SUB_CODE", "100000000001-9");
+            Assert.Empty(Dialogs.Capture(save.PerformClick));
+            Assert.True(form.IsDisposed);
+            MisWorkCode waybill = SPF.Create<IMisWorkcodeimport>("test").SelectWorkCode("100000000001");
+            Assert.Equal(new[] { "100000000001-1", "100000000001-9" }, waybill.subObjectList.Select(s => s.SubCode));
+            main.Close();
+        }
+
+        [Fact]
+        public void SubCodeEntryMarksRepeatedCodesAndAsksWhenTheCountDiffersFromThePieces()
+        {
+            Server.Start();
+            frm_SubCodeAdd form = new frm_SubCodeAdd();
+            form.goodsNum = 3;
+            form.Show();
+            GridView view = Field<GridView>(form, "gvSubCode");
+            Field<TextBox>(form, "txtBeginCode").Text = "0098";
+            Field<TextBox>(form, "txtEndCode").Text = "0099";
+            Field<Button>(form, "btnCreate").PerformClick();
+            Assert.Equal(new[] { "0098", "0099", null }, Column(view, "SUB_CODE"));
+
+            view.SetRowCellValue(1, "SUB_CODE", "0098");
+            Assert.Equal("当前子单号与第1行子单号重复", view.GetDataRow(1).GetColumnError("SUB_CODE"));
+            Assert.Equal(new[] { "表格中存在错误，请修改！" }, Dialogs.Capture(Field<Button>(form, "btnSave").PerformClick));
+
+            view.SetRowCellValue(1, "SUB_CODE", "0097");
+            Assert.Equal(new[] { "运单件数为：3,与表格中输入的子单数量不一致，是否确定保存？" }, Dialogs.Capture(Field<Button>(form, "btnSave").PerformClick));
+            Assert.Equal(DialogResult.None, form.DialogResult);
+            form.Close();
+        }
+    }
+}
