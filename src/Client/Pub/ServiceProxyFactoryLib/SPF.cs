@@ -27,6 +27,8 @@ namespace Client.Pub.ServiceProxyFactoryLib
             binding.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
             binding.ReaderQuotas.MaxDepth = 64;
             binding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
+            // Under Mono the first calls to a freshly started server wait for its thread pool.
+            binding.SendTimeout = System.TimeSpan.FromMinutes(5);
             ChannelFactory<T> factory = new ChannelFactory<T>(binding, new EndpointAddress(ServiceUrl + typeof(T).Name));
             return factory.CreateChannel();
         }
