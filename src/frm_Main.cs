@@ -39,6 +39,12 @@ namespace Client.Exp.ShareClass
             entries.Add("线路测试", code => new CacheTable.frmTestRoute());
             entries.Add("承运商查询", code => new frm_CarriersSearch());
             entries.Add("承运商选择控件", code => new CarrierUserControl());
+            entries.Add("运单详情", code => new frm_WorkCodeDetail(code));
+            entries.Add("发件扫描清单", code => new frm_SendScanList(code, 0));
+            entries.Add("发车扫描", code => new frm_MoveCarsScans());
+            entries.Add("发车扫描(旧)", code => new frm_MoveCarsScans备份());
+            entries.Add("到车扫描", code => new frm_ArriveCarsScans());
+            entries.Add("车辆条码打印", code => new frm_CarsBarcodePrint());
             entries.Add("公司选择控件", code => CompanyTree(user.CompanyID));
             entries.Add("客户与网点控件", code => new UCClientAndSite());
             entries.Add("仓储考核设置控件", code => new UCAssessSet());

@@ -26,9 +26,6 @@ namespace AppServer
         /// </summary>
         public static List<ServiceHost> Open(string baseUrl)
         {
-            // Each host keeps a pool thread waiting for requests: without spare threads Mono's pool
-            // grows slowly and the first calls wait for it.
-            ThreadPool.SetMinThreads(100, 100);
             List<ServiceHost> hosts = new List<ServiceHost>();
             foreach (Type type in typeof(Program).Assembly.GetTypes().Where(t => t.IsClass && t.Namespace == "AppServer.Services"))
             {
@@ -42,6 +39,8 @@ namespace AppServer
             }
             // The web services of the program's web references, at their own addresses.
             hosts.AddRange(Soap.SoapHosts.Open(baseUrl));
+            // Mono's WCF keeps two pool threads waiting per endpoint: enough threads for them and the calls.
+            ThreadPool.SetMinThreads(hosts.Count * 3 + 20, hosts.Count * 3 + 20);
             return hosts;
         }
 

@@ -1,0 +1,217 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using AppServer;
+using AppServer.Services;
+using Client.Exp.ShareClass;
+using Client.Pub.ServiceProxyFactoryLib;
+using Client.Pub.Tools;
+using Client.Pub.WinFormsUI.Docking;
+using Common.DataContract.EXP;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Tests
+{
+    public class CarScanTests
+    {
+        /// <summary>
+        /// Opens the server; its connections are not kept open between calls, since Mono's client
+        /// at times sends a call on a kept connection that the server no longer reads, and waits
+        /// for the answer until it times out.
+        /// </summary>
+        private static void Start()
+        {
+            ServicePointManager.MaxServicePointIdleTime = 0;
+            Server.Start();
+            ServicePointManager.FindServicePoint(new Uri(SPF.ServiceUrl)).MaxIdleTime = 0;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Types a code into a box and presses Enter on it, through the form's own key handler.
+        /// </summary>
+        private static void Scan(Form form, string box, string handler, string code)
+        {
+            Find<TextBox>(form, box).Text = code;
+            Call(form, handler, Find<TextBox>(form, box), new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>
+        /// Runs the action and, once a window of type T it opens is ready, acts on it.
+        /// </summary>
+        private static void WhenShown<T>(Action action, Func<T, bool> ready, Action<T> onShown) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && ready(f));
+                if (form != null)
+                {
+                    timer.Stop();
+                    onShown(form);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A manifest of the dispatch scans holding one stored waybill, for the tests alone.
+        /// </summary>
+        private static void AddManifest(long somId, long receiveUnit, string workcode)
+        {
+            Store.Of<MisScanoutmasterObject>().Add(new MisScanoutmasterObject { SomId = somId, ReceiveUnit = receiveUnit });
+            Store.Of<ScanoutlistRecord>().Add(new ScanoutlistRecord { SolId = somId, SomId = somId, Workcode = workcode, ActNum = 2, ActWeight = 3.5m });
+        }
+
+        [Fact]
+        public void DepartureWithTwoManifestsIsFoundAndSavedAtEachArrival()
+        {
+            Start();
+            AddManifest(9101, 2, "100000000001");
+            AddManifest(9102, 3, "100000000002");
+            frm_MoveCarsScans depart = new frm_MoveCarsScans();
+            depart.Show();
+            string barcode = null;
+            WhenShown<frm_CarsBarcodePrint>(() => Call(depart, "LlbPrintBarCodeLinkClicked", null, null),
+                print => Find<ComboBox>(print, "cboCarLineName").Items.Count > 0, print =>
+            {
+                Find<ComboBox>(print, "cboCarLineName").SelectedIndex = 0;
+                Find<Button>(print, "xButton1").PerformClick();
+                barcode = print.CarCode;
+            });
+            Assert.Equal(barcode, Find<TextBox>(depart, "txtCarBarCode").Text);
+            Assert.Equal("京沪穗干线", Find<TextBox>(depart, "txtCarName").Text);
+            Assert.Equal("王强", Find<TextBox>(depart, "txtDriverName").Text);
+            Scan(depart, "txtSom", "TxtSomKeyDown", "9101");
+            Scan(depart, "txtSom", "TxtSomKeyDown", "9102");
+            GridView grid = Field<GridView>(depart, "gvMoveCarsScans");
+            Assert.Equal(new object[] { "9101", "9102", DBNull.Value }, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "配载单号")));
+            Assert.Equal("2", grid.GetRowCellValue(0, "总件数"));
+            Assert.Equal("上海分公司", grid.GetRowCellValue(0, "下一站"));
+            Assert.Equal(new[] { "保存成功！可通过“班车轨迹监控”随时掌握班车运行状态。" }, Dialogs.Capture(Find<Button>(depart, "btnConfirm").PerformClick));
+
+            try
+            {
+                foreach (int stop in new[] { 2, 3 })
+                {
+                    DockContent.userinfo.CompanyID = stop;
+                    frm_ArriveCarsScans arrive = new frm_ArriveCarsScans();
+                    arrive.Show();
+                    Find<TabControl>(arrive, "tabControl1").SelectedIndex = 1;
+                    Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", barcode);
+                    Assert.Equal("京沪穗干线", Find<TextBox>(arrive, "txtCarName").Text);
+                    long csoId = long.Parse(Find<Label>(arrive, "lblCSOID").Text);
+                    Assert.Equal(new long?[] { stop == 2 ? 9101 : 9102 }, Store.Of<MisCarscanlistObject>().Where(l => l.CsoId == csoId).Select(l => l.SomId));
+                    Assert.Equal(new[] { "保存成功！" }, Dialogs.Capture(Find<Button>(arrive, "btnConfirm").PerformClick));
+                    Assert.Equal(stop == 3 ? "1" : "0", Store.Of<MisCarbarcodeObject>().Single(b => b.Barcode == barcode).EndFlag);
+                    arrive.Close();
+                }
+            }
+            finally
+            {
+                DockContent.userinfo.CompanyID = 1;
+            }
+        }
+
+        [Fact]
+        public void UnknownOrUnsentCarsAreRefused()
+        {
+            Start();
+            frm_MoveCarsScans depart = new frm_MoveCarsScans();
+            depart.Show();
+            Assert.Equal(new[] { "班车条码在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "19990101000000")));
+            Assert.Equal("", Find<TextBox>(depart, "txtCarBarCode").Text);
+            depart.Close();
+
+            frm_ArriveCarsScans arrive = new frm_ArriveCarsScans();
+            arrive.Show();
+            Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "19990101000000")));
+            Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234")));
+            Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtSendBarCode", "txtSendBarCode_KeyDown", "20240105081234")));
+            arrive.Close();
+        }
+
+        [Fact]
+        public void ManifestScannedTwiceIsLoadedOnceAndOnlyOnce()
+        {
+            Start();
+            AddManifest(9103, 4, "100000000001");
+            frm_MoveCarsScans备份 depart = new frm_MoveCarsScans备份();
+            depart.Show();
+            Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234");
+            Assert.Equal("京深干线", Find<TextBox>(depart, "txtCarName").Text);
+            Find<TextBox>(depart, "txtSealCode").Text = "FQ001";
+            Scan(depart, "txtSom", "TxtSomKeyDown", "9103");
+            Scan(depart, "txtSom", "TxtSomKeyDown", "9103");
+            Assert.Equal(3, Field<GridView>(depart, "gvMoveCarsScans").RowCount);
+            Assert.Equal(new[] { "保存成功！" }, Dialogs.Capture(Find<Button>(depart, "btnConfirm").PerformClick));
+            Assert.Single(Store.Of<MisCarscanlistObject>().Where(l => l.SomId == 9103));
+            MisCarbarcodeObject code = Store.Of<MisCarbarcodeObject>().Single(b => b.Barcode == "20240105081234");
+            Assert.Equal("1", code.StartFlag);
+            Assert.Equal("FQ001", code.SealCode);
+
+            // The bus is gone and its manifest is loaded: neither is found for another departure.
+            Assert.Equal(new[] { "班车条码在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234")));
+            Scan(depart, "txtSom", "TxtSomKeyDown", "9103");
+            GridView grid = Field<GridView>(depart, "gvMoveCarsScans");
+            Assert.DoesNotContain("9103", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "配载单号")));
+            depart.Close();
+        }
+
+        [Fact]
+        public void NewCarBarcodeIsPrintedAndStored()
+        {
+            Start();
+            string dir = Path.Combine(Path.GetTempPath(), "carcode-" + Guid.NewGuid().ToString("N"));
+            TestSettings.Set("PrinterOutput", dir);
+            frm_CarsBarcodePrint form = new frm_CarsBarcodePrint();
+            form.Show();
+            ComboBox line = Find<ComboBox>(form, "cboCarLineName");
+            line.SelectedIndex = 1;
+            Assert.Equal("京深干线", Find<TextBox>(form, "txtLineName").Text);
+            Assert.Equal("北京总部→深圳网点", Find<TextBox>(form, "txtPassCompany").Text);
+            Assert.Equal("京B67890", Find<TextBox>(form, "txtCarNumbers").Text);
+            Assert.Equal("赵磊", Find<ComboBox>(form, "cboDrivers").Text);
+
+            WhenShown<frm_CarCodePrint>(Find<Button>(form, "btnPrint").PerformClick, label => true, label => Find<Button>(label, "btnPrint").PerformClick());
+            Assert.Single(Directory.GetFiles(dir, "*.png"));
+
+            Find<Button>(form, "xButton1").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            MisCarbarcodeObject code = Store.Of<MisCarbarcodeObject>().Single(b => b.Barcode == form.CarCode);
+            Assert.Equal(new object[] { 2L, 3L, 1001, 1, "0", "0" }, new object[] { code.CId, code.CdId, code.PrintCode, code.PrintUnit, code.StartFlag, code.EndFlag });
+            Assert.Equal(new object[] { 4 }, form.CarsrouteDt.Rows.Cast<System.Data.DataRow>().Select(r => r["ARRIVE_SITE_UNIT"]));
+
+            // The same barcode cannot be stored twice.
+            Assert.Equal(new[] { "保存失败！" }, Dialogs.Capture(Find<Button>(form, "xButton1").PerformClick));
+            form.Close();
+            TestSettings.Set("PrinterOutput", null);
+        }
+    }
+}

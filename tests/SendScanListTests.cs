@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Client.Exp.ShareClass;
+using Client.Pub.WinFormsUI.Docking;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Tests
+{
+    public class SendScanListTests
+    {
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Invoke(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        private static frm_SendScanList Open(string somIds, int isTplflag)
+        {
+            Server.Start();
+            frm_SendScanList form = new frm_SendScanList(somIds, isTplflag);
+            form.Show();
+            return form;
+        }
+
+        private static List<string> Codes(frm_SendScanList form)
+        {
+            GridView view = (GridView)Field(form, "gvSomList");
+            return Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "WORKCODE").ToString()).ToList();
+        }
+
+        /// <summary>
+        /// Runs the action on the first shown form of type T while a modal loop waits, once no
+        /// status bar is open (the forms' Load pumps messages while it shows one).
+        /// </summary>
+        private static Timer OnShown<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null && !Application.OpenForms.OfType<StateBar>().Any())
+                {
+                    timer.Stop();
+                    action(form);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void SearchListsTheScansOfTheDispatchesOfItsKindWithTheirAnomalies()
+        {
+            frm_SendScanList station = Open("5002,5003", 0);
+            Assert.Equal(new[] { "200000000003" }, Codes(station));
+            GridView view = (GridView)Field(station, "gvSomList");
+            Assert.Equal("现金", view.GetRowCellValue(0, "SETTLEMENTWAY"));
+            Assert.Equal("200000000003-1,200000000003-2,200000000003-3", view.GetRowCellValue(0, "SubWorkcodes"));
+            Assert.False(view.Columns["TPL_WORKCODE"].Visible);
+            GridView abnormal = (GridView)Field(station, "gvAbnormal");
+            Assert.Equal(new[] { "200000000003 少扫1件", "200000000099 无此运单" },
+                Enumerable.Range(0, abnormal.RowCount).Select(i => abnormal.GetRowCellValue(i, "Workcode") + " " + abnormal.GetRowCellValue(i, "Abnormalinfo")));
+            station.Close();
+
+            frm_SendScanList third = Open("5002,5003", 1);
+            Assert.Equal(new[] { "800000000004", "DS0000000005" }, Codes(third));
+            Assert.Equal("YT8800000004", ((GridView)Field(third, "gvSomList")).GetRowCellValue(0, "TPL_WORKCODE"));
+            Assert.True(((GridView)Field(third, "gvSomList")).Columns["TPL_WORKCODE"].Visible);
+            third.Close();
+
+            frm_SendScanList single = new frm_SendScanList(5004L, 0);
+            single.Show();
+            Assert.Equal(new[] { "100000000002" }, Codes(single));
+            single.Close();
+        }
+
+        [Fact]
+        public void CheckedRowsAreDeletedOnTheServer()
+        {
+            frm_SendScanList form = Open("5001", 0);
+            Assert.Equal(new[] { "没有删除的记录！" }, Dialogs.Capture(() => Invoke(form, "btnDel_Click")));
+            GridView view = (GridView)Field(form, "gvSomList");
+            view.SetRowCellValue(Codes(form).IndexOf("9000000000006"), "queren", true);
+            Invoke(form, "btnDel_Click");
+            Assert.Equal(new[] { "100000000001" }, Codes(form));
+            form.Close();
+
+            form = Open("5001", 0);
+            Assert.Equal(new[] { "100000000001" }, Codes(form));
+            form.Close();
+        }
+
+        [Fact]
+        public void PrintHandsTheListedRowsToTheSitePrintInTheChosenMould()
+        {
+            string output = Path.Combine(Path.GetTempPath(), "sendscan-print-" + Guid.NewGuid().ToString("N"));
+            TestSettings.Set("PrinterOutput", output);
+            frm_SendScanList form = Open("5002,5004", 0);
+            form.txtWriteTime.Text = "2026-12-13 08:30:00";
+            form.WriteUnit = "北京总部";
+            form.LineName = "京沪线";
+            FlexCell.Grid grid = null;
+            Timer mould = OnShown<frm_CheckMould>(f =>
+            {
+                ((RadioButton)Field(f, "rboMould1")).Checked = true;
+                ((Button)Field(f, "txtPrint")).PerformClick();
+            });
+            Timer print = OnShown<frm_SiteSendPrite>(f =>
+            {
+                grid = (FlexCell.Grid)Field(f, "grid1");
+                ((Button)Field(f, "btnPrint")).PerformClick();
+                f.Close();
+            });
+            Invoke(form, "BtnPrintClick");
+            mould.Dispose();
+            print.Dispose();
+            form.Close();
+
+            Assert.Equal("5002,5004", grid.Cell(2, 5).Text);
+            Assert.Equal("北京总部", grid.Cell(3, 5).Text);
+            Assert.Equal(new[] { "2", "4", "3" }, new[] { grid.Cell(7, 5).Text, grid.Cell(7, 18).Text, grid.Cell(7, 31).Text });
+            Assert.Equal(new[] { "200000000003", "200000000003-1", "200000000003-2", "200000000003-3" },
+                new[] { grid.Cell(9, 1).Text, grid.Cell(9, 6).Text, grid.Cell(9, 11).Text, grid.Cell(9, 16).Text });
+            Assert.Equal("100000000002", grid.Cell(10, 1).Text);
+            Assert.Single(Directory.GetFiles(output, "*.png"));
+            TestSettings.Set("PrinterOutput", "PrinterOutput");
+        }
+    }
+}
