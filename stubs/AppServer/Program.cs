@@ -33,6 +33,9 @@ namespace AppServer
                 {
                     ServiceHost host = new ServiceHost(type, new Uri(baseUrl + contract.Name));
                     host.AddServiceEndpoint(contract, Binding(), "");
+                    // Calls run on pool threads, not on the thread that opened the host (a WinForms
+                    // thread in the tests, which would wait for their answers).
+                    host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;
                     host.Open();
                     hosts.Add(host);
                 }

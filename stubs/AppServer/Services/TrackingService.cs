@@ -105,6 +105,7 @@ namespace AppServer.Soap
         {
             ServiceHost host = new ServiceHost(service, new Uri(url));
             host.AddServiceEndpoint(contract, Program.Binding(), "");
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;
             host.Open();
             return host;
         }
