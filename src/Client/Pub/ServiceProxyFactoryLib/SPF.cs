@@ -29,6 +29,8 @@ namespace Client.Pub.ServiceProxyFactoryLib
             binding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
             // Under Mono the first calls to a freshly started server wait for its thread pool.
             binding.SendTimeout = System.TimeSpan.FromMinutes(5);
+            // Mono sometimes loses a call sent on a kept-alive connection: connections are not reused.
+            System.Net.ServicePointManager.MaxServicePointIdleTime = 0;
             ChannelFactory<T> factory = new ChannelFactory<T>(binding, new EndpointAddress(ServiceUrl + typeof(T).Name));
             return factory.CreateChannel();
         }
