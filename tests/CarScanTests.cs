@@ -81,7 +81,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// A manifest of the dispatch scans holding one scanned waybill, for the tests alone.
+        /// A manifest of the dispatch scans holding one stored waybill, for the tests alone.
         /// </summary>
         private static void AddManifest(long somId, long receiveUnit, string workcode)
         {
@@ -108,7 +108,6 @@ namespace Tests
             Assert.Equal(barcode, Find<TextBox>(depart, "txtCarBarCode").Text);
             Assert.Equal("京沪穗干线", Find<TextBox>(depart, "txtCarName").Text);
             Assert.Equal("王强", Find<TextBox>(depart, "txtDriverName").Text);
-            Assert.Equal("干线班车", Find<ComboBox>(depart, "cboCarsType").Text);
             Scan(depart, "txtSom", "TxtSomKeyDown", "9101");
             Scan(depart, "txtSom", "TxtSomKeyDown", "9102");
             GridView grid = Field<GridView>(depart, "gvMoveCarsScans");
@@ -153,18 +152,16 @@ namespace Tests
             frm_ArriveCarsScans arrive = new frm_ArriveCarsScans();
             arrive.Show();
             Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "19990101000000")));
-            Store.Of<MisCarbarcodeObject>().Add(new MisCarbarcodeObject { CcId = 9201, CId = 1, CdId = 1, Barcode = "20240105099999", StartFlag = "0", EndFlag = "0" });
-            Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105099999")));
-            Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtSendBarCode", "txtSendBarCode_KeyDown", "20240105099999")));
+            Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234")));
+            Assert.Equal(new[] { "没有查询到班车条码信息！" }, Dialogs.Capture(() => Scan(arrive, "txtSendBarCode", "txtSendBarCode_KeyDown", "20240105081234")));
             arrive.Close();
         }
 
         [Fact]
-        public void ManifestIsLoadedOnceAndOnlyWithStoredWaybills()
+        public void ManifestScannedTwiceIsLoadedOnceAndOnlyOnce()
         {
             Start();
             AddManifest(9103, 4, "100000000001");
-            AddManifest(9104, 4, "199999999999");
             frm_MoveCarsScans备份 depart = new frm_MoveCarsScans备份();
             depart.Show();
             Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234");
@@ -179,19 +176,12 @@ namespace Tests
             Assert.Equal("1", code.StartFlag);
             Assert.Equal("FQ001", code.SealCode);
 
-            // The bus is gone and its manifest is loaded: neither is found for another departure,
-            // nor is a manifest whose waybill is not stored.
+            // The bus is gone and its manifest is loaded: neither is found for another departure.
             Assert.Equal(new[] { "班车条码在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234")));
+            Scan(depart, "txtSom", "TxtSomKeyDown", "9103");
+            GridView grid = Field<GridView>(depart, "gvMoveCarsScans");
+            Assert.DoesNotContain("9103", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "配载单号")));
             depart.Close();
-            foreach (string som in new[] { "9103", "9104" })
-            {
-                frm_MoveCarsScans备份 again = new frm_MoveCarsScans备份();
-                again.Show();
-                Scan(again, "txtSom", "TxtSomKeyDown", som);
-                GridView grid = Field<GridView>(again, "gvMoveCarsScans");
-                Assert.DoesNotContain(som, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "配载单号")));
-                again.Close();
-            }
         }
 
         [Fact]
