@@ -40,7 +40,14 @@ namespace Client.Exp.ShareClass
             entries.Add("承运商查询", code => new frm_CarriersSearch());
             entries.Add("承运商选择控件", code => new CarrierUserControl());
             entries.Add("运单详情", code => new frm_WorkCodeDetail(code));
-            entries.Add("发件扫描清单", code => new frm_SendScanList(code, 0));
+            entries.Add("发件扫描清单", code =>
+            {
+                // The header a dispatch screen hands the list: its unit and time (the print reads them).
+                frm_SendScanList form = new frm_SendScanList(code, 0);
+                form.WriteUnit = user.CompanyName;
+                form.txtWriteTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                return form;
+            });
             entries.Add("发车扫描", code => new frm_MoveCarsScans());
             entries.Add("发车扫描(旧)", code => new frm_MoveCarsScans备份());
             entries.Add("到车扫描", code => new frm_ArriveCarsScans());

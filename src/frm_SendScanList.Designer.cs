@@ -59,6 +59,10 @@ namespace Client.Exp.ShareClass
             this.gridColumn13 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.btnAbnormal = new Client.Pub.WinFormsUI.Controls.XButton();
+            this.btnDel = new Client.Pub.WinFormsUI.Controls.XButton();
+            this.btn_PrintTotvl = new Client.Pub.WinFormsUI.Controls.XButton();
+            this.btnPrint = new Client.Pub.WinFormsUI.Controls.XButton();
+            this.btnExport = new Client.Pub.WinFormsUI.Controls.XButton();
             this.gcAbnormal = new DevExpress.XtraGrid.GridControl();
             this.gvAbnormal = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -214,6 +218,10 @@ namespace Client.Exp.ShareClass
             // 
             // tabPage1
             // 
+            this.tabPage1.Controls.Add(this.btnDel);
+            this.tabPage1.Controls.Add(this.btn_PrintTotvl);
+            this.tabPage1.Controls.Add(this.btnPrint);
+            this.tabPage1.Controls.Add(this.btnExport);
             this.tabPage1.Controls.Add(this.gcSomList);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
@@ -222,6 +230,46 @@ namespace Client.Exp.ShareClass
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "已扫描";
             this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // btnDel
+            // 
+            this.btnDel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDel.Location = new System.Drawing.Point(573, 450);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(107, 29);
+            this.btnDel.Text = "删除(&D)";
+            this.btnDel.UseVisualStyleBackColor = true;
+            this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
+            // 
+            // btn_PrintTotvl
+            // 
+            this.btn_PrintTotvl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_PrintTotvl.Location = new System.Drawing.Point(686, 450);
+            this.btn_PrintTotvl.Name = "btn_PrintTotvl";
+            this.btn_PrintTotvl.Size = new System.Drawing.Size(107, 29);
+            this.btn_PrintTotvl.Text = "打印汇总(&T)";
+            this.btn_PrintTotvl.UseVisualStyleBackColor = true;
+            this.btn_PrintTotvl.Click += new System.EventHandler(this.btn_PrintTotvl_Click);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPrint.Location = new System.Drawing.Point(799, 450);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(107, 29);
+            this.btnPrint.Text = "打印(&P)";
+            this.btnPrint.UseVisualStyleBackColor = true;
+            this.btnPrint.Click += new System.EventHandler(this.BtnPrintClick);
+            // 
+            // btnExport
+            // 
+            this.btnExport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExport.Location = new System.Drawing.Point(912, 450);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(107, 29);
+            this.btnExport.Text = "导出(&E)";
+            this.btnExport.UseVisualStyleBackColor = true;
+            this.btnExport.Click += new System.EventHandler(this.BtnExportClick);
             // 
             // gcSomList
             // 
@@ -233,7 +281,7 @@ namespace Client.Exp.ShareClass
             this.gcSomList.Name = "gcSomList";
             this.gcSomList.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemHyperLinkEdit2});
-            this.gcSomList.Size = new System.Drawing.Size(1013, 473);
+            this.gcSomList.Size = new System.Drawing.Size(1013, 437);
             this.gcSomList.TabIndex = 0;
             this.gcSomList.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvSomList});
@@ -662,6 +710,10 @@ namespace Client.Exp.ShareClass
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
         private System.Windows.Forms.TabPage tabPage2;
         private Client.Pub.WinFormsUI.Controls.XButton btnAbnormal;
+        private Client.Pub.WinFormsUI.Controls.XButton btnDel;
+        private Client.Pub.WinFormsUI.Controls.XButton btn_PrintTotvl;
+        private Client.Pub.WinFormsUI.Controls.XButton btnPrint;
+        private Client.Pub.WinFormsUI.Controls.XButton btnExport;
         private DevExpress.XtraGrid.GridControl gcAbnormal;
         private DevExpress.XtraGrid.Views.Grid.GridView gvAbnormal;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;

@@ -6,7 +6,7 @@ namespace Tests
 {
     /// <summary>
     /// Opens the server stand-in's hosts in the test process on a free port, once, and points
-    /// the program's service address at them.
+    /// the program's service, photo and carrier tracking addresses at them.
     /// </summary>
     public static class Server
     {
@@ -26,6 +26,8 @@ namespace Tests
                     AppServer.Program.Open(url);
                 }
                 SPF.ServiceUrl = url;
+                TestSettings.Set("PictureService", url + "PictureService/Service.asmx");
+                TestSettings.Set("GoodsTrackingUrl", url + "CarrierTracking/");
                 Client.Exp.ShareClass.Program.LoadUser();
             }
         }
