@@ -34,8 +34,8 @@ namespace Common.DataContract.EXP
         [DataMember] public long? CId { get; set; }
         [DataMember] public string CarsName { get; set; }
         [DataMember] public string CarsCode { get; set; }
-        [DataMember] public int? CarsType { get; set; }
-        [DataMember] public int? CarsAttribute { get; set; }
+        [DataMember] public string CarsType { get; set; }
+        [DataMember] public string CarsAttribute { get; set; }
         [DataMember] public int? DepartSiteUnit { get; set; }
         [DataMember] public int? ArriveSiteUnit { get; set; }
         [DataMember] public string Dstate { get; set; }
