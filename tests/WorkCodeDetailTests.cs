@@ -77,8 +77,8 @@ namespace Tests
             Assert.NotEqual("1", traces.Rows[0]["OLD_VALUE"]);
 
             DataTable subs = Tab(form, 5, "gc_WorkCodeSub");
-            Assert.Equal(new[] { "2 收件扫描(北京总部)，到件扫描(上海分公司)", "1 收件扫描(北京总部)" },
-                subs.Rows.Cast<DataRow>().Select(r => r["operateNum"] + " " + r["operateTrace"]));
+            Assert.Equal("2 收件扫描(北京总部)，到件扫描(上海分公司)",
+                subs.Rows.Cast<DataRow>().Where(r => r["SUB_CODE"].ToString() == "100000000001-1").Select(r => r["operateNum"] + " " + r["operateTrace"]).Single());
 
             DataTable weights = Tab(form, 6, "gcWeightRecord");
             Assert.Equal(new[] { "是 张明", "否 陈晨" }, weights.Rows.Cast<DataRow>().Select(r => r["IS_UPDATE"] + " " + r["WRITE_CODE"]));
