@@ -13,6 +13,7 @@ using Client.Pub.WinFormsUI.Docking;
 using Common.DataContract.EXP;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
@@ -28,21 +29,6 @@ namespace Tests
             ServicePointManager.MaxServicePointIdleTime = 0;
             Server.Start();
             ServicePointManager.FindServicePoint(new Uri(SPF.ServiceUrl)).MaxIdleTime = 0;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
         /// <summary>

@@ -4,16 +4,12 @@ using System.Windows.Forms;
 using Client.Exp.ShareClass;
 using Common.DataContract.Exp;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     public class CarrierTests
     {
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void SearchFiltersByStateAndNameAndReturnsTheChosenCarrier()
         {

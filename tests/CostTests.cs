@@ -11,16 +11,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     public class CostTests
     {
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>
         /// Answers the next save dialog with the given path while the action runs; true when one was shown.
         /// The dialog's window is disposed after, as its finalizer fails under Mono once its owner is gone.

@@ -11,6 +11,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
@@ -56,11 +57,6 @@ namespace Tests
         {
             Assert.Equal(1, table.Rows.Count);
             return table.Rows[0];
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         [Fact]

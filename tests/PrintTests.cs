@@ -10,6 +10,7 @@ using Client.Exp.ShareClass.打印;
 using Common.DataContract.EXP;
 using FlexCell;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
@@ -41,11 +42,6 @@ namespace Tests
         private static string[] Pages(string dir)
         {
             return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.png") : new string[0];
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]

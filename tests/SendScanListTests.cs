@@ -8,21 +8,12 @@ using Client.Exp.ShareClass;
 using Client.Pub.WinFormsUI.Docking;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     public class SendScanListTests
     {
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void Invoke(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
-
         private static frm_SendScanList Open(string somIds, int isTplflag)
         {
             Server.Start();
@@ -33,7 +24,7 @@ namespace Tests
 
         private static List<string> Codes(frm_SendScanList form)
         {
-            GridView view = (GridView)Field(form, "gvSomList");
+            GridView view = Field<GridView>(form, "gvSomList");
             return Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "WORKCODE").ToString()).ToList();
         }
 
@@ -62,19 +53,19 @@ namespace Tests
         {
             frm_SendScanList station = Open("5002,5003", 0);
             Assert.Equal(new[] { "200000000003" }, Codes(station));
-            GridView view = (GridView)Field(station, "gvSomList");
+            GridView view = Field<GridView>(station, "gvSomList");
             Assert.Equal("现金", view.GetRowCellValue(0, "SETTLEMENTWAY"));
             Assert.Equal("200000000003-1,200000000003-2,200000000003-3", view.GetRowCellValue(0, "SubWorkcodes"));
             Assert.False(view.Columns["TPL_WORKCODE"].Visible);
-            GridView abnormal = (GridView)Field(station, "gvAbnormal");
+            GridView abnormal = Field<GridView>(station, "gvAbnormal");
             Assert.Equal(new[] { "200000000003 少扫1件", "200000000099 无此运单" },
                 Enumerable.Range(0, abnormal.RowCount).Select(i => abnormal.GetRowCellValue(i, "Workcode") + " " + abnormal.GetRowCellValue(i, "Abnormalinfo")));
             station.Close();
 
             frm_SendScanList third = Open("5002,5003", 1);
             Assert.Equal(new[] { "800000000004", "DS0000000005" }, Codes(third));
-            Assert.Equal("YT8800000004", ((GridView)Field(third, "gvSomList")).GetRowCellValue(0, "TPL_WORKCODE"));
-            Assert.True(((GridView)Field(third, "gvSomList")).Columns["TPL_WORKCODE"].Visible);
+            Assert.Equal("YT8800000004", Field<GridView>(third, "gvSomList").GetRowCellValue(0, "TPL_WORKCODE"));
+            Assert.True(Field<GridView>(third, "gvSomList").Columns["TPL_WORKCODE"].Visible);
             third.Close();
 
             frm_SendScanList single = new frm_SendScanList(5004L, 0);
@@ -87,10 +78,10 @@ namespace Tests
         public void CheckedRowsAreDeletedOnTheServer()
         {
             frm_SendScanList form = Open("5001", 0);
-            Assert.Equal(new[] { "没有删除的记录！" }, Dialogs.Capture(() => Invoke(form, "btnDel_Click")));
-            GridView view = (GridView)Field(form, "gvSomList");
+            Assert.Equal(new[] { "没有删除的记录！" }, Dialogs.Capture(() => Call(form, "btnDel_Click", null, EventArgs.Empty)));
+            GridView view = Field<GridView>(form, "gvSomList");
             view.SetRowCellValue(Codes(form).IndexOf("9000000000006"), "queren", true);
-            Invoke(form, "btnDel_Click");
+            Call(form, "btnDel_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "100000000001" }, Codes(form));
             form.Close();
 
@@ -111,16 +102,16 @@ namespace Tests
             FlexCell.Grid grid = null;
             Timer mould = OnShown<frm_CheckMould>(f =>
             {
-                ((RadioButton)Field(f, "rboMould1")).Checked = true;
-                ((Button)Field(f, "txtPrint")).PerformClick();
+                Field<RadioButton>(f, "rboMould1").Checked = true;
+                Field<Button>(f, "txtPrint").PerformClick();
             });
             Timer print = OnShown<frm_SiteSendPrite>(f =>
             {
-                grid = (FlexCell.Grid)Field(f, "grid1");
-                ((Button)Field(f, "btnPrint")).PerformClick();
+                grid = Field<FlexCell.Grid>(f, "grid1");
+                Field<Button>(f, "btnPrint").PerformClick();
                 f.Close();
             });
-            Invoke(form, "BtnPrintClick");
+            Call(form, "BtnPrintClick", null, EventArgs.Empty);
             mould.Dispose();
             print.Dispose();
             form.Close();

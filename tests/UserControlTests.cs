@@ -9,17 +9,13 @@ using Client.Exp.ShareClass;
 using Client.Exp.ShareClass.用户自定义控件;
 using Common.DataContract.EXP;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     public class UserControlTests
     {
         private const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
 
         private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
         {

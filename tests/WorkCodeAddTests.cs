@@ -7,21 +7,12 @@ using Client.Exp.ShareClass;
 using Client.Exp.ShareClass.SqliteHelper;
 using Common.DataContract.EXP;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     public class WorkCodeAddTests
     {
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
         private static long Count(string db, string sql)
         {
             DbHelperSQLite.connectionString = "Data Source=" + Application.StartupPath + "\\LocalDb\\" + db;

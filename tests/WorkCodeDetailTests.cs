@@ -12,21 +12,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     public class WorkCodeDetailTests
     {
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void Invoke(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
-
         private static frm_WorkCodeDetail Open(string workCode)
         {
             Server.Start();
@@ -40,10 +31,10 @@ namespace Tests
         /// </summary>
         private static DataTable Tab(frm_WorkCodeDetail form, int index, string grid)
         {
-            TabControl tabs = (TabControl)Field(form, "tabControl1");
+            TabControl tabs = Field<TabControl>(form, "tabControl1");
             tabs.SelectedIndex = 0;
             tabs.SelectedIndex = index;
-            return (DataTable)((GridControl)Field(form, grid)).DataSource;
+            return (DataTable)Field<GridControl>(form, grid).DataSource;
         }
 
         private static string[] Column(DataTable table, string column)
@@ -53,7 +44,7 @@ namespace Tests
 
         private static string Text(frm_WorkCodeDetail form, string box)
         {
-            return ((Control)Field(form, box)).Text;
+            return Field<Control>(form, box).Text;
         }
 
         [Fact]
@@ -62,7 +53,7 @@ namespace Tests
             frm_WorkCodeDetail form = Open("100000000001");
             Assert.Equal(new[] { "100000000001", "孙悦", "零散客户", "13500005201", "受理" },
                 new[] { "txt_workcode", "txtName", "txtClientName", "txtPhone", "txtOrderState" }.Select(b => Text(form, b)));
-            Assert.Contains("【北京总部】已录单", Column((DataTable)((GridControl)Field(form, "gcFlowInfo")).DataSource, "Event"));
+            Assert.Contains("【北京总部】已录单", Column((DataTable)Field<GridControl>(form, "gcFlowInfo").DataSource, "Event"));
 
             DataTable abnormal = Tab(form, 2, "gc_AbnormalSearch");
             Assert.Equal(new[] { "外包装破损，内件完好", "收件方系统：收件人电话无人接听" }, Column(abnormal, "ABNORMALCONTENT"));
@@ -106,13 +97,13 @@ namespace Tests
         public void WaybillHandedToAnotherCarrierShowsThatCarriersTracking()
         {
             frm_WorkCodeDetail form = Open("800000000004");
-            string[] events = Column((DataTable)((GridControl)Field(form, "gcFlowInfo")).DataSource, "Event");
+            string[] events = Column((DataTable)Field<GridControl>(form, "gcFlowInfo").DataSource, "Event");
             Assert.Contains("【昆明市】快件已到达昆明转运中心", events);
             Assert.Contains("【昆明市】快件已签收，签收人：马林", events);
             form.Close();
 
             form = Open("100000000002");
-            Assert.DoesNotContain("【昆明市】快件已签收，签收人：马林", Column((DataTable)((GridControl)Field(form, "gcFlowInfo")).DataSource, "Event"));
+            Assert.DoesNotContain("【昆明市】快件已签收，签收人：马林", Column((DataTable)Field<GridControl>(form, "gcFlowInfo").DataSource, "Event"));
             form.Close();
         }
 
@@ -132,31 +123,31 @@ namespace Tests
                     return;
                 }
                 timer.Stop();
-                CompanySelect unit = (CompanySelect)Field(register, "comUnit");
+                CompanySelect unit = Field<CompanySelect>(register, "comUnit");
                 unit.SelectedValue = 2;
-                Invoke(register, "comUnit_AfterSelect");
-                ((ComboBox)Field(register, "cboComplaintsName")).SelectedValue = "2001";
-                ((TextBox)Field(register, "txtContacts")).Text = "13500005201";
-                ((TextBox)Field(register, "txtDetails")).Text = "快件外包装破损";
-                refused = Dialogs.Capture(() => Invoke(register, "btnSave_Click"));
-                ((TextBox)Field(register, "txtComplaintsPerson")).Text = "孙悦";
-                saved = Dialogs.Capture(() => Invoke(register, "btnSave_Click"));
+                Call(register, "comUnit_AfterSelect", null, EventArgs.Empty);
+                Field<ComboBox>(register, "cboComplaintsName").SelectedValue = "2001";
+                Field<TextBox>(register, "txtContacts").Text = "13500005201";
+                Field<TextBox>(register, "txtDetails").Text = "快件外包装破损";
+                refused = Dialogs.Capture(() => Call(register, "btnSave_Click", null, EventArgs.Empty));
+                Field<TextBox>(register, "txtComplaintsPerson").Text = "孙悦";
+                saved = Dialogs.Capture(() => Call(register, "btnSave_Click", null, EventArgs.Empty));
             };
             timer.Start();
-            Invoke(form, "btnAddComplaints_Click");
+            Call(form, "btnAddComplaints_Click", null, EventArgs.Empty);
             timer.Dispose();
 
             Assert.Equal(new[] { "请输入投诉人！" }, refused);
             Assert.Equal(new[] { "保存成功！" }, saved);
-            DataTable complaints = (DataTable)((GridControl)Field(form, "gcComplaints")).DataSource;
+            DataTable complaints = (DataTable)Field<GridControl>(form, "gcComplaints").DataSource;
             Assert.Equal(new[] { "快件外包装破损 陈晨 上海分公司 孙悦" },
                 complaints.Rows.Cast<DataRow>().Select(r => r["DETAILS"] + " " + r["COMPLAINTS_CODE"] + " " + r["COMPLAINTS_UNIT"] + " " + r["COMPLAINT_PERSON"]));
 
-            GridView view = (GridView)Field(form, "gvComplaints");
-            Assert.Equal(new[] { "表格中存在错误，请修改！" }, Dialogs.Capture(() => Invoke(form, "btnSaveComplaints_Click")));
+            GridView view = Field<GridView>(form, "gvComplaints");
+            Assert.Equal(new[] { "表格中存在错误，请修改！" }, Dialogs.Capture(() => Call(form, "btnSaveComplaints_Click", null, EventArgs.Empty)));
             view.SetRowCellValue(0, "DISPOSE_DETAILS", "已补发");
-            Assert.Equal(new[] { "处理成功！" }, Dialogs.Capture(() => Invoke(form, "btnSaveComplaints_Click")));
-            Assert.Equal(new[] { "1 已补发" }, ((DataTable)((GridControl)Field(form, "gcComplaints")).DataSource).Rows.Cast<DataRow>().Select(r => r["DISPOSE_STATE"] + " " + r["DISPOSE_DETAILS"]));
+            Assert.Equal(new[] { "处理成功！" }, Dialogs.Capture(() => Call(form, "btnSaveComplaints_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "1 已补发" }, ((DataTable)Field<GridControl>(form, "gcComplaints").DataSource).Rows.Cast<DataRow>().Select(r => r["DISPOSE_STATE"] + " " + r["DISPOSE_DETAILS"]));
             form.Close();
         }
 
@@ -165,10 +156,10 @@ namespace Tests
         {
             frm_WorkCodeDetail form = Open("100000000002");
             Tab(form, 8, "gcSearchCustomerRegistration");
-            LayoutView registrations = (LayoutView)Field(form, "lvSearchCustomerRegistration");
+            LayoutView registrations = Field<LayoutView>(form, "lvSearchCustomerRegistration");
             registrations.SetRowCellValue(0, "CUSTOMERREGISTRATION", "客户要求改为下午派送");
-            Invoke(form, "btnSaveCustomerRegistration_Click");
-            DataTable rows = (DataTable)((GridControl)Field(form, "gcSearchCustomerRegistration")).DataSource;
+            Call(form, "btnSaveCustomerRegistration_Click", null, EventArgs.Empty);
+            DataTable rows = (DataTable)Field<GridControl>(form, "gcSearchCustomerRegistration").DataSource;
             Assert.Equal(new[] { "", "客户要求改为下午派送" }, Column(rows, "CUSTOMERREGISTRATION"));
             Assert.Equal("发送到APP", rows.Rows[1]["APPSTATE"]);
 
@@ -185,16 +176,16 @@ namespace Tests
                 }
             };
             send.Start();
-            Invoke(form, "repositoryItemHyperLinkEdit2_Click");
+            Call(form, "repositoryItemHyperLinkEdit2_Click", null, EventArgs.Empty);
             send.Dispose();
-            rows = (DataTable)((GridControl)Field(form, "gcSearchCustomerRegistration")).DataSource;
+            rows = (DataTable)Field<GridControl>(form, "gcSearchCustomerRegistration").DataSource;
             Assert.Equal("待通知 请下午派送", rows.Rows[1]["APPSTATE"] + " " + rows.Rows[1]["SENDCONTENT"]);
 
-            TextBox address = (TextBox)Field(form, "txtNewAddress");
+            TextBox address = Field<TextBox>(form, "txtNewAddress");
             address.Text = " ";
-            Assert.Equal(new[] { "请输入新地址！" }, Dialogs.Capture(() => Invoke(form, "btnSaveNewAddress_Click")));
+            Assert.Equal(new[] { "请输入新地址！" }, Dialogs.Capture(() => Call(form, "btnSaveNewAddress_Click", null, EventArgs.Empty)));
             address.Text = "人民路8号 ";
-            Assert.Equal(new[] { "保存成功！" }, Dialogs.Capture(() => Invoke(form, "btnSaveNewAddress_Click")));
+            Assert.Equal(new[] { "保存成功！" }, Dialogs.Capture(() => Call(form, "btnSaveNewAddress_Click", null, EventArgs.Empty)));
             form.Close();
             form = Open("100000000002");
             Assert.Equal("人民路8号", Text(form, "txtNewAddress"));
@@ -205,13 +196,13 @@ namespace Tests
         public void PhotoOfAWaybillComesBackAsAnImageAndNoneWithoutPhoto()
         {
             frm_WorkCodeDetail form = Open("100000000001");
-            Invoke(form, "button2_Click");
-            Assert.NotNull(((PictureBox)Field(form, "pictureBox1")).Image);
+            Call(form, "button2_Click", null, EventArgs.Empty);
+            Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
             form.Close();
 
             form = Open("100000000002");
-            Invoke(form, "button2_Click");
-            Assert.Null(((PictureBox)Field(form, "pictureBox1")).Image);
+            Call(form, "button2_Click", null, EventArgs.Empty);
+            Assert.Null(Field<PictureBox>(form, "pictureBox1").Image);
             form.Close();
         }
 
@@ -222,9 +213,9 @@ namespace Tests
             TestSettings.Set("PrinterOutput", output);
             frm_WorkCodeDetail form = Open("100000000001");
             Tab(form, 5, "gc_WorkCodeSub");
-            GridView subs = (GridView)Field(form, "gv_WorkCodeSub");
+            GridView subs = Field<GridView>(form, "gv_WorkCodeSub");
             subs.FocusedRowHandle = 1;
-            Invoke(form, "btnPrint_Click");
+            Call(form, "btnPrint_Click", null, EventArgs.Empty);
             form.Close();
             Assert.Single(Directory.GetFiles(output, "*.png"));
             TestSettings.Set("PrinterOutput", "PrinterOutput");

@@ -9,16 +9,12 @@ using Common.DataContract.EXP;
 using Common.OperaContract.EXP;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     public class WorkCodeSetTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static string[] Column(GridView view, string field)
         {
             return Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, field)).ToArray();
