@@ -100,10 +100,65 @@ namespace Client.Exp.ShareClass
     }
 
     /// <summary>
+    /// A combo box whose listed rows are taken by choosing one or by typing a listed text and Return.
+    /// </summary>
+    public abstract class ListPicker : ComboBox
+    {
+        /// <summary>
+        /// Raised when a listed row is taken.
+        /// </summary>
+        public event EventHandler AfterSelector;
+
+        /// <summary>
+        /// Raised on Return, after a listed text typed in the box is taken.
+        /// </summary>
+        public event KeyEventHandler KeyDown2;
+
+        /// <summary>
+        /// Fills the picker's fields from the listed row of the index.
+        /// </summary>
+        protected abstract void TakeRow(int index);
+
+        private void Take(int index)
+        {
+            TakeRow(index);
+            if (AfterSelector != null)
+            {
+                AfterSelector(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            base.OnSelectionChangeCommitted(e);
+            if (SelectedIndex >= 0)
+            {
+                Take(SelectedIndex);
+            }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Return)
+            {
+                if (Items.IndexOf(Text) >= 0)
+                {
+                    Take(Items.IndexOf(Text));
+                }
+                if (KeyDown2 != null)
+                {
+                    KeyDown2(this, e);
+                }
+            }
+        }
+    }
+
+    /// <summary>
     /// Contact picker over the receivers (flag 0, GetPersonInfo.db) or senders (flag 1,
     /// ClientPersonInfo.db) saved by earlier waybills; choosing one fills its fields.
     /// </summary>
-    public class PersonInfoControl1 : ComboBox
+    public class PersonInfoControl1 : ListPicker
     {
         private DataTable table = new DataTable();
         private string defaultColumn = "";
@@ -142,16 +197,6 @@ namespace Client.Exp.ShareClass
         }
 
         /// <summary>
-        /// Raised when a contact is chosen.
-        /// </summary>
-        public event EventHandler AfterSelector;
-
-        /// <summary>
-        /// Raised on Return, after a listed name typed in the box is taken.
-        /// </summary>
-        public event KeyEventHandler KeyDown2;
-
-        /// <summary>
         /// Loads the receivers (0) or senders (1); with listOnly only listed names can be chosen.
         /// </summary>
         public void InitComboBox(int flag, bool listOnly)
@@ -177,7 +222,7 @@ namespace Client.Exp.ShareClass
             box.Text = text;
         }
 
-        private void Take(int index)
+        protected override void TakeRow(int index)
         {
             DataRow row = table.Rows[index];
             ID = Convert.ToInt32(row["ID"]);
@@ -198,42 +243,13 @@ namespace Client.Exp.ShareClass
                 ClientTel = row["CLIENT_TEL"].ToString();
                 ClientPhone = row["CLIENT_PHONE"].ToString();
             }
-            if (AfterSelector != null)
-            {
-                AfterSelector(this, EventArgs.Empty);
-            }
-        }
-
-        protected override void OnSelectionChangeCommitted(EventArgs e)
-        {
-            base.OnSelectionChangeCommitted(e);
-            if (SelectedIndex >= 0)
-            {
-                Take(SelectedIndex);
-            }
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Return)
-            {
-                if (Items.IndexOf(Text) >= 0)
-                {
-                    Take(Items.IndexOf(Text));
-                }
-                if (KeyDown2 != null)
-                {
-                    KeyDown2(this, e);
-                }
-            }
         }
     }
 
     /// <summary>
     /// Province/city/district picker over the city cache.
     /// </summary>
-    public class CityControl1 : ComboBox
+    public class CityControl1 : ListPicker
     {
         public string Province { get; set; }
         public string City { get; set; }
@@ -248,16 +264,6 @@ namespace Client.Exp.ShareClass
         /// The rows of the city cache (province, city, area, areaCode, ...).
         /// </summary>
         public DataTable dtCityArea { get; private set; }
-
-        /// <summary>
-        /// Raised when an area is chosen.
-        /// </summary>
-        public event EventHandler AfterSelector;
-
-        /// <summary>
-        /// Raised on Return, after a listed area typed in the box is taken.
-        /// </summary>
-        public event KeyEventHandler KeyDown2;
 
         /// <summary>
         /// Lists the areas of the city cache; with listOnly only listed areas can be chosen.
@@ -275,41 +281,12 @@ namespace Client.Exp.ShareClass
             Text = text;
         }
 
-        private void Take(int index)
+        protected override void TakeRow(int index)
         {
             DataRow row = dtCityArea.Rows[index];
             Province = row["province"].ToString();
             City = row["city"].ToString();
             District = row["area"].ToString();
-            if (AfterSelector != null)
-            {
-                AfterSelector(this, EventArgs.Empty);
-            }
-        }
-
-        protected override void OnSelectionChangeCommitted(EventArgs e)
-        {
-            base.OnSelectionChangeCommitted(e);
-            if (SelectedIndex >= 0)
-            {
-                Take(SelectedIndex);
-            }
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Return)
-            {
-                if (Items.IndexOf(Text) >= 0)
-                {
-                    Take(Items.IndexOf(Text));
-                }
-                if (KeyDown2 != null)
-                {
-                    KeyDown2(this, e);
-                }
-            }
         }
     }
 }
