@@ -1,13 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using AppServer;
 using AppServer.Services;
 using Client.Exp.ShareClass;
-using Client.Pub.ServiceProxyFactoryLib;
 using Client.Pub.Tools;
 using Client.Pub.WinFormsUI.Docking;
 using Common.DataContract.EXP;
@@ -19,18 +17,6 @@ namespace Tests
 {
     public class CarScanTests
     {
-        /// <summary>
-        /// Opens the server; its connections are not kept open between calls, since Mono's client
-        /// at times sends a call on a kept connection that the server no longer reads, and waits
-        /// for the answer until it times out.
-        /// </summary>
-        private static void Start()
-        {
-            ServicePointManager.MaxServicePointIdleTime = 0;
-            Server.Start();
-            ServicePointManager.FindServicePoint(new Uri(SPF.ServiceUrl)).MaxIdleTime = 0;
-        }
-
         /// <summary>
         /// Types a code into a box and presses Enter on it, through the form's own key handler.
         /// </summary>
@@ -78,7 +64,7 @@ namespace Tests
         [Fact]
         public void DepartureWithTwoManifestsIsFoundAndSavedAtEachArrival()
         {
-            Start();
+            Server.Start();
             AddManifest(9101, 2, "100000000001");
             AddManifest(9102, 3, "100000000002");
             frm_MoveCarsScans depart = new frm_MoveCarsScans();
@@ -128,7 +114,7 @@ namespace Tests
         [Fact]
         public void UnknownOrUnsentCarsAreRefused()
         {
-            Start();
+            Server.Start();
             frm_MoveCarsScans depart = new frm_MoveCarsScans();
             depart.Show();
             Assert.Equal(new[] { "班车条码在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "19990101000000")));
@@ -146,7 +132,7 @@ namespace Tests
         [Fact]
         public void ManifestScannedTwiceIsLoadedOnceAndOnlyOnce()
         {
-            Start();
+            Server.Start();
             AddManifest(9103, 4, "100000000001");
             frm_MoveCarsScans备份 depart = new frm_MoveCarsScans备份();
             depart.Show();
@@ -173,7 +159,7 @@ namespace Tests
         [Fact]
         public void NewCarBarcodeIsPrintedAndStored()
         {
-            Start();
+            Server.Start();
             string dir = Path.Combine(Path.GetTempPath(), "carcode-" + Guid.NewGuid().ToString("N"));
             TestSettings.Set("PrinterOutput", dir);
             frm_CarsBarcodePrint form = new frm_CarsBarcodePrint();

@@ -1,4 +1,9 @@
+using System;
 using System.Configuration;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading;
 using System.ServiceModel;
 
 namespace Client.Pub.ServiceProxyFactoryLib
@@ -29,10 +34,44 @@ namespace Client.Pub.ServiceProxyFactoryLib
             binding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
             // Under Mono the first calls to a freshly started server wait for its thread pool.
             binding.SendTimeout = System.TimeSpan.FromMinutes(5);
-            // Mono sometimes loses a call sent on a kept-alive connection: connections are not reused.
-            System.Net.ServicePointManager.MaxServicePointIdleTime = 0;
             ChannelFactory<T> factory = new ChannelFactory<T>(binding, new EndpointAddress(ServiceUrl + typeof(T).Name));
-            return factory.CreateChannel();
+            return (T)new NoContextProxy(factory.CreateChannel(), typeof(T)).GetTransparentProxy();
+        }
+
+        /// <summary>
+        /// Makes each call of a channel without the caller's synchronization context. Mono's HTTP
+        /// channel at times continues the request on that context: on a window's thread, which
+        /// waits for the answer, the call would then never end.
+        /// </summary>
+        private class NoContextProxy : RealProxy
+        {
+            private readonly object channel;
+
+            public NoContextProxy(object channel, Type type) : base(type)
+            {
+                this.channel = channel;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                IMethodCallMessage call = (IMethodCallMessage)msg;
+                SynchronizationContext context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(null);
+                try
+                {
+                    object[] args = call.Args;
+                    object result = call.MethodBase.Invoke(channel, args);
+                    return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
+                }
+                catch (TargetInvocationException e)
+                {
+                    return new ReturnMessage(e.InnerException, call);
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(context);
+                }
+            }
         }
     }
 }
