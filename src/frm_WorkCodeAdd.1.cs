@@ -137,6 +137,19 @@ namespace Client.Exp.ShareClass
             ckIsMyself.Checked = info.Ismyself == "0";
             subCodeInfo = reObj.subObjectList;
             goodsNum = info.GoodsNum ?? 0;
+            // Load fills the code lists and selects the defaults; the stored choices are selected after it.
+            ComboBox[] boxes = { cboOrderType, cboGOODS_TYPE, cboCHARGINGMODE, cboSETTLEMENTWAY, cboPayType, cboGetMember };
+            string[] values = { info.WorkcodeType, info.GoodsType, info.Chargingmode, info.Settlementway, info.PayType, reObj.WorkCode.Receiver };
+            Load += delegate
+            {
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    if (!string.IsNullOrEmpty(values[i]) && boxes[i].DataSource != null)
+                    {
+                        boxes[i].SelectedValue = values[i];
+                    }
+                }
+            };
         }
 
         /// <summary>
@@ -470,13 +483,15 @@ namespace Client.Exp.ShareClass
         }
 
         /// <summary>
-        /// Opens the entry settings and applies them again.
+        /// Opens the entry settings and, once saved, applies them as the server now holds them.
         /// </summary>
         private void linklabWorkCodeSet_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            new frm_WorkCodeSet().ShowDialog(this);
-            setWorkCodeXml = new SetWorkCodeSetXml();
-            LoadControls();
+            if (new frm_WorkCodeSet().ShowDialog(this) == DialogResult.OK)
+            {
+                setWorkCodeXml._setWorkCodeSetInfo = Client.Pub.ServiceProxyFactoryLib.SPF.Create<ISetWorkcodeset>("SetWorkcodesetSrv1").SelectInFoPage(new SetWorkcodesetObject()).DataSetData.Tables["SetWorkcodeset"];
+                LoadControls();
+            }
         }
 
         private void btnClearClientInfo_Click(object sender, EventArgs e)

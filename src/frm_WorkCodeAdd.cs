@@ -472,15 +472,15 @@ namespace Client.Exp.ShareClass
                         //订单打印
                         Client.Exp.ShareClass.frm_SubCodePrint print = new Client.Exp.ShareClass.frm_SubCodePrint();
                         // One label is printed per sub-waybill in subObjectList. The fields are
-                        // set on the same print form each time before PrintCode, and the waybill
-                        // code is read from the text box, which was already cleared above.
+                        // set on the same print form each time before PrintCode, all taken from the
+                        // saved waybill, as the boxes were already cleared above.
                         foreach (MisWorkorderSubObject childwork in pMisWorkCode.subObjectList)
                         {
                             // The sort-area box still holds its hint text when left blank. In that
                             // case the receiver's address is printed as the split unit instead.
-                            if (txtSortAreaCode.Text != "可输入地区名字拼音简写(如:北京是 bj )")
+                            if (pMisWorkCode.WorkCodeInfo.SortAreaCode != "可输入地区名字拼音简写(如:北京是 bj )")
                             {
-                                print.SplitUnit = txtSortAreaCode.Text.Trim();
+                                print.SplitUnit = pMisWorkCode.WorkCodeInfo.SortAreaCode;
                             }
                             else
                             {
@@ -491,7 +491,7 @@ namespace Client.Exp.ShareClass
                             print.WriteUnit = userinfo.CompanyName;
                             print.GetPerson = pMisWorkCode.WorkCodeInfo.GetPerson;
                             print.SubCode = childwork.SubCode;
-                            print.WorkCode = txtWorkCode.Text.Trim();
+                            print.WorkCode = pMisWorkCode.WorkCode.Workcode;
                             print.GoodsNum = Convert.ToInt32(pMisWorkCode.WorkCodeInfo.GoodsNum);
                             print.PrintCode();
                         }

@@ -54,7 +54,7 @@ namespace Tests
             frm_SendScanList station = Open("5002,5003", 0);
             Assert.Equal(new[] { "200000000003" }, Codes(station));
             GridView view = Field<GridView>(station, "gvSomList");
-            Assert.Equal("现金", view.GetRowCellValue(0, "SETTLEMENTWAY"));
+            Assert.Equal("到付", view.GetRowCellValue(0, "SETTLEMENTWAY"));
             Assert.Equal("200000000003-1,200000000003-2,200000000003-3", view.GetRowCellValue(0, "SubWorkcodes"));
             Assert.False(view.Columns["TPL_WORKCODE"].Visible);
             GridView abnormal = Field<GridView>(station, "gvAbnormal");

@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AppServer;
 using Client.Exp.ShareClass;
 using Client.Exp.ShareClass.SqliteHelper;
+using Client.Pub.WinFormsUI.Docking;
 using Common.DataContract.EXP;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static Tests.Reflect;
 
@@ -61,12 +65,13 @@ namespace Tests
             Find<TextBox>(form, "txtOtherCost").Text = "3";
             Call(form, "txtFreight_Leave", null, EventArgs.Empty);
             Assert.Equal("23", Find<TextBox>(form, "txtTotalFee").Text);
-            Find<ComboBox>(form, "cboSETTLEMENTWAY").SelectedValue = "1";
+            Find<ComboBox>(form, "cboSETTLEMENTWAY").SelectedValue = "2";
             Assert.Equal(new[] { "保存成功！是否保留寄件人信息，继续录入下一票" }, Dialogs.Capture(save.PerformClick));
 
             MisWorkcodeinfoObject info = Store.Of<MisWorkcodeinfoObject>().Single(i => i.Workcode == "100000000101");
-            Assert.Equal(new object[] { receiver, "广东省深圳市南山区", "科技园路9号", "440305", "寄件人甲", "样品", 2.5m, 20m, 3m, "1", "华联商贸有限公司", 101L },
+            Assert.Equal(new object[] { receiver, "广东省深圳市南山区", "科技园路9号", "440305", "寄件人甲", "样品", 2.5m, 20m, 3m, "2", "华联商贸有限公司", 101L },
                 new object[] { info.GetPerson, info.GetCity, info.GetAddress, info.SortAreaCode, info.ClientPerson, info.GoodsName, info.GoodsWeight, info.Freight, info.OtherCost, info.Settlementway, info.CilienName, info.ClientNum });
+            Assert.Equal(20m, Store.Of<NetVerificationsheetObject>().Single(n => n.Workcode == "100000000101" && n.CostType == "现付运费").GetMoney);
             Assert.Equal(0, Store.Of<MisWorkStateObject>().Single(s => s.Workcode == "100000000101").CurrentWorkstate);
             Assert.Equal("张明", Store.Of<MisOperationstatusObject>().Single(o => o.Workcode == "100000000101").OperationName);
             Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON='" + receiver + "'"));
@@ -134,12 +139,13 @@ namespace Tests
         {
             frm_WorkCodeAdd form = Open("100000000001");
             Assert.Equal("孙悦", Find<ComboBox>(form, "GetpersonInfoControl11").Text);
+            Assert.Equal(new[] { "月结", "文件" }, new[] { Find<ComboBox>(form, "cboSETTLEMENTWAY").Text, Find<ComboBox>(form, "cboGOODS_TYPE").Text });
             Assert.Equal("3.5", Find<TextBox>(form, "txtGoodWeight").Text);
             Find<TextBox>(form, "txtGoodWeight").Text = "4.2";
             Find<TextBox>(form, "txtGetTel").Text = "021-55005299";
             Assert.Equal(new[] { "修改成功！" }, Dialogs.Capture(Find<Button>(form, "btnSave").PerformClick));
             MisWorkcodeinfoObject info = Store.Of<MisWorkcodeinfoObject>().Single(i => i.Workcode == "100000000001");
-            Assert.Equal(new object[] { 4.2m, "021-55005299", "世纪大道100号", 1001 }, new object[] { info.GoodsWeight, info.GetTel, info.GetAddress, info.UpdateCode });
+            Assert.Equal(new object[] { 4.2m, "021-55005299", "世纪大道100号", 1001, "1", "0" }, new object[] { info.GoodsWeight, info.GetTel, info.GetAddress, info.UpdateCode, info.Settlementway, info.GoodsType });
             Assert.Equal(2, Store.Of<MisWorkorderSubObject>().Count(s => s.Workcode == "100000000001" && s.Dstate == "0"));
             Assert.Single(Store.Of<MisWorkcodeObject>(), w => w.Workcode == "100000000001");
 
@@ -149,6 +155,60 @@ namespace Tests
             Assert.Equal(new[] { "当前运单不可编辑！" }, Dialogs.Capture(Find<Button>(form, "btnSave").PerformClick));
             Store.Of<MisWorkStateObject>().Single(s => s.Workcode == "100000000002").CurrentWorkstate = 0;
             form.Close();
+        }
+
+        [Fact]
+        public void AFieldMadeRequiredThroughTheLinkIsThenRequired()
+        {
+            frm_WorkCodeAdd form = Open(null);
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                frm_WorkCodeSet set = Application.OpenForms.OfType<frm_WorkCodeSet>().FirstOrDefault(f => f.Visible && Field<GridView>(f, "gvWorkCodeSet").RowCount > 0);
+                if (set != null && !Application.OpenForms.OfType<StateBar>().Any())
+                {
+                    timer.Stop();
+                    GridView view = Field<GridView>(set, "gvWorkCodeSet");
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "LABLENAME") == "货物名称");
+                    Field<Button>(set, "btnNeed").PerformClick();
+                    Field<Button>(set, "btnSave").PerformClick();
+                }
+            };
+            timer.Start();
+            Call(form, "linklabWorkCodeSet_LinkClicked", null, null);
+            timer.Dispose();
+            Find<TextBox>(form, "txtWorkCode").Text = "100000000106";
+            Find<ComboBox>(form, "ClientpersonInfoControl11").Text = "寄件人丁";
+            Find<ComboBox>(form, "GetpersonInfoControl11").Text = "收件人丁";
+            TextBox address = Find<TextBox>(form, "txtGetAddress");
+            address.Text = "广东省深圳市南山区科技园路9号";
+            Call(form, "txtGetAddress_Leave", address, EventArgs.Empty);
+            Assert.Equal(new[] { "货物名称  不能为空" }, Dialogs.Capture(Find<Button>(form, "btnSave").PerformClick));
+            Store.Of<SetWorkcodesetObject>().Single(s => s.Lablename == "货物名称").NeedShow = 0;
+            form.Close();
+        }
+
+        [Fact]
+        public void LabelsPrintedAfterASaveCarryTheSavedWaybill()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "labels-" + Guid.NewGuid().ToString("N"));
+            TestSettings.Set("PrinterOutput", dir);
+            frm_WorkCodeAdd form = Open(null);
+            Find<TextBox>(form, "txtWorkCode").Text = "100000000105";
+            Find<ComboBox>(form, "ClientpersonInfoControl11").Text = "寄件人丙";
+            Find<ComboBox>(form, "GetpersonInfoControl11").Text = "收件人丙";
+            TextBox address = Find<TextBox>(form, "txtGetAddress");
+            address.Text = "广东省深圳市南山区科技园路9号";
+            Call(form, "txtGetAddress_Leave", address, EventArgs.Empty);
+            form.subCodeInfo = new List<MisWorkorderSubObject> { new MisWorkorderSubObject { SubCode = "100000000105-1" } };
+            Find<CheckBox>(form, "cboPrint").Checked = true;
+            Dialogs.Capture(Find<Button>(form, "btnSave").PerformClick);
+            form.Close();
+            byte[] printed = File.ReadAllBytes(Directory.GetFiles(dir, "*.png").Single());
+            Directory.Delete(dir, true);
+            new frm_SubCodePrint { WorkCode = "100000000105", SubCode = "100000000105-1", WriteUnit = "北京总部", SplitUnit = "440305", GetPerson = "收件人丙", GoodsNum = 1 }.PrintCode();
+            Assert.Equal(File.ReadAllBytes(Directory.GetFiles(dir, "*.png").Single()), printed);
+            TestSettings.Set("PrinterOutput", "PrinterOutput");
         }
 
         [Fact]

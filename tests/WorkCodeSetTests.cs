@@ -28,7 +28,7 @@ namespace Tests
             form.Show();
             GridView view = Field<GridView>(form, "gvWorkCodeSet");
             Assert.Equal(19, view.RowCount);
-            Assert.Equal(new[] { "运单号", "收货员", "寄件客户" }, Column(view, "LABLENAME").Take(3));
+            Assert.Equal(new[] { "运单号", "收货员", "寄件单位" }, Column(view, "LABLENAME").Take(3));
             Assert.Equal(new[] { "显示", "显示", "显示" }, Column(view, "ISSHOWHIDE").Take(3));
             Assert.Equal(new[] { "必输", "必输", "可输" }, Column(view, "NEEDSHOW").Take(3));
 
@@ -42,7 +42,7 @@ namespace Tests
             frm_WorkCodeSet again = new frm_WorkCodeSet();
             again.Show();
             view = Field<GridView>(again, "gvWorkCodeSet");
-            Assert.Equal(new[] { "运单号", "寄件客户", "收货员" }, Column(view, "LABLENAME").Take(3));
+            Assert.Equal(new[] { "运单号", "寄件单位", "收货员" }, Column(view, "LABLENAME").Take(3));
             Assert.Equal(new[] { "显示", "隐藏", "显示" }, Column(view, "ISSHOWHIDE").Take(3));
             again.Close();
         }
