@@ -81,7 +81,7 @@ namespace Client.Exp.ShareClass
             // The receive directory is emptied first so that only files from this transfer remain
             // in it. If the directory does not exist, a message is shown and the receive still
             // runs.
-            string dirRoot = @"C:\A\";
+            string dirRoot = Application.StartupPath + @"\DataCollector\UploadData\";
             if (Directory.Exists(dirRoot))
             {
                 string[] fileDir = Directory.GetDirectories(dirRoot);
@@ -105,7 +105,6 @@ namespace Client.Exp.ShareClass
                     , MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            dirRoot = @"C:\A\";
             //参数依次为：数据采集器类型、通讯口、通讯速度
             int nError = DataCollector.HTToPC("", 1
                 , 1

@@ -63,7 +63,7 @@ namespace Client.Exp.ShareClass
        {
            // Every file and subfolder here is deleted before upload, so this folder must hold only
            // what the terminal sends.
-           string path = "C:\\A\\";
+           string path = Application.StartupPath + "\\DataCollector\\UploadData\\";
             if (Directory.Exists(path))
             {
                 string[] dirs = Directory.GetDirectories(path);

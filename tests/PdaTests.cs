@@ -19,7 +19,6 @@ namespace Tests
     {
         private readonly string terminal = Path.Combine(Path.GetTempPath(), "pda-terminal");
         private readonly string dataDir = Path.Combine(Application.StartupPath, "DataCollector");
-        private readonly string workDir = Path.Combine(Environment.CurrentDirectory, "C:");
 
         public PdaTests()
         {
@@ -31,7 +30,7 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (string dir in new[] { terminal, dataDir, workDir })
+            foreach (string dir in new[] { terminal, dataDir })
             {
                 if (Directory.Exists(dir))
                 {
@@ -62,24 +61,18 @@ namespace Tests
         [Fact]
         public void CollectorScreenReceivesFromTheTerminalAndListsTheImportedScans()
         {
-            File.WriteAllLines(Path.Combine(terminal, "01LJ.txt"), new[]
-            {
-                Fixed("01|DS1001|20260315|张明", 2, 20, 14, 9),
-                Fixed("01| DS1002 |20260316|李娜", 2, 20, 14, 9),
-            });
             frm_Main main = new frm_Main();
             ScanData form = (ScanData)main.OpenEntry("数据采集器");
-
-            Assert.Equal("上传数据成功", Dialogs.Capture(Find<Button>(form, "btnRecive").PerformClick).Last());
-            string received = Path.Combine(workDir, "A", "01LJ.txt");
-            Assert.Equal(File.ReadAllText(Path.Combine(terminal, "01LJ.txt")), File.ReadAllText(received));
-
-            // The import reads the upload folder, not the receive folder.
-            File.Copy(received, Path.Combine(dataDir, "UploadData", "01LJ.txt"));
-            Find<Button>(form, "btnImpor").PerformClick();
-            Assert.Equal(new object[] { "DS1001", "DS1002" }, Find<ListBox>(form, "listBox1").Items.Cast<object>());
+            // Each receive empties the upload folder the import reads; the list keeps both batches.
+            foreach (string[] codes in new[] { new[] { "DS1001", " DS1002 " }, new[] { "DS1003" } })
+            {
+                File.WriteAllLines(Path.Combine(terminal, "01LJ.txt"), codes.Select(c => Fixed("01|" + c + "|20260315|张明", 2, 20, 14, 9)));
+                Assert.Equal(new[] { "上传数据成功" }, Dialogs.Capture(Find<Button>(form, "btnRecive").PerformClick));
+                Find<Button>(form, "btnImpor").PerformClick();
+            }
+            Assert.Equal(new object[] { "DS1001", "DS1002", "DS1003" }, Find<ListBox>(form, "listBox1").Items.Cast<object>());
             Find<Button>(form, "xButton1").PerformClick();
-            Assert.Equal(new[] { "DS1001", "DS1002" }, form.GetSanValue);
+            Assert.Equal(new[] { "DS1003" }, form.GetSanValue);
             Assert.Equal(DialogResult.OK, form.DialogResult);
             form.Close();
             main.Close();

@@ -12,10 +12,12 @@ static const char *terminal(void)
     return dir != NULL && *dir != '\0' ? dir : "Terminal";
 }
 
-/* Joins a folder and a name into buf; Windows backslashes become slashes. */
+/* Joins a folder and a name into buf as Mono's MONO_IOMAP does: a drive letter is dropped and
+   Windows backslashes become slashes. */
 static void join(char *buf, const char *dir, const char *name)
 {
     char *p;
+    dir += dir[0] != '\0' && dir[1] == ':' ? 2 : 0;
     snprintf(buf, 4096, "%s/%s", dir, name);
     for (p = buf; *p != '\0'; p++)
     {
