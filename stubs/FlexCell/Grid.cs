@@ -267,11 +267,11 @@ namespace FlexCell
         }
 
         /// <summary>
-        /// The printer stand-in: writes each page as a PNG into the folder of the appSetting PrinterOutput.
+        /// The printer stand-in: writes each page as a PNG into the folder of the appSetting PrinterOutput, under the program's folder when relative.
         /// </summary>
         public void Print()
         {
-            string dir = ConfigurationManager.AppSettings["PrinterOutput"] ?? "PrinterOutput";
+            string dir = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["PrinterOutput"] ?? "PrinterOutput");
             Directory.CreateDirectory(dir);
             string name = DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + "_" + (++jobs);
             List<Bitmap> pages = RenderPages(2);
