@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,6 +45,18 @@ namespace Tests
             return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.png") : new string[0];
         }
 
+        /// <summary>
+        /// The lowest line that is not white on a page, read from a copy an eighth of its size.
+        /// </summary>
+        private static int Bottom(string page)
+        {
+            using (Bitmap full = new Bitmap(page))
+            using (Bitmap small = new Bitmap(full, full.Width / 8, full.Height / 8))
+            {
+                return Enumerable.Range(0, small.Height).Last(y => Enumerable.Range(0, small.Width).Any(x => small.GetPixel(x, y).R < 250));
+            }
+        }
+
         [Fact]
         public void WayBillFillsTheFormCellsAndTicksThePaymentBox()
         {
@@ -84,7 +97,10 @@ namespace Tests
             Assert.Equal("801260300102", grid.Cell(48, 2).Text);
             Assert.Equal("300.00", grid.Cell(56, 2).Text);
             Field<Button>(form, "btnPrint").PerformClick();
-            Assert.Equal(2, Pages(dir).Length);
+            // One slip a page: both pages end where a slip ends.
+            string[] pages = Pages(dir);
+            Assert.Equal(2, pages.Length);
+            Assert.Equal(Bottom(pages[0]), Bottom(pages[1]));
             form.Close();
         }
 

@@ -31,7 +31,10 @@ namespace FlexCell
     public class Grid : ScrollableControl
     {
         private const int DefaultWidth = 70;
-        private const int DefaultHeight = 20;
+        /// <summary>
+        /// Row height when none is set: an A4 page inside its margins holds 47 such rows, a back-bill slip's block.
+        /// </summary>
+        private const int DefaultHeight = 23;
         private const int HeadWidth = 36;
 
         /// <summary>
