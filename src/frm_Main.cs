@@ -38,7 +38,7 @@ namespace Client.Exp.ShareClass
             entries.Add("城市区域选择", code => CityAreaPicker());
             entries.Add("线路测试", code => new CacheTable.frmTestRoute());
             entries.Add("承运商查询", code => new frm_CarriersSearch());
-            entries.Add("承运商选择控件", code => new CarrierUserControl());
+            entries.Add("承运商选择控件", code => HostedPicker("承运商选择控件", new CarrierUserControl(), c => { }));
             entries.Add("运单详情", code => new frm_WorkCodeDetail(code));
             entries.Add("发件扫描清单", code =>
             {
