@@ -31,7 +31,10 @@ namespace FlexCell
     public class Grid : ScrollableControl
     {
         private const int DefaultWidth = 70;
-        private const int DefaultHeight = 20;
+        /// <summary>
+        /// Row height when none is set: an A4 page inside its margins holds 47 such rows, a back-bill slip's block.
+        /// </summary>
+        private const int DefaultHeight = 23;
         private const int HeadWidth = 36;
 
         /// <summary>
@@ -267,11 +270,11 @@ namespace FlexCell
         }
 
         /// <summary>
-        /// The printer stand-in: writes each page as a PNG into the folder of the appSetting PrinterOutput.
+        /// The printer stand-in: writes each page as a PNG into the folder of the appSetting PrinterOutput, under the program's folder when relative.
         /// </summary>
         public void Print()
         {
-            string dir = ConfigurationManager.AppSettings["PrinterOutput"] ?? "PrinterOutput";
+            string dir = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["PrinterOutput"] ?? "PrinterOutput");
             Directory.CreateDirectory(dir);
             string name = DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + "_" + (++jobs);
             List<Bitmap> pages = RenderPages(2);
