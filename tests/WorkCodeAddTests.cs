@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using AppServer;
 using Client.Exp.ShareClass;
 using Client.Exp.ShareClass.SqliteHelper;
 using Common.DataContract.EXP;
+using DevExpress.XtraGrid;
 using Xunit;
 using static Tests.Reflect;
 
@@ -68,7 +70,10 @@ namespace Tests
             Assert.Equal(new object[] { receiver, "广东省深圳市南山区", "科技园路9号", "440305", "寄件人甲", "样品", 2.5m, 20m, 3m, "1", "华联商贸有限公司", 101L },
                 new object[] { info.GetPerson, info.GetCity, info.GetAddress, info.SortAreaCode, info.ClientPerson, info.GoodsName, info.GoodsWeight, info.Freight, info.OtherCost, info.Settlementway, info.CilienName, info.ClientNum });
             Assert.Equal(0, Store.Of<MisWorkStateObject>().Single(s => s.Workcode == "100000000101").CurrentWorkstate);
-            Assert.Equal("张明", Store.Of<MisOperationstatusObject>().Single(o => o.Workcode == "100000000101").OperationName);
+            frm_WorkCodeDetail detail = new frm_WorkCodeDetail("100000000101");
+            detail.Show();
+            Assert.Contains("【北京总部】已录单", ((DataTable)Field<GridControl>(detail, "gcFlowInfo").DataSource).Rows.Cast<DataRow>().Select(r => r["Event"]));
+            detail.Close();
             Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON='" + receiver + "'"));
 
             // The second waybill takes the receiver from the picker, which now offers it.

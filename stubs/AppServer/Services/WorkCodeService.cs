@@ -55,6 +55,7 @@ namespace AppServer.Services
                     Store.Of<MisWorkStateObject>().Add(pMisWorkCode.WorkCodeCurState);
                     pMisWorkCode.operateObj.Workcode = code;
                     pMisWorkCode.operateObj.WorkId = workId;
+                    pMisWorkCode.operateObj.Dstate = pMisWorkCode.operateObj.Dstate ?? "0";
                     Store.Of<MisOperationstatusObject>().Add(pMisWorkCode.operateObj);
                 }
                 pMisWorkCode.WorkCodeInfo.WorkId = workId;
