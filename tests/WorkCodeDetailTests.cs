@@ -51,8 +51,8 @@ namespace Tests
         public void StoredWaybillShowsItsDataStateFlowAndEachTabsRowsWithNames()
         {
             frm_WorkCodeDetail form = Open("100000000001");
-            Assert.Equal(new[] { "100000000001", "孙悦", "零散客户", "13500005201", "受理" },
-                new[] { "txt_workcode", "txtName", "txtClientName", "txtPhone", "txtOrderState" }.Select(b => Text(form, b)));
+            Assert.Equal(new[] { "100000000001", "孙悦", "零散客户", "13500005201", "受理", "北京总部" },
+                new[] { "txt_workcode", "txtName", "txtClientName", "txtPhone", "txtOrderState", "txtSendUnit" }.Select(b => Text(form, b)));
             Assert.Contains("【北京总部】已录单", Column((DataTable)Field<GridControl>(form, "gcFlowInfo").DataSource, "Event"));
 
             DataTable abnormal = Tab(form, 2, "gc_AbnormalSearch");
@@ -81,6 +81,13 @@ namespace Tests
             Assert.Equal(new[] { "", "客户来电要求周末派送" }, Column(registrations, "CUSTOMERREGISTRATION"));
             Assert.Equal(new[] { "张明", "李丽" }, Column(registrations, "WRITE_CODE"));
             Assert.Equal("发送到APP", registrations.Rows[1]["APPSTATE"]);
+            form.Close();
+
+            form = Open("200000000003");
+            Assert.Equal(new[] { "签收", "200000000103", "顺达物流", "SD20261209001", "2026-12-09 18:00:00" },
+                new[] { "txtOrderState", "txtReceiptCode", "txt_CarrierName", "txt_SendCode", "txt_SendScaneTime" }.Select(b => Text(form, b)));
+            Assert.True(Field<CheckBox>(form, "cbx_IsShare").Checked && Field<CheckBox>(form, "cbx_IsRelation").Checked);
+            Assert.Equal(new[] { "【天河网点】已录单", "货物已到【北京总部】" }, Column((DataTable)Field<GridControl>(form, "gcReceipt").DataSource, "Event"));
             form.Close();
         }
 

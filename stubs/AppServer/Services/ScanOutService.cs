@@ -10,7 +10,8 @@ namespace AppServer.Services
 {
     /// <summary>
     /// One scanned waybill of a load manifest (MisScanoutmasterObject): the pieces and weight
-    /// scanned, the sub numbers scanned and, for a third-party handover, the courier's number.
+    /// scanned, the sub numbers scanned and, for a third-party handover, the courier's number;
+    /// the unit and time of the send scan, the carrier and its shipping number, IsShare "0" not shared.
     /// </summary>
     public class ScanoutlistRecord
     {
@@ -21,6 +22,11 @@ namespace AppServer.Services
         public decimal ActWeight { get; set; }
         public string ScanSubWorkcodes { get; set; }
         public string TplWorkcode { get; set; }
+        public int? WriteUnit { get; set; }
+        public DateTime? WriteTime { get; set; }
+        public string CarriersName { get; set; }
+        public string SendCode { get; set; }
+        public string IsShare { get; set; }
     }
 
     public class ScanOutService : IMisScanoutmasterSearch

@@ -134,6 +134,16 @@ namespace AppServer.Services
     }
 
     /// <summary>
+    /// The receipt (return slip) of a waybill: its code, under which its flow is stored, and when it was entered.
+    /// </summary>
+    public class ReceiptRecord
+    {
+        public string Workcode { get; set; }
+        public string ReceiptCode { get; set; }
+        public DateTime WriteTime { get; set; }
+    }
+
+    /// <summary>
     /// The head image of an employee.
     /// </summary>
     public class HeadImageRecord
@@ -147,7 +157,7 @@ namespace AppServer.Services
         /// <summary>
         /// The waybill of graph.Workcode in state graph.Dstate with its detail, state, signing,
         /// interception, third-party number, latest new address, flow (its operations and the
-        /// receiver's states) and sub-orders; null when there is none.
+        /// receiver's states), receipt code and flow, send scans and sub-orders; null when there is none.
         /// </summary>
         public WorkCodeDetailInfoObject SearchWorkCodeDetail(MisWorkcodeObject graph)
         {
@@ -165,11 +175,14 @@ namespace AppServer.Services
             detail.InterceptInfo = Store.Of<MisInterceptObject>().LastOrDefault(i => i.Workcode == code);
             detail.MisTplWorkcodeObj = Store.Of<MisTplWorkcodeObject>().LastOrDefault(t => t.Workcode == code) ?? new MisTplWorkcodeObject();
             detail.NewAddress = Store.Of<MisUpdateaddressObject>().Where(a => a.Workcode == code).Select(a => a.GetAddress).LastOrDefault();
-            detail.OperateInfo = Set("MisOperationstatus", Flow, Store.Of<MisOperationstatusObject>().Where(o => o.Workcode == code && o.Dstate == "0").Select(o => new object[]
+            ReceiptRecord receipt = Store.Of<ReceiptRecord>().LastOrDefault(r => r.Workcode == code) ?? new ReceiptRecord();
+            detail.ReceiptCode = receipt.ReceiptCode;
+            detail.OperateInfo = Operations(code, header.WriteTime);
+            detail.OperateReceiptInfo = Operations(receipt.ReceiptCode, receipt.WriteTime);
+            detail.SendScaneDt = Set("SendScane", "WRITE_UNIT CARRIERSNAME WRITE_TIME SENDCODE ISSHARE", Store.Of<ScanoutlistRecord>().Where(l => l.Workcode == code).Select(l => new object[]
             {
-                o.OperationType == 0 ? header.WriteTime : null, o.OperationType, o.OperationCode, o.OperationName, o.OperationUnit, o.OperationUnitname
-            }));
-            detail.OperateReceiptInfo = Set("MisOperationstatus", Flow, new object[0][]);
+                l.WriteUnit, l.CarriersName, l.WriteTime, l.SendCode, l.IsShare
+            })).Tables[0];
             detail.ReceiverState = Set("MisOperationstatus", "OPERATION_TIME REMARK OPERATION_UNITNAME OPERATION_NAME", Store.Of<ReceiverStateRecord>().Where(r => r.Workcode == code).Select(r => new object[] { r.Time, r.Remark, r.UnitName, r.Name }));
             detail.SubCodeInfo = SubCodes(code);
             return detail;
@@ -279,6 +292,18 @@ namespace AppServer.Services
         /// The columns of a flow table.
         /// </summary>
         private const string Flow = "OPERATION_TIME OPERATION_TYPE OPERATION_CODE OPERATION_NAME OPERATION_UNIT OPERATION_UNITNAME TARGET_CODE TPL_WORKCODE CLIENT_NAME REMARK Phone Event";
+
+        /// <summary>
+        /// The flow of the operations in force stored under a code; the entry has the time given
+        /// and, as its target, the unit it was entered at (the start station).
+        /// </summary>
+        private static DataSet Operations(string code, DateTime? entered)
+        {
+            return Set("MisOperationstatus", Flow, Store.Of<MisOperationstatusObject>().Where(o => o.Workcode == code && o.Dstate == "0").Select(o => new object[]
+            {
+                o.OperationType == 0 ? entered : null, o.OperationType, o.OperationCode, o.OperationName, o.OperationUnit, o.OperationUnitname, o.OperationType == 0 ? o.OperationUnit : null
+            }));
+        }
 
         /// <summary>
         /// The sub-orders in force of a waybill, with room for their scan count and trace.
