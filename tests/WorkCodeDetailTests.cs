@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Client.Exp.ShareClass;
 using Client.Pub;
+using Client.Pub.WinFormsUI.Docking;
 using Client.Pub.WinFormsUI.Controls.CompanySelect;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -81,6 +82,26 @@ namespace Tests
             Assert.Equal(new[] { "", "客户来电要求周末派送" }, Column(registrations, "CUSTOMERREGISTRATION"));
             Assert.Equal(new[] { "张明", "李丽" }, Column(registrations, "WRITE_CODE"));
             Assert.Equal("发送到APP", registrations.Rows[1]["APPSTATE"]);
+
+            Tab(form, 13, "gcBusMonitor");
+            Field<GridView>(form, "gvBusMonitor").FocusedRowHandle = 1;
+            List<string> listed = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                frm_SendScanList list = Application.OpenForms.OfType<frm_SendScanList>().FirstOrDefault(f => f.Visible);
+                if (list != null && !Application.OpenForms.OfType<StateBar>().Any())
+                {
+                    timer.Stop();
+                    GridView rows = Field<GridView>(list, "gvSomList");
+                    listed = Enumerable.Range(0, rows.RowCount).Select(i => rows.GetRowCellValue(i, "WORKCODE").ToString()).ToList();
+                    list.Close();
+                }
+            };
+            timer.Start();
+            Call(form, "repositoryItemHyperLinkEdit3_Click", null, EventArgs.Empty);
+            timer.Dispose();
+            Assert.Equal(new[] { "100000000001" }, listed);
             form.Close();
 
             form = Open("200000000003");
