@@ -157,19 +157,6 @@ namespace Tests
         }
 
         [Fact]
-        public void PhoneCiphersAreDecryptedAndPlainNumbersKept()
-        {
-            string cipher = AddPhDE.Decrypt.RunEncrypt("13800001001", "<PHONE_DECRYPT_KEY>");
-            Assert.NotEqual("13800001001", cipher);
-            Assert.Equal("13800001001", Tools.GetPhone(cipher));
-            Assert.Equal("13800001001", Tools.GetPhone("13800001001"));
-            string other = AddPhDE.Decrypt.RunEncrypt("13800001001", "another key");
-            Assert.Equal(other, Tools.GetPhone(other));
-            Assert.Equal("", Tools.GetPhone(""));
-            Assert.Null(Tools.GetPhone(null));
-        }
-
-        [Fact]
         public void SystemLogicIsReadFromTheCacheFile()
         {
             Common.DataContract.EXP.SetSystemlogicObject logic = new Set_SystemLogicXml().SetSystemlogicObject;

@@ -113,6 +113,20 @@ namespace Tests
         }
 
         [Fact]
+        public void CipherPhonesAreShownDecryptedOnlyToAUserWithRight261()
+        {
+            frm_WorkCodeDetail form = Open("9000000000006");
+            Assert.Equal(new[] { "1iaHoUit0vlhPqjvqcAdiw==", "xu2QN3PhHxWzwKh8hjex7Q==" }, new[] { Text(form, "txtPhone"), Text(form, "txttel") });
+            form.Close();
+            DockContent.userinfo.PopedomString += ",261";
+            form = new frm_WorkCodeDetail("9000000000006");
+            form.Show();
+            Program.LoadUser();
+            Assert.Equal(new[] { "13100009701", "010-62007701" }, new[] { Text(form, "txtPhone"), Text(form, "txttel") });
+            form.Close();
+        }
+
+        [Fact]
         public void UnknownWaybillClosesTheScreenWithoutAMessage()
         {
             Server.Start();

@@ -5,7 +5,7 @@ using System.Text;
 namespace AddPhDE
 {
     /// <summary>
-    /// Turns stored phone-number ciphers back into phone numbers, and makes such ciphers.
+    /// Turns stored phone-number ciphers back into phone numbers.
     /// The scheme: AES-256 in CBC mode with PKCS7 padding over the UTF-8 text; the key is the
     /// SHA-256 hash and the IV the MD5 hash of the UTF-8 key text; the cipher is written in Base64.
     /// </summary>
@@ -29,19 +29,6 @@ namespace AddPhDE
             catch (Exception)
             {
                 return "-1";
-            }
-        }
-
-        /// <summary>
-        /// Gives the cipher of a text under this key.
-        /// </summary>
-        public static string RunEncrypt(string text, string key)
-        {
-            byte[] plain = Encoding.UTF8.GetBytes(text);
-            using (Aes aes = CreateAes(key))
-            using (ICryptoTransform encryptor = aes.CreateEncryptor())
-            {
-                return Convert.ToBase64String(encryptor.TransformFinalBlock(plain, 0, plain.Length));
             }
         }
 
