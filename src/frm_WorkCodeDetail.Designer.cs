@@ -227,6 +227,7 @@ namespace Client.Exp.ShareClass
             this.gcSearchCustomerRegistration.MainView = lvSearchCustomerRegistration;
             this.tabPage9.Controls.Add(gcSearchCustomerRegistration);
             this.repositoryItemMemoEdit2 = new RepositoryItemMemoEdit();
+            this.repositoryItemMemoEdit2.Leave += new System.EventHandler(this.repositoryItemMemoEdit2_Leave);
             this.repositoryItemPictureEdit1 = new RepositoryItemPictureEdit();
             this.repositoryItemHyperLinkEdit2 = new RepositoryItemHyperLinkEdit();
             this.repositoryItemHyperLinkEdit2.Click += new System.EventHandler(this.repositoryItemHyperLinkEdit2_Click);

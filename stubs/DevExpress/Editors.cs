@@ -90,6 +90,11 @@ namespace DevExpress.XtraEditors.Repository
 
         internal void RaiseClick(bool twice) => (twice ? DoubleClick : Click)?.Invoke(this, EventArgs.Empty);
 
+        /// <summary>Raised when the editor of a cell using this editor is left.</summary>
+        public event EventHandler Leave;
+
+        internal void RaiseLeave() => Leave?.Invoke(this, EventArgs.Empty);
+
         /// <summary>Starts designer initialisation.</summary>
         public void BeginInit()
         {

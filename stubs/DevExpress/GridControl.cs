@@ -54,7 +54,8 @@ namespace DevExpress.XtraGrid
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             grid.CellBeginEdit += GridCellBeginEdit;
             grid.EditingControlShowing += (s, e) => { View.ActiveEditor = editor; View.RaiseShownEditor(); };
-            grid.CellEndEdit += (s, e) => { View.ActiveEditor = null; };
+            // The editor is left once the grid has ended the edit, as a handler may refill the grid.
+            grid.CellEndEdit += (s, e) => { View.ActiveEditor = null; RepositoryItem item = Col(e.ColumnIndex).ColumnEdit; if (item != null) BeginInvoke((Action)item.RaiseLeave); };
             grid.CellFormatting += GridCellFormatting;
             grid.CellParsing += GridCellParsing;
             grid.DataError += (s, e) => { e.ThrowException = false; };
