@@ -40,14 +40,8 @@ namespace Client.Exp.ShareClass
             entries.Add("承运商查询", code => new frm_CarriersSearch());
             entries.Add("承运商选择控件", code => new CarrierUserControl());
             entries.Add("运单详情", code => new frm_WorkCodeDetail(code));
-            entries.Add("发件扫描清单", code =>
-            {
-                // The header a dispatch screen hands the list: its unit and time (the print reads them).
-                frm_SendScanList form = new frm_SendScanList(code, 0);
-                form.WriteUnit = user.CompanyName;
-                form.txtWriteTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                return form;
-            });
+            entries.Add("发件扫描清单", code => SendList(code, 0, user));
+            entries.Add("转第三方发件清单", code => SendList(code, 1, user));
             entries.Add("发车扫描", code => new frm_MoveCarsScans());
             entries.Add("发车扫描(旧)", code => new frm_MoveCarsScans备份());
             entries.Add("到车扫描", code => new frm_ArriveCarsScans());
@@ -101,6 +95,20 @@ namespace Client.Exp.ShareClass
             {
                 form.Show(this);
             }
+            return form;
+        }
+
+        /// <summary>
+        /// The send list of the dispatch ids of the box, of the kind (0 station, 1 third party): one
+        /// numeric id by the numeric constructor, whose id the summary slip prints. The header a
+        /// dispatch screen hands the list: its unit and time (the prints read them).
+        /// </summary>
+        private static Control SendList(string code, int isTplflag, UserInfo user)
+        {
+            long somId;
+            frm_SendScanList form = long.TryParse(code, out somId) ? new frm_SendScanList(somId, isTplflag) : new frm_SendScanList(code, isTplflag);
+            form.WriteUnit = user.CompanyName;
+            form.txtWriteTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             return form;
         }
 

@@ -125,5 +125,25 @@ namespace Tests
             Assert.Single(Directory.GetFiles(output, "*.png"));
             TestSettings.Set("PrinterOutput", "PrinterOutput");
         }
+
+        [Fact]
+        public void SummarySlipOfTheMainWindowsListHasItsDispatchAsBarCode()
+        {
+            Server.Start();
+            frm_Main main = new frm_Main();
+            Field<TextBox>(main, "txtWorkCode").Text = "5004";
+            frm_SendScanList form = (frm_SendScanList)main.OpenEntry("发件扫描清单");
+            string barcode = null;
+            Timer print = OnShown<frm_SiteSendPrite>(f =>
+            {
+                barcode = Field<FlexCell.Grid>(f, "grid1").Cell(3, 15).Text;
+                f.Close();
+            });
+            Call(form, "btn_PrintTotvl_Click", null, EventArgs.Empty);
+            print.Dispose();
+            form.Close();
+            main.Close();
+            Assert.Equal("5004", barcode);
+        }
     }
 }
