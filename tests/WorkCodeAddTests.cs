@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +10,7 @@ using Client.Exp.ShareClass;
 using Client.Exp.ShareClass.SqliteHelper;
 using Client.Pub.WinFormsUI.Docking;
 using Common.DataContract.EXP;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static Tests.Reflect;
@@ -73,7 +75,10 @@ namespace Tests
                 new object[] { info.GetPerson, info.GetCity, info.GetAddress, info.SortAreaCode, info.ClientPerson, info.GoodsName, info.GoodsWeight, info.Freight, info.OtherCost, info.Settlementway, info.CilienName, info.ClientNum });
             Assert.Equal(20m, Store.Of<NetVerificationsheetObject>().Single(n => n.Workcode == "100000000101" && n.CostType == "现付运费").GetMoney);
             Assert.Equal(0, Store.Of<MisWorkStateObject>().Single(s => s.Workcode == "100000000101").CurrentWorkstate);
-            Assert.Equal("张明", Store.Of<MisOperationstatusObject>().Single(o => o.Workcode == "100000000101").OperationName);
+            frm_WorkCodeDetail detail = new frm_WorkCodeDetail("100000000101");
+            detail.Show();
+            Assert.Contains("【北京总部】已录单", ((DataTable)Field<GridControl>(detail, "gcFlowInfo").DataSource).Rows.Cast<DataRow>().Select(r => r["Event"]));
+            detail.Close();
             Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON='" + receiver + "'"));
 
             // The second waybill takes the receiver from the picker, which now offers it.

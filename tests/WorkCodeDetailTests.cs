@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Client.Exp.ShareClass;
 using Client.Pub;
+using Client.Pub.WinFormsUI.Docking;
 using Client.Pub.WinFormsUI.Controls.CompanySelect;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -51,8 +52,8 @@ namespace Tests
         public void StoredWaybillShowsItsDataStateFlowAndEachTabsRowsWithNames()
         {
             frm_WorkCodeDetail form = Open("100000000001");
-            Assert.Equal(new[] { "100000000001", "孙悦", "零散客户", "13500005201", "受理" },
-                new[] { "txt_workcode", "txtName", "txtClientName", "txtPhone", "txtOrderState" }.Select(b => Text(form, b)));
+            Assert.Equal(new[] { "100000000001", "孙悦", "零散客户", "13500005201", "受理", "北京总部" },
+                new[] { "txt_workcode", "txtName", "txtClientName", "txtPhone", "txtOrderState", "txtSendUnit" }.Select(b => Text(form, b)));
             Assert.Contains("【北京总部】已录单", Column((DataTable)Field<GridControl>(form, "gcFlowInfo").DataSource, "Event"));
 
             DataTable abnormal = Tab(form, 2, "gc_AbnormalSearch");
@@ -81,6 +82,47 @@ namespace Tests
             Assert.Equal(new[] { "", "客户来电要求周末派送" }, Column(registrations, "CUSTOMERREGISTRATION"));
             Assert.Equal(new[] { "张明", "李丽" }, Column(registrations, "WRITE_CODE"));
             Assert.Equal("发送到APP", registrations.Rows[1]["APPSTATE"]);
+
+            Tab(form, 13, "gcBusMonitor");
+            Field<GridView>(form, "gvBusMonitor").FocusedRowHandle = 1;
+            List<string> listed = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                frm_SendScanList list = Application.OpenForms.OfType<frm_SendScanList>().FirstOrDefault(f => f.Visible);
+                if (list != null && !Application.OpenForms.OfType<StateBar>().Any())
+                {
+                    timer.Stop();
+                    GridView rows = Field<GridView>(list, "gvSomList");
+                    listed = Enumerable.Range(0, rows.RowCount).Select(i => rows.GetRowCellValue(i, "WORKCODE").ToString()).ToList();
+                    list.Close();
+                }
+            };
+            timer.Start();
+            Call(form, "repositoryItemHyperLinkEdit3_Click", null, EventArgs.Empty);
+            timer.Dispose();
+            Assert.Equal(new[] { "100000000001" }, listed);
+            form.Close();
+
+            form = Open("200000000003");
+            Assert.Equal(new[] { "签收", "200000000103", "顺达物流", "SD20261209001", "2026-12-09 18:00:00" },
+                new[] { "txtOrderState", "txtReceiptCode", "txt_CarrierName", "txt_SendCode", "txt_SendScaneTime" }.Select(b => Text(form, b)));
+            Assert.True(Field<CheckBox>(form, "cbx_IsShare").Checked && Field<CheckBox>(form, "cbx_IsRelation").Checked);
+            Assert.Equal(new[] { "【天河网点】已录单", "货物已到【北京总部】" }, Column((DataTable)Field<GridControl>(form, "gcReceipt").DataSource, "Event"));
+            form.Close();
+        }
+
+        [Fact]
+        public void CipherPhonesAreShownDecryptedOnlyToAUserWithRight261()
+        {
+            frm_WorkCodeDetail form = Open("9000000000006");
+            Assert.Equal(new[] { "1iaHoUit0vlhPqjvqcAdiw==", "xu2QN3PhHxWzwKh8hjex7Q==" }, new[] { Text(form, "txtPhone"), Text(form, "txttel") });
+            form.Close();
+            DockContent.userinfo.PopedomString += ",261";
+            form = new frm_WorkCodeDetail("9000000000006");
+            form.Show();
+            Program.LoadUser();
+            Assert.Equal(new[] { "13100009701", "010-62007701" }, new[] { Text(form, "txtPhone"), Text(form, "txttel") });
             form.Close();
         }
 
