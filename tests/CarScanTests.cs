@@ -27,32 +27,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action and, once a window of type T it opens is ready, acts on it.
-        /// </summary>
-        private static void WhenShown<T>(Action action, Func<T, bool> ready, Action<T> onShown) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && ready(f));
-                if (form != null)
-                {
-                    timer.Stop();
-                    onShown(form);
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        /// <summary>
         /// A manifest of the dispatch scans holding one stored waybill, for the tests alone.
         /// </summary>
         private static void AddManifest(long somId, long receiveUnit, string workcode)
@@ -70,13 +44,12 @@ namespace Tests
             frm_MoveCarsScans depart = new frm_MoveCarsScans();
             depart.Show();
             string barcode = null;
-            WhenShown<frm_CarsBarcodePrint>(() => Call(depart, "LlbPrintBarCodeLinkClicked", null, null),
-                print => Find<ComboBox>(print, "cboCarLineName").Items.Count > 0, print =>
+            Dialogs.While<frm_CarsBarcodePrint>(() => Call(depart, "LlbPrintBarCodeLinkClicked", null, null), print =>
             {
                 Find<ComboBox>(print, "cboCarLineName").SelectedIndex = 0;
                 Find<Button>(print, "xButton1").PerformClick();
                 barcode = print.CarCode;
-            });
+            }, print => Find<ComboBox>(print, "cboCarLineName").Items.Count > 0);
             Assert.Equal(barcode, Find<TextBox>(depart, "txtCarBarCode").Text);
             Assert.Equal("京沪穗干线", Find<TextBox>(depart, "txtCarName").Text);
             Assert.Equal("王强", Find<TextBox>(depart, "txtDriverName").Text);
@@ -171,7 +144,7 @@ namespace Tests
             Assert.Equal("京B67890", Find<TextBox>(form, "txtCarNumbers").Text);
             Assert.Equal("赵磊", Find<ComboBox>(form, "cboDrivers").Text);
 
-            WhenShown<frm_CarCodePrint>(Find<Button>(form, "btnPrint").PerformClick, label => true, label => Find<Button>(label, "btnPrint").PerformClick());
+            Dialogs.While<frm_CarCodePrint>(Find<Button>(form, "btnPrint").PerformClick, label => Find<Button>(label, "btnPrint").PerformClick());
             Assert.Single(Directory.GetFiles(dir, "*.png"));
 
             Find<Button>(form, "xButton1").PerformClick();

@@ -17,41 +17,6 @@ namespace Tests
 {
     public class CostTests
     {
-        /// <summary>
-        /// Answers the next save dialog with the given path while the action runs; true when one was shown.
-        /// The dialog's window is disposed after, as its finalizer fails under Mono once its owner is gone.
-        /// </summary>
-        private static bool SaveAs(string path, Action action)
-        {
-            Form shown = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    FieldInfo owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(form) as FileDialog;
-                    if (dialog != null)
-                    {
-                        shown = form;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            shown?.Dispose();
-            return shown != null;
-        }
-
         [Fact]
         public void CostDetailsListTheUnitsRowsNumberedAndExportThem()
         {
@@ -67,7 +32,7 @@ namespace Tests
 
             string path = Path.Combine(Path.GetTempPath(), "cost_" + Guid.NewGuid().ToString("N") + ".xls");
             string[] texts = null;
-            Assert.True(SaveAs(path, () => texts = Dialogs.Capture(Field<Button>(form, "btnExport").PerformClick).ToArray()));
+            Assert.True(Dialogs.FileName(path, () => texts = Dialogs.Capture(Field<Button>(form, "btnExport").PerformClick).ToArray()));
             Assert.Equal(new[] { "导出成功！" }, texts);
             using (FileStream fs = File.OpenRead(path))
             {
@@ -90,7 +55,7 @@ namespace Tests
             form.Show();
             Assert.Equal(0, Field<GridView>(form, "gvInfo").RowCount);
             string[] texts = null;
-            Assert.False(SaveAs(Path.GetTempFileName(), () => texts = Dialogs.Capture(Field<Button>(form, "btnExport").PerformClick).ToArray()));
+            Assert.False(Dialogs.FileName(Path.GetTempFileName(), () => texts = Dialogs.Capture(Field<Button>(form, "btnExport").PerformClick).ToArray()));
             Assert.Equal(new[] { "没有要导出的数据！" }, texts);
             form.Close();
         }

@@ -143,35 +143,6 @@ namespace Tests
             Assert.Equal("上传数据失败", Dialogs.Capture(() => DataReadAndDownNew.SendData()).Last());
         }
 
-        /// <summary>
-        /// Runs an import, choosing the file in the open-file dialog it shows.
-        /// </summary>
-        private static DataTable Choose(string path, Func<DataTable> import)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    ComboBox name = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name != null)
-                    {
-                        name.Text = path;
-                        form.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                return import();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
         private static string Sheet(IWorkbook book, string file, params string[][] rows)
         {
             ISheet sheet = book.CreateSheet("Sheet1");
@@ -199,13 +170,14 @@ namespace Tests
         {
             string xls = Sheet(new HSSFWorkbook(), "pda-import.xls",
                 new[] { "运单号", null, "收件人" }, new[] { "DS1001", "x", "张明" }, new[] { "DS1002", null, "李娜" });
-            DataTable table = Choose(xls, ImportFromExcel.Import);
+            DataTable table = null;
+            Dialogs.FileName(xls, () => table = ImportFromExcel.Import());
             Assert.Equal(new[] { "运单号", "F2", "收件人" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new[] { "DS1001|x|张明", "DS1002||李娜" }, table.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
 
             string xlsx = Sheet(new XSSFWorkbook(), "pda-import.xlsx", new[] { "运单号", "代收款" }, new[] { "DS2001", "120" });
             string chosen = "";
-            table = Choose(xlsx, () => ImportFromExcel.Import(ref chosen));
+            Dialogs.FileName(xlsx, () => table = ImportFromExcel.Import(ref chosen));
             Assert.Equal(xlsx, chosen);
             Assert.Equal("120", table.Rows.Cast<DataRow>().Single()["代收款"]);
             File.Delete(xls);
@@ -223,7 +195,8 @@ namespace Tests
             string[] gap = new string[72];
             gap[1] = "DS3002";
             string path = Sheet(new XSSFWorkbook(), "pda-courier.xlsx", new[] { "标题" }, new[] { "表头" }, new[] { "序号" }, row, gap, row);
-            DataTable table = Choose(path, ImportFromExcel.ImportQUAVELIN);
+            DataTable table = null;
+            Dialogs.FileName(path, () => table = ImportFromExcel.ImportQUAVELIN());
             DataRow taken = table.Rows.Cast<DataRow>().Single();
             Assert.Equal("DS3001", taken["运单号"]);
             Assert.Equal("序号:7; 大巴:2; AM", taken["配送要求"]);

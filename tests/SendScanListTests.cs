@@ -28,26 +28,6 @@ namespace Tests
             return Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "WORKCODE").ToString()).ToList();
         }
 
-        /// <summary>
-        /// Runs the action on the first shown form of type T while a modal loop waits, once no
-        /// status bar is open (the forms' Load pumps messages while it shows one).
-        /// </summary>
-        private static Timer OnShown<T>(Action<T> action) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null && !Application.OpenForms.OfType<StateBar>().Any())
-                {
-                    timer.Stop();
-                    action(form);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void SearchListsTheScansOfTheDispatchesOfItsKindWithTheirAnomalies()
         {
@@ -100,20 +80,19 @@ namespace Tests
             form.WriteUnit = "北京总部";
             form.LineName = "京沪线";
             FlexCell.Grid grid = null;
-            Timer mould = OnShown<frm_CheckMould>(f =>
+            // The forms' Load pumps messages while it shows a status bar: they are acted on once it is gone.
+            Dialogs.While<Form>(() => Call(form, "BtnPrintClick", null, EventArgs.Empty), f =>
             {
-                Field<RadioButton>(f, "rboMould1").Checked = true;
-                Field<Button>(f, "txtPrint").PerformClick();
-            });
-            Timer print = OnShown<frm_SiteSendPrite>(f =>
-            {
+                if (f is frm_CheckMould)
+                {
+                    Field<RadioButton>(f, "rboMould1").Checked = true;
+                    Field<Button>(f, "txtPrint").PerformClick();
+                    return;
+                }
                 grid = Field<FlexCell.Grid>(f, "grid1");
                 Field<Button>(f, "btnPrint").PerformClick();
                 f.Close();
-            });
-            Call(form, "BtnPrintClick", null, EventArgs.Empty);
-            mould.Dispose();
-            print.Dispose();
+            }, f => (f is frm_CheckMould || f is frm_SiteSendPrite) && !Application.OpenForms.OfType<StateBar>().Any());
             form.Close();
 
             Assert.Equal("5002,5004", grid.Cell(2, 5).Text);

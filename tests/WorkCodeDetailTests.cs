@@ -114,15 +114,8 @@ namespace Tests
             Assert.Empty(Tab(form, 3, "gcComplaints").Rows);
             List<string> refused = null;
             List<string> saved = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            Dialogs.While<frm_ComplaintsRegister>(() => Call(form, "btnAddComplaints_Click", null, EventArgs.Empty), register =>
             {
-                frm_ComplaintsRegister register = Application.OpenForms.OfType<frm_ComplaintsRegister>().FirstOrDefault(f => f.Visible);
-                if (register == null)
-                {
-                    return;
-                }
-                timer.Stop();
                 CompanySelect unit = Field<CompanySelect>(register, "comUnit");
                 unit.SelectedValue = 2;
                 Call(register, "comUnit_AfterSelect", null, EventArgs.Empty);
@@ -132,10 +125,7 @@ namespace Tests
                 refused = Dialogs.Capture(() => Call(register, "btnSave_Click", null, EventArgs.Empty));
                 Field<TextBox>(register, "txtComplaintsPerson").Text = "孙悦";
                 saved = Dialogs.Capture(() => Call(register, "btnSave_Click", null, EventArgs.Empty));
-            };
-            timer.Start();
-            Call(form, "btnAddComplaints_Click", null, EventArgs.Empty);
-            timer.Dispose();
+            });
 
             Assert.Equal(new[] { "请输入投诉人！" }, refused);
             Assert.Equal(new[] { "保存成功！" }, saved);
@@ -164,20 +154,11 @@ namespace Tests
             Assert.Equal("发送到APP", rows.Rows[1]["APPSTATE"]);
 
             registrations.FocusedRowHandle = 1;
-            Timer send = new Timer { Interval = 50 };
-            send.Tick += delegate
+            Dialogs.While<frm_Remark>(() => Call(form, "repositoryItemHyperLinkEdit2_Click", null, EventArgs.Empty), remark =>
             {
-                frm_Remark remark = Application.OpenForms.OfType<frm_Remark>().FirstOrDefault(f => f.Visible);
-                if (remark != null)
-                {
-                    send.Stop();
-                    remark.Remark = "请下午派送";
-                    remark.Controls.OfType<Button>().First(b => b.Text == "发送").PerformClick();
-                }
-            };
-            send.Start();
-            Call(form, "repositoryItemHyperLinkEdit2_Click", null, EventArgs.Empty);
-            send.Dispose();
+                remark.Remark = "请下午派送";
+                remark.Controls.OfType<Button>().First(b => b.Text == "发送").PerformClick();
+            });
             rows = (DataTable)Field<GridControl>(form, "gcSearchCustomerRegistration").DataSource;
             Assert.Equal("待通知 请下午派送", rows.Rows[1]["APPSTATE"] + " " + rows.Rows[1]["SENDCONTENT"]);
 
