@@ -70,7 +70,6 @@ namespace Client.Exp.ShareClass
                 form.Controls["btnSave"].Click += delegate { if (form.DialogResult == DialogResult.OK) form.Close(); };
                 return form;
             });
-            entries.Add("子单录入", code => SubCodeEntry(code));
             entries.Add("费用明细-应收账单", code => new frm_CostDetails(0, user.CompanyID));
             entries.Add("费用明细-应付账单", code => new frm_CostDetails(1, user.CompanyID));
             entries.Add("费用明细-实收账单", code => new frm_CostDetails(2, user.CompanyID));
@@ -101,35 +100,6 @@ namespace Client.Exp.ShareClass
             {
                 form.Show(this);
             }
-            return form;
-        }
-
-        /// <summary>
-        /// Sub-code entry for the waybill of the code: its stored sub-orders and piece count are
-        /// loaded, and the sub-codes the screen takes are saved to the waybill.
-        /// </summary>
-        private Control SubCodeEntry(string code)
-        {
-            Common.DataContract.EXP.MisWorkCode waybill = Client.Pub.ServiceProxyFactoryLib.SPF.Create<Common.OperaContract.EXP.IMisWorkcodeimport>("MisWorkCodeImport1").SelectWorkCode(code);
-            frm_SubCodeAdd form = new frm_SubCodeAdd();
-            if (waybill == null)
-            {
-                MessageBox.Show("运单号不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                form.Dispose();
-                return form;
-            }
-            form.Text = "子单录入 " + code;
-            form.subCodeInfo = waybill.subObjectList;
-            form.goodsNum = waybill.WorkCodeInfo.GoodsNum ?? 0;
-            // Runs after the screen's own save handler, which sets OK once the sub-codes are taken.
-            form.Controls["btnSave"].Click += delegate
-            {
-                if (form.DialogResult == DialogResult.OK)
-                {
-                    Client.Pub.ServiceProxyFactoryLib.SPF.Create<Common.OperaContract.EXP.IMisWorkorderSub>("MisWorkorderSubSrv").SaveSubOrders(code, form.subCodeInfo);
-                    form.Close();
-                }
-            };
             return form;
         }
 

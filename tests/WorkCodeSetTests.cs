@@ -1,7 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Client.Exp.ShareClass;
 using Client.Pub.ServiceProxyFactoryLib;
@@ -78,32 +78,38 @@ namespace Tests
         }
 
         [Fact]
-        public void SubCodeEntryRefusesSubCodesThatExistAndTakesANewOne()
+        public void SubCodesOfASupplementRefuseCodesThatExistAndAreSavedWithTheWaybill()
         {
             Server.Start();
             frm_Main main = new frm_Main();
             Field<TextBox>(main, "txtWorkCode").Text = "100000000001";
-            frm_SubCodeAdd form = (frm_SubCodeAdd)main.OpenEntry("子单录入");
-            GridView view = Field<GridView>(form, "gvSubCode");
-            Button save = Field<Button>(form, "btnSave");
-            Assert.Equal(new[] { "100000000001-1", "100000000001-2", null }, Column(view, "SUB_CODE"));
-
-            view.FocusedRowHandle = 1;
-            typeof(frm_SubCodeAdd).GetMethod("MenuRightDeleteClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
-            view.AddNewRow();
-            view.SetRowCellValue(1, "SUB_CODE", "100000000002");
-            Assert.Equal(new[] { "数据有误，请修改！" }, Dialogs.Capture(save.PerformClick));
-            Assert.Equal("当前子单在运单表里存在！", view.GetDataRow(1).RowError);
-
-            view.SetRowCellValue(1, "SUB_CODE", "200000000003-1");
-            Assert.Equal(new[] { "数据有误，请修改！" }, Dialogs.Capture(save.PerformClick));
-            Assert.Equal("当前子单在子单表里存在！", view.GetDataRow(1).RowError);
-
-            view.SetRowCellValue(1, "SUB_CODE", "100000000001-9");
-            Assert.Empty(Dialogs.Capture(save.PerformClick));
-            Assert.True(form.IsDisposed);
+            frm_WorkCodeAdd entry = (frm_WorkCodeAdd)main.OpenEntry("运单补录");
+            // The sub-codes open once the count changes to more than one: 1, then back to the stored 2.
+            Find<TextBox>(entry, "txtGoodNum").Text = "1";
+            Call(entry, "txtGoodNum_Leave", null, EventArgs.Empty);
+            Find<TextBox>(entry, "txtGoodNum").Text = "2";
+            List<string> seen = new List<string>();
+            Dialogs.While<frm_SubCodeAdd>(() => Call(entry, "txtGoodNum_Leave", null, EventArgs.Empty), form =>
+            {
+                GridView view = Field<GridView>(form, "gvSubCode");
+                Button save = Field<Button>(form, "btnSave");
+                seen.AddRange(Column(view, "SUB_CODE"));
+                view.FocusedRowHandle = 1;
+                Call(form, "MenuRightDeleteClick", null, null);
+                view.AddNewRow();
+                foreach (string code in new[] { "100000000002", "200000000003-1" })
+                {
+                    view.SetRowCellValue(1, "SUB_CODE", code);
+                    seen.AddRange(Dialogs.Capture(save.PerformClick));
+                    seen.Add(view.GetDataRow(1).RowError);
+                }
+                view.SetRowCellValue(1, "SUB_CODE", "100000000001-9");
+                seen.AddRange(Dialogs.Capture(save.PerformClick));
+            });
+            Assert.Equal(new[] { "100000000001-1", "100000000001-2", null, "数据有误，请修改！", "当前子单在运单表里存在！", "数据有误，请修改！", "当前子单在子单表里存在！" }, seen);
+            Assert.Equal(new[] { "修改成功！" }, Dialogs.Capture(Find<Button>(entry, "btnSave").PerformClick));
             MisWorkCode waybill = SPF.Create<IMisWorkcodeimport>("test").SelectWorkCode("100000000001");
-            Assert.Equal(new[] { "100000000001-1", "100000000001-9" }, waybill.subObjectList.Select(s => s.SubCode));
+            Assert.Equal(new[] { "100000000001-1", "100000000001-9" }, waybill.subObjectList.Select(s => s.SubCode).OrderBy(c => c));
             main.Close();
         }
 

@@ -32,33 +32,5 @@ namespace AppServer.Services
             }
             return list;
         }
-
-        /// <summary>
-        /// Saves the sub-orders of a waybill as the sub-code screen hands them back: one without WsId
-        /// is added, one with Dstate "1" is deleted, the others take their sub-code. Returns how
-        /// many sub-orders the waybill has then.
-        /// </summary>
-        public int SaveSubOrders(string workcode, List<MisWorkorderSubObject> list)
-        {
-            MisWorkcodeObject waybill = Store.Of<MisWorkcodeObject>().First(w => w.Workcode == workcode);
-            List<MisWorkorderSubObject> subs = Store.Of<MisWorkorderSubObject>();
-            foreach (MisWorkorderSubObject s in list)
-            {
-                MisWorkorderSubObject stored = subs.FirstOrDefault(o => s.WsId != null && o.WsId == s.WsId);
-                if (stored == null)
-                {
-                    subs.Add(new MisWorkorderSubObject { Workcode = workcode, WorkId = waybill.WorkId, WsId = subs.Max(o => o.WsId ?? 0) + 1, SubCode = s.SubCode, Dstate = "0" });
-                }
-                else if (s.Dstate == "1")
-                {
-                    stored.Dstate = "1";
-                }
-                else
-                {
-                    stored.SubCode = s.SubCode;
-                }
-            }
-            return subs.Count(o => o.Workcode == workcode && o.Dstate == "0");
-        }
     }
 }

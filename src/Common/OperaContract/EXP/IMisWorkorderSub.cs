@@ -5,14 +5,12 @@ using Common.DataContract.EXP;
 namespace Common.OperaContract.EXP
 {
     /// <summary>
-    /// Checks and saves the sub-orders of waybills.
+    /// Checks the sub-codes of waybills.
     /// </summary>
     [ServiceContract]
     public interface IMisWorkorderSub
     {
         [OperationContract]
         List<MisWorkorderSubObject> SubCodeExist(List<MisWorkorderSubObject> list);
-        [OperationContract]
-        int SaveSubOrders(string workcode, List<MisWorkorderSubObject> list);
     }
 }
