@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Client.Exp.ShareClass;
@@ -48,16 +47,10 @@ namespace Tests
         }
 
         [Fact]
-        public void SettingsComeInPagesAndOnlyKnownLabelsAreSaved()
+        public void OnlyKnownLabelsAreSaved()
         {
             Server.Start();
             ISetWorkcodeset service = SPF.Create<ISetWorkcodeset>("test");
-            List<string> all = service.SelectInFoPage(new SetWorkcodesetObject()).DataSetData.Tables["SetWorkcodeset"].Rows.Cast<DataRow>().Select(r => (string)r["LABLENAME"]).ToList();
-            Assert.Equal(19, all.Count);
-            DataTable page = service.SelectInFoPage(new SetWorkcodesetObject { PageIndex = 2, PageSize = 5 }).DataSetData.Tables["SetWorkcodeset"];
-            Assert.Equal(all.Skip(5).Take(5), page.Rows.Cast<DataRow>().Select(r => (string)r["LABLENAME"]));
-            Assert.Equal(4, service.SelectInFoPage(new SetWorkcodesetObject { PageIndex = 4, PageSize = 5 }).DataSetData.Tables["SetWorkcodeset"].Rows.Count);
-
             Assert.Equal(1, service.UpdateSetWorkcodesetArray(new[] { new SetWorkcodesetObject { Lablename = "没有的项", Isshowhide = 0, Entersort = 0, NeedShow = 0 } }));
             Assert.Equal(19, service.SelectInFoPage(new SetWorkcodesetObject()).DataSetData.Tables["SetWorkcodeset"].Rows.Count);
         }

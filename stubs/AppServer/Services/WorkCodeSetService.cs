@@ -10,15 +10,11 @@ namespace AppServer.Services
     public class WorkCodeSetService : ISetWorkcodeset
     {
         /// <summary>
-        /// The settings in entry order as table SetWorkcodeset, one page when PageSize is set.
+        /// The settings in entry order as table SetWorkcodeset.
         /// </summary>
         public ResultPageSetWorkcodeset SelectInFoPage(SetWorkcodesetObject graph)
         {
             IEnumerable<SetWorkcodesetObject> rows = Store.Of<SetWorkcodesetObject>().OrderBy(s => s.Entersort);
-            if (graph.PageSize > 0)
-            {
-                rows = rows.Skip(((graph.PageIndex ?? 1) - 1) * graph.PageSize.Value).Take(graph.PageSize.Value);
-            }
             DataTable table = new DataTable("SetWorkcodeset");
             table.Columns.Add("LABLENAME");
             table.Columns.Add("ISSHOWHIDE");

@@ -43,9 +43,6 @@ namespace Common.DataContract.EXP
         [DataMember] public int? Isshowhide { get; set; }
         [DataMember] public int? Entersort { get; set; }
         [DataMember] public int? NeedShow { get; set; }
-        /// <summary>The page asked for, from 1; with PageSize unset every row is returned.</summary>
-        [DataMember] public int? PageIndex { get; set; }
-        [DataMember] public int? PageSize { get; set; }
     }
 
     /// <summary>
