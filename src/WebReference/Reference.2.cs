@@ -39,37 +39,6 @@ namespace Client.Exp.ShareClass.WebReference {
                         VerificationCode});
             return ((byte[])(results[0]));
         }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetVerList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        public byte[] GetVerList(string WorkCode, string VerificationCode) {
-            object[] results = this.Invoke("GetVerList", new object[] {
-                        WorkCode,
-                        VerificationCode});
-            return ((byte[])(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SavePhoto", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool SavePhoto(string WorkCode, int PhotoType, [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] Photo, string VerificationCode) {
-            object[] results = this.Invoke("SavePhoto", new object[] {
-                        WorkCode,
-                        PhotoType,
-                        Photo,
-                        VerificationCode});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SaveAbnorPhoto", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool SaveAbnorPhoto(string WorkCode, [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] Photo, string VerificationCode) {
-            object[] results = this.Invoke("SaveAbnorPhoto", new object[] {
-                        WorkCode,
-                        Photo,
-                        VerificationCode});
-            return ((bool)(results[0]));
-        }
     }
     
     /// <remarks/>
