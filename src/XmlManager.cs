@@ -17,7 +17,6 @@ namespace Client.Exp.ShareClass
         /// </summary>
         public XmlManager(string path)
         {
-            _doc.XmlResolver = null;
             _doc.Load(path);
         }
 

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Media;
 
 namespace Client.Pub.Tools
@@ -9,14 +8,10 @@ namespace Client.Pub.Tools
     public static class Play_Sound
     {
         /// <summary>
-        /// Starts playing a .wav file. A missing file plays nothing.
+        /// Starts playing a .wav file.
         /// </summary>
         public static void Play(string path)
         {
-            if (!File.Exists(path))
-            {
-                return;
-            }
             new SoundPlayer(path).Play();
         }
     }
