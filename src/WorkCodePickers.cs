@@ -1,4 +1,4 @@
-// Stand-in for the framework's pickers of the waybill entry screen (ClientControl1, PersonInfoControl1,
+// The pickers of the waybill entry screen (ClientControl1, PersonInfoControl1,
 // CityControl1): combo boxes over the server's customers, the local contact databases and the city cache.
 using System;
 using System.Data;

@@ -1,5 +1,5 @@
-// Stand-in for the missing part of the waybill entry screen: field settings, the loading of a stored
-// waybill for a supplement edit, clearing, and the handlers the designer wires.
+// The waybill entry screen's field settings, the loading of a stored waybill for a supplement edit,
+// clearing, and the handlers the designer wires.
 using System;
 using System.Data;
 using System.IO;

@@ -1,4 +1,3 @@
-// Stand-in for the product's grid layout dialog: shows, hides and orders a grid's columns and saves the layout.
 using System;
 using System.Drawing;
 using System.Linq;

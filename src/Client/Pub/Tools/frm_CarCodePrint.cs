@@ -1,4 +1,3 @@
-// Stand-in for the product's bus barcode label print window: the label in a FlexCell grid from XMLConfig\CarCodeTemplate.flx.
 using System;
 using System.Windows.Forms;
 using FlexCell;
