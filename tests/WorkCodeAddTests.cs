@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Data.SQLite;
 using System.Reflection;
 using System.Windows.Forms;
 using AppServer;
@@ -13,10 +14,21 @@ namespace Tests
 {
     public class WorkCodeAddTests
     {
-        private static long Count(string db, string sql)
+        /// <summary>
+        /// The count a query gives on a local database, its ? taking the values in turn.
+        /// </summary>
+        private static long Count(string db, string sql, params object[] values)
         {
-            DbHelperSQLite.connectionString = "Data Source=" + Application.StartupPath + "\\LocalDb\\" + db;
-            return Convert.ToInt64(DbHelperSQLite.Query(sql).Tables[0].Rows[0][0]);
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Application.StartupPath + "\\LocalDb\\" + db + ";Enlist=False"))
+            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+            {
+                foreach (object value in values)
+                {
+                    command.Parameters.Add(new SQLiteParameter { Value = value });
+                }
+                connection.Open();
+                return (long)command.ExecuteScalar();
+            }
         }
 
         private static frm_WorkCodeAdd Open(string code)
@@ -69,7 +81,7 @@ namespace Tests
                 new object[] { info.GetPerson, info.GetCity, info.GetAddress, info.SortAreaCode, info.ClientPerson, info.GoodsName, info.GoodsWeight, info.Freight, info.OtherCost, info.Settlementway, info.CilienName, info.ClientNum });
             Assert.Equal(0, Store.Of<MisWorkStateObject>().Single(s => s.Workcode == "100000000101").CurrentWorkstate);
             Assert.Equal("张明", Store.Of<MisOperationstatusObject>().Single(o => o.Workcode == "100000000101").OperationName);
-            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON='" + receiver + "'"));
+            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON=?", receiver));
 
             // The second waybill takes the receiver from the picker, which now offers it.
             Assert.Contains(receiver, picker.Items.Cast<string>());
@@ -80,8 +92,8 @@ namespace Tests
             Assert.Equal(new[] { "保存成功！是否保留寄件人信息，继续录入下一票" }, Dialogs.Capture(save.PerformClick));
             MisWorkcodeinfoObject second = Store.Of<MisWorkcodeinfoObject>().Single(i => i.Workcode == "100000000102");
             Assert.Equal(new[] { receiver, "广东省深圳市南山区", "科技园路9号", "13600000009" }, new[] { second.GetPerson, second.GetCity, second.GetAddress, second.GetPhone });
-            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON='" + receiver + "'"));
-            Assert.Equal(1L, Count("ClientPersonInfo.db", "select count(*) from ClientInfoData where CLIENT_PERSON='寄件人甲' and CLIENT_PHONE='13900000001'"));
+            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON=?", receiver));
+            Assert.Equal(1L, Count("ClientPersonInfo.db", "select count(*) from ClientInfoData where CLIENT_PERSON=? and CLIENT_PHONE=?", "寄件人甲", "13900000001"));
 
             // A new entry of a stored code is refused by the server.
             code.Text = "100000000101";
