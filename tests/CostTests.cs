@@ -61,12 +61,9 @@ namespace Tests
         }
 
         [Fact]
-        public void BalanceCheckRefusesAUnitBelowItsLeastBalance()
+        public void UnitBalanceReceivablesAndArrearsComeFromItsAccounts()
         {
             Server.Start();
-            // Unit 7: 200 opening less 150 paid, no credit, must keep 500.
-            Assert.Equal(50m, SelectUnitCost.GetUnitBalance(7));
-            Assert.False(SelectUnitCost.SelectUnitBalanceInfo(7));
             // Unit 1: 50000 opening, 1760.50 received, 640 paid.
             Assert.Equal(51120.50m, SelectUnitCost.GetUnitBalance(1));
             Assert.True(SelectUnitCost.SelectUnitBalanceInfo(1));

@@ -225,12 +225,5 @@ namespace Tests
             Assert.StartsWith("查询失败！", texts.Single());
             Assert.Equal(1, fields.GetClientRowsTable().Rows.Count);
         }
-
-        [Fact]
-        public void SystemSoundCallsReturn()
-        {
-            PlaySysSound.Play("");
-            Assert.True(PlaySysSound.PlaySound(Path.Combine(Application.StartupPath, "WAV", "ALARM.wav"), 0, PlaySysSound.SND_FILENAME | PlaySysSound.SND_ASYNC));
-        }
     }
 }

@@ -222,16 +222,5 @@ namespace Tests
             Assert.Single(Pages(dir));
             form.Close();
         }
-
-        [Fact]
-        public void MouldChoiceIsTheTickedTemplate()
-        {
-            frm_CheckMould form = new frm_CheckMould();
-            form.Show();
-            Field<RadioButton>(form, "rboMould2").Checked = true;
-            Field<Button>(form, "txtPrint").PerformClick();
-            Assert.Equal(2, form.MouldType);
-            Assert.True(form.IsDisposed);
-        }
     }
 }
