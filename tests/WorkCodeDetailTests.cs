@@ -197,8 +197,12 @@ namespace Tests
             GridView subs = Field<GridView>(form, "gv_WorkCodeSub");
             subs.FocusedRowHandle = 1;
             Call(form, "btnPrint_Click", null, EventArgs.Empty);
+            // The page is the one the label of the selected row's sub-code prints.
+            string expected = Path.Combine(output, "expected");
+            TestSettings.Set("PrinterOutput", expected);
+            new frm_SubCodePrint { WorkCode = "100000000001", SubCode = (string)subs.GetRowCellValue(1, "SUB_CODE"), SplitUnit = Text(form, "txtGetCode"), GetPerson = "孙悦", GoodsNum = int.Parse(Text(form, "txtSubCount")) }.PrintCode();
             form.Close();
-            Assert.Single(Directory.GetFiles(output, "*.png"));
+            Assert.Equal(File.ReadAllBytes(Directory.GetFiles(expected, "*.png").Single()), File.ReadAllBytes(Directory.GetFiles(output, "*.png").Single()));
             TestSettings.Set("PrinterOutput", "PrinterOutput");
         }
     }
