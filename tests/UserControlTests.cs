@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Client.Exp.ShareClass;
 using Client.Exp.ShareClass.用户自定义控件;
 using Common.DataContract.EXP;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static Tests.Reflect;
 
@@ -129,6 +130,58 @@ namespace Tests
             keyDown.Invoke(picker, new object[] { box, new KeyEventArgs(Keys.Enter) });
             Assert.Equal(new[] { "SZ01", "未找到站点", "" }, new[] { picker.UnitCode, picker.UnitName, picker.UnitId });
             Assert.Equal(2, scans);
+            form.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ClientPickerFiltersTheStaffsCustomersAndTakesTheChosenOne()
+        {
+            Server.Start();
+            frm_Main main = new frm_Main();
+            Form form = (Form)main.OpenEntry("客户选择控件");
+            UCClientControls picker = form.Controls.OfType<UCClientControls>().Single();
+            GridView view = Field<GridView>(picker, "dgvClientInfo");
+            Assert.Equal(4, view.RowCount);
+            Find<TextBox>(picker, "txtClientInfo").Text = "北京";
+            Assert.Equal(new object[] { "华联商贸有限公司" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "CLIENT_NAME")));
+            Call(picker, "GridClientInfoDoubleClick", null, EventArgs.Empty);
+            Assert.Equal(new object[] { 101L, "华联商贸有限公司", "赵雷", "13800001201" }, new object[] { picker.ClientNum, picker.ClientName, picker.Contacts, picker.Mobile });
+            form.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ReceiverPickerFindsByNameOrMobileAndFillsTheReceiver()
+        {
+            frm_Main main = new frm_Main();
+            Form form = (Form)main.OpenEntry("收件人信息控件");
+            GetPersonInfoControl picker = form.Controls.OfType<GetPersonInfoControl>().Single();
+            TextBox box = Find<TextBox>(picker, "txtGetPersonInfo");
+            box.Text = "5201";
+            Call(picker, "txtGetPersonInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            MisWorkcodeinfoObject info = picker.WorkCodeInfoObj;
+            Assert.Equal(new[] { "孙悦", "310115", "上海市上海市浦东新区", "世纪大道100号", "021-55005201", "13500005201" },
+                new[] { info.GetPerson, info.SortAreaCode, info.GetCity, info.GetAddress, info.GetTel, info.GetPhone });
+            Assert.Equal("孙悦", picker.Text);
+            form.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void CityPickerListsTheAreasInForceAndTakesTheChosenOne()
+        {
+            Server.Start();
+            frm_Main main = new frm_Main();
+            Form form = (Form)main.OpenEntry("省市区选择控件");
+            CityControl picker = form.Controls.OfType<CityControl>().Single();
+            GridView view = Field<GridView>(picker, "gvCityInfo");
+            Assert.Equal(7, view.RowCount);
+            TextBox box = Find<TextBox>(picker, "txtCityInfo");
+            box.Text = "广州";
+            Assert.Equal(1, view.RowCount);
+            Call(picker, "txtCityInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "广东省广州市天河区", "广东省广州市天河区" }, new[] { picker.Text, picker.CityStr });
             form.Close();
             main.Dispose();
         }
