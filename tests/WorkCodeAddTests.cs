@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AppServer;
 using Client.Exp.ShareClass;
-using Client.Exp.ShareClass.SqliteHelper;
 using Client.Pub.WinFormsUI.Docking;
 using Common.DataContract.EXP;
 using DevExpress.XtraGrid;
@@ -19,10 +19,21 @@ namespace Tests
 {
     public class WorkCodeAddTests
     {
-        private static long Count(string db, string sql)
+        /// <summary>
+        /// The count a query gives on a local database, its ? taking the values in turn.
+        /// </summary>
+        private static long Count(string db, string sql, params object[] values)
         {
-            DbHelperSQLite.connectionString = "Data Source=" + Application.StartupPath + "\\LocalDb\\" + db;
-            return Convert.ToInt64(DbHelperSQLite.Query(sql).Tables[0].Rows[0][0]);
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Application.StartupPath + "\\LocalDb\\" + db + ";Enlist=False"))
+            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+            {
+                foreach (object value in values)
+                {
+                    command.Parameters.Add(new SQLiteParameter { Value = value });
+                }
+                connection.Open();
+                return (long)command.ExecuteScalar();
+            }
         }
 
         private static frm_WorkCodeAdd Open(string code)
@@ -79,7 +90,7 @@ namespace Tests
             detail.Show();
             Assert.Contains("【北京总部】已录单", ((DataTable)Field<GridControl>(detail, "gcFlowInfo").DataSource).Rows.Cast<DataRow>().Select(r => r["Event"]));
             detail.Close();
-            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON='" + receiver + "'"));
+            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON=?", receiver));
 
             // The second waybill takes the receiver from the picker, which now offers it.
             Assert.Contains(receiver, picker.Items.Cast<string>());
@@ -90,8 +101,8 @@ namespace Tests
             Assert.Equal(new[] { "保存成功！是否保留寄件人信息，继续录入下一票" }, Dialogs.Capture(save.PerformClick));
             MisWorkcodeinfoObject second = Store.Of<MisWorkcodeinfoObject>().Single(i => i.Workcode == "100000000102");
             Assert.Equal(new[] { receiver, "广东省深圳市南山区", "科技园路9号", "13600000009" }, new[] { second.GetPerson, second.GetCity, second.GetAddress, second.GetPhone });
-            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON='" + receiver + "'"));
-            Assert.Equal(1L, Count("ClientPersonInfo.db", "select count(*) from ClientInfoData where CLIENT_PERSON='寄件人甲' and CLIENT_PHONE='13900000001'"));
+            Assert.Equal(1L, Count("GetPersonInfo.db", "select count(*) from GetPersonInfoData where GET_PERSON=?", receiver));
+            Assert.Equal(1L, Count("ClientPersonInfo.db", "select count(*) from ClientInfoData where CLIENT_PERSON=? and CLIENT_PHONE=?", "寄件人甲", "13900000001"));
 
             // A new entry of a stored code is refused by the server.
             code.Text = "100000000101";
@@ -166,22 +177,13 @@ namespace Tests
         public void AFieldMadeRequiredThroughTheLinkIsThenRequired()
         {
             frm_WorkCodeAdd form = Open(null);
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            Dialogs.While<frm_WorkCodeSet>(() => Call(form, "linklabWorkCodeSet_LinkClicked", null, null), set =>
             {
-                frm_WorkCodeSet set = Application.OpenForms.OfType<frm_WorkCodeSet>().FirstOrDefault(f => f.Visible && Field<GridView>(f, "gvWorkCodeSet").RowCount > 0);
-                if (set != null && !Application.OpenForms.OfType<StateBar>().Any())
-                {
-                    timer.Stop();
-                    GridView view = Field<GridView>(set, "gvWorkCodeSet");
-                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "LABLENAME") == "货物名称");
-                    Field<Button>(set, "btnNeed").PerformClick();
-                    Field<Button>(set, "btnSave").PerformClick();
-                }
-            };
-            timer.Start();
-            Call(form, "linklabWorkCodeSet_LinkClicked", null, null);
-            timer.Dispose();
+                GridView view = Field<GridView>(set, "gvWorkCodeSet");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "LABLENAME") == "货物名称");
+                Field<Button>(set, "btnNeed").PerformClick();
+                Field<Button>(set, "btnSave").PerformClick();
+            }, set => Field<GridView>(set, "gvWorkCodeSet").RowCount > 0 && !Application.OpenForms.OfType<StateBar>().Any());
             Find<TextBox>(form, "txtWorkCode").Text = "100000000106";
             Find<ComboBox>(form, "ClientpersonInfoControl11").Text = "寄件人丁";
             Find<ComboBox>(form, "GetpersonInfoControl11").Text = "收件人丁";

@@ -156,15 +156,8 @@ namespace Tests
             Assert.Empty(Tab(form, 3, "gcComplaints").Rows);
             List<string> refused = null;
             List<string> saved = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            Dialogs.While<frm_ComplaintsRegister>(() => Call(form, "btnAddComplaints_Click", null, EventArgs.Empty), register =>
             {
-                frm_ComplaintsRegister register = Application.OpenForms.OfType<frm_ComplaintsRegister>().FirstOrDefault(f => f.Visible);
-                if (register == null)
-                {
-                    return;
-                }
-                timer.Stop();
                 CompanySelect unit = Field<CompanySelect>(register, "comUnit");
                 unit.SelectedValue = 2;
                 Call(register, "comUnit_AfterSelect", null, EventArgs.Empty);
@@ -174,10 +167,7 @@ namespace Tests
                 refused = Dialogs.Capture(() => Call(register, "btnSave_Click", null, EventArgs.Empty));
                 Field<TextBox>(register, "txtComplaintsPerson").Text = "孙悦";
                 saved = Dialogs.Capture(() => Call(register, "btnSave_Click", null, EventArgs.Empty));
-            };
-            timer.Start();
-            Call(form, "btnAddComplaints_Click", null, EventArgs.Empty);
-            timer.Dispose();
+            });
 
             Assert.Equal(new[] { "请输入投诉人！" }, refused);
             Assert.Equal(new[] { "保存成功！" }, saved);
@@ -206,20 +196,11 @@ namespace Tests
             Assert.Equal("发送到APP", rows.Rows[1]["APPSTATE"]);
 
             registrations.FocusedRowHandle = 1;
-            Timer send = new Timer { Interval = 50 };
-            send.Tick += delegate
+            Dialogs.While<frm_Remark>(() => Call(form, "repositoryItemHyperLinkEdit2_Click", null, EventArgs.Empty), remark =>
             {
-                frm_Remark remark = Application.OpenForms.OfType<frm_Remark>().FirstOrDefault(f => f.Visible);
-                if (remark != null)
-                {
-                    send.Stop();
-                    remark.Remark = "请下午派送";
-                    remark.Controls.OfType<Button>().First(b => b.Text == "发送").PerformClick();
-                }
-            };
-            send.Start();
-            Call(form, "repositoryItemHyperLinkEdit2_Click", null, EventArgs.Empty);
-            send.Dispose();
+                remark.Remark = "请下午派送";
+                remark.Controls.OfType<Button>().First(b => b.Text == "发送").PerformClick();
+            });
             rows = (DataTable)Field<GridControl>(form, "gcSearchCustomerRegistration").DataSource;
             Assert.Equal("待通知 请下午派送", rows.Rows[1]["APPSTATE"] + " " + rows.Rows[1]["SENDCONTENT"]);
 
@@ -258,8 +239,12 @@ namespace Tests
             GridView subs = Field<GridView>(form, "gv_WorkCodeSub");
             subs.FocusedRowHandle = 1;
             Call(form, "btnPrint_Click", null, EventArgs.Empty);
+            // The page is the one the label of the selected row's sub-code prints.
+            string expected = Path.Combine(output, "expected");
+            TestSettings.Set("PrinterOutput", expected);
+            new frm_SubCodePrint { WorkCode = "100000000001", SubCode = (string)subs.GetRowCellValue(1, "SUB_CODE"), SplitUnit = Text(form, "txtGetCode"), GetPerson = "孙悦", GoodsNum = int.Parse(Text(form, "txtSubCount")) }.PrintCode();
             form.Close();
-            Assert.Single(Directory.GetFiles(output, "*.png"));
+            Assert.Equal(File.ReadAllBytes(Directory.GetFiles(expected, "*.png").Single()), File.ReadAllBytes(Directory.GetFiles(output, "*.png").Single()));
             TestSettings.Set("PrinterOutput", "PrinterOutput");
         }
     }
