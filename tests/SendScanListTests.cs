@@ -113,13 +113,11 @@ namespace Tests
             Field<TextBox>(main, "txtWorkCode").Text = "5004";
             frm_SendScanList form = (frm_SendScanList)main.OpenEntry("发件扫描清单");
             string barcode = null;
-            Timer print = OnShown<frm_SiteSendPrite>(f =>
+            Dialogs.While<frm_SiteSendPrite>(() => Call(form, "btn_PrintTotvl_Click", null, EventArgs.Empty), f =>
             {
                 barcode = Field<FlexCell.Grid>(f, "grid1").Cell(3, 15).Text;
                 f.Close();
-            });
-            Call(form, "btn_PrintTotvl_Click", null, EventArgs.Empty);
-            print.Dispose();
+            }, f => !Application.OpenForms.OfType<StateBar>().Any());
             form.Close();
             main.Close();
             Assert.Equal("5004", barcode);
