@@ -173,6 +173,19 @@ namespace Tests
             form.Close();
         }
 
+        /// <summary>
+        /// Fills what a new waybill needs: its code, sender, receiver and an address whose city is found.
+        /// </summary>
+        private static void Fill(frm_WorkCodeAdd form, string code, string who)
+        {
+            Find<TextBox>(form, "txtWorkCode").Text = code;
+            Find<ComboBox>(form, "ClientpersonInfoControl11").Text = "寄件人" + who;
+            Find<ComboBox>(form, "GetpersonInfoControl11").Text = "收件人" + who;
+            TextBox address = Find<TextBox>(form, "txtGetAddress");
+            address.Text = "广东省深圳市南山区科技园路9号";
+            Call(form, "txtGetAddress_Leave", address, EventArgs.Empty);
+        }
+
         [Fact]
         public void AFieldMadeRequiredThroughTheLinkIsThenRequired()
         {
@@ -184,12 +197,7 @@ namespace Tests
                 Field<Button>(set, "btnNeed").PerformClick();
                 Field<Button>(set, "btnSave").PerformClick();
             }, set => Field<GridView>(set, "gvWorkCodeSet").RowCount > 0 && !Application.OpenForms.OfType<StateBar>().Any());
-            Find<TextBox>(form, "txtWorkCode").Text = "100000000106";
-            Find<ComboBox>(form, "ClientpersonInfoControl11").Text = "寄件人丁";
-            Find<ComboBox>(form, "GetpersonInfoControl11").Text = "收件人丁";
-            TextBox address = Find<TextBox>(form, "txtGetAddress");
-            address.Text = "广东省深圳市南山区科技园路9号";
-            Call(form, "txtGetAddress_Leave", address, EventArgs.Empty);
+            Fill(form, "100000000106", "丁");
             Assert.Equal(new[] { "货物名称  不能为空" }, Dialogs.Capture(Find<Button>(form, "btnSave").PerformClick));
             Store.Of<SetWorkcodesetObject>().Single(s => s.Lablename == "货物名称").NeedShow = 0;
             form.Close();
@@ -201,12 +209,7 @@ namespace Tests
             string dir = Path.Combine(Path.GetTempPath(), "labels-" + Guid.NewGuid().ToString("N"));
             TestSettings.Set("PrinterOutput", dir);
             frm_WorkCodeAdd form = Open(null);
-            Find<TextBox>(form, "txtWorkCode").Text = "100000000105";
-            Find<ComboBox>(form, "ClientpersonInfoControl11").Text = "寄件人丙";
-            Find<ComboBox>(form, "GetpersonInfoControl11").Text = "收件人丙";
-            TextBox address = Find<TextBox>(form, "txtGetAddress");
-            address.Text = "广东省深圳市南山区科技园路9号";
-            Call(form, "txtGetAddress_Leave", address, EventArgs.Empty);
+            Fill(form, "100000000105", "丙");
             form.subCodeInfo = new List<MisWorkorderSubObject> { new MisWorkorderSubObject { SubCode = "100000000105-1" } };
             Find<CheckBox>(form, "cboPrint").Checked = true;
             Dialogs.Capture(Find<Button>(form, "btnSave").PerformClick);
