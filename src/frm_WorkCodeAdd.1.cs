@@ -263,13 +263,15 @@ namespace Client.Exp.ShareClass
             int.TryParse(txtGoodNum.Text.Trim(), out num);
             if (num > 1 && num != goodsNum && _setSystemLogicXml.SetSystemlogicObject.IsSubCode == "0")
             {
-                frm_SubCodeAdd sub = new frm_SubCodeAdd();
-                sub.goodsNum = num;
-                sub.subCodeInfo = subCodeInfo;
-                if (sub.ShowDialog(this) == DialogResult.OK)
+                using (frm_SubCodeAdd sub = new frm_SubCodeAdd())
                 {
-                    subCodeInfo = sub.subCodeInfo;
-                    subCodeGoodCount = sub.subCodeGoodsCount;
+                    sub.goodsNum = num;
+                    sub.subCodeInfo = subCodeInfo;
+                    if (sub.ShowDialog(this) == DialogResult.OK)
+                    {
+                        subCodeInfo = sub.subCodeInfo;
+                        subCodeGoodCount = sub.subCodeGoodsCount;
+                    }
                 }
             }
             goodsNum = num;
@@ -487,10 +489,13 @@ namespace Client.Exp.ShareClass
         /// </summary>
         private void linklabWorkCodeSet_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (new frm_WorkCodeSet().ShowDialog(this) == DialogResult.OK)
+            using (frm_WorkCodeSet set = new frm_WorkCodeSet())
             {
-                setWorkCodeXml._setWorkCodeSetInfo = Client.Pub.ServiceProxyFactoryLib.SPF.Create<ISetWorkcodeset>("SetWorkcodesetSrv1").SelectInFoPage(new SetWorkcodesetObject()).DataSetData.Tables["SetWorkcodeset"];
-                LoadControls();
+                if (set.ShowDialog(this) == DialogResult.OK)
+                {
+                    setWorkCodeXml._setWorkCodeSetInfo = Client.Pub.ServiceProxyFactoryLib.SPF.Create<ISetWorkcodeset>("SetWorkcodesetSrv1").SelectInFoPage(new SetWorkcodesetObject()).DataSetData.Tables["SetWorkcodeset"];
+                    LoadControls();
+                }
             }
         }
 
