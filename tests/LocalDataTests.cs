@@ -228,9 +228,11 @@ namespace Tests
             CompanySelect to = (CompanySelect)form.Controls.Find("companySelect1", true)[0];
             Assert.Contains(from.Items.Cast<DataRowView>(), r => r["Name"].ToString() == "深圳网点");
             from.SelectedValue = 4;
-            to.SelectedValue = 5;
             ((Button)form.Controls.Find("BtnSearchArray", true)[0]).PerformClick();
             GridView view = (GridView)((GridControl)form.Controls.Find("gridLineInfo", true)[0]).MainView;
+            Assert.Equal(0, view.RowCount);
+            to.SelectedValue = 5;
+            ((Button)form.Controls.Find("BtnSearchArray", true)[0]).PerformClick();
             Assert.Equal(3, view.RowCount);
             Assert.Equal("深圳-广州", view.GetRowCellValue(0, "Abbreviation"));
             Assert.Equal("上海-浦东", view.GetRowCellValue(2, "Abbreviation"));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -82,6 +83,8 @@ namespace Tests
             Assert.Equal(new[] { "", "客户来电要求周末派送" }, Column(registrations, "CUSTOMERREGISTRATION"));
             Assert.Equal(new[] { "张明", "李丽" }, Column(registrations, "WRITE_CODE"));
             Assert.Equal("发送到APP", registrations.Rows[1]["APPSTATE"]);
+            DataGridView cards = Field<GridControl>(form, "gcSearchCustomerRegistration").Controls.OfType<DataGridView>().Single();
+            Assert.IsAssignableFrom<Image>(cards.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "头像").FormattedValue);
 
             Tab(form, 13, "gcBusMonitor");
             Field<GridView>(form, "gvBusMonitor").FocusedRowHandle = 1;
@@ -221,6 +224,13 @@ namespace Tests
             frm_WorkCodeDetail form = Open("100000000001");
             Call(form, "button2_Click", null, EventArgs.Empty);
             Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+            Call(form, "btnabnormal_Click", null, EventArgs.Empty);
+            Assert.NotNull(Field<PictureBox>(form, "pictureBox3").Image);
+            form.Close();
+
+            form = Open("200000000003");
+            Call(form, "button1_Click", null, EventArgs.Empty);
+            Assert.NotNull(Field<PictureBox>(form, "pictureBox2").Image);
             form.Close();
 
             form = Open("100000000002");

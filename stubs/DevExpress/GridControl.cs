@@ -274,7 +274,7 @@ namespace DevExpress.XtraGrid
                 DataView dv = List as DataView;
                 foreach (GridColumn c in v.VisibleColumns)
                 {
-                    DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : c.ColumnEdit is RepositoryItemPictureEdit ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : new DataGridViewTextBoxColumn();
                     dc.HeaderText = c.GetCaption();
                     dc.Width = Math.Max(c.Width, 5);
                     dc.FillWeight = dc.Width;
@@ -334,7 +334,9 @@ namespace DevExpress.XtraGrid
             DataGridViewRow row = grid.Rows[h];
             foreach (DataGridViewCell cell in row.Cells)
             {
-                cell.Value = v.GetRowCellValue(h, Col(cell.ColumnIndex));
+                object value = v.GetRowCellValue(h, Col(cell.ColumnIndex));
+                // A picture column shows its bytes as the image, and nothing where there are none.
+                cell.Value = !(cell is DataGridViewImageCell) ? value : value is byte[] ? new ImageConverter().ConvertFrom(value) : null;
             }
             row.HeaderCell.Value = (v as GridView)?.IndicatorText(h);
         }

@@ -32,11 +32,11 @@ namespace Client.Pub.WinFormsUI.Controls.CompanySelect
         public bool CheckBoxInitState { get; set; }
 
         /// <summary>
-        /// The ID of the chosen company as text, or "" when none is chosen.
+        /// The ID of the chosen company as text, or null when none is chosen.
         /// </summary>
         public string GetSelectValue
         {
-            get { return SelectedIndex < 0 || SelectedValue == null ? "" : SelectedValue.ToString(); }
+            get { return SelectedIndex < 0 || SelectedValue == null ? null : SelectedValue.ToString(); }
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Client.Pub.WinFormsUI.Controls.CompanySelect
         /// </summary>
         public int GetCurrentCompany
         {
-            get { return GetSelectValue == "" ? 0 : Convert.ToInt32(GetSelectValue); }
+            get { return GetSelectValue == null ? 0 : Convert.ToInt32(GetSelectValue); }
         }
 
         /// <summary>
