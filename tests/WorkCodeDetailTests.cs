@@ -221,22 +221,23 @@ namespace Tests
         [Fact]
         public void PhotoOfAWaybillComesBackAsAnImageAndNoneWithoutPhoto()
         {
-            frm_WorkCodeDetail form = Open("100000000001");
-            Call(form, "button2_Click", null, EventArgs.Empty);
-            Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
-            Call(form, "btnabnormal_Click", null, EventArgs.Empty);
-            Assert.NotNull(Field<PictureBox>(form, "pictureBox3").Image);
-            form.Close();
+            Assert.NotNull(Photo("100000000001", "button2_Click", "pictureBox1"));
+            Assert.NotNull(Photo("100000000001", "btnabnormal_Click", "pictureBox3"));
+            Assert.NotNull(Photo("200000000003", "button1_Click", "pictureBox2"));
+            Assert.Null(Photo("100000000002", "button2_Click", "pictureBox1"));
+        }
 
-            form = Open("200000000003");
-            Call(form, "button1_Click", null, EventArgs.Empty);
-            Assert.NotNull(Field<PictureBox>(form, "pictureBox2").Image);
+        /// <summary>
+        /// The picture one photo button of a newly opened detail shows (a SOAP call leaves the
+        /// settings read from the file, so each call comes after Open).
+        /// </summary>
+        private static Image Photo(string workCode, string button, string box)
+        {
+            frm_WorkCodeDetail form = Open(workCode);
+            Call(form, button, null, EventArgs.Empty);
+            Image image = Field<PictureBox>(form, box).Image;
             form.Close();
-
-            form = Open("100000000002");
-            Call(form, "button2_Click", null, EventArgs.Empty);
-            Assert.Null(Field<PictureBox>(form, "pictureBox1").Image);
-            form.Close();
+            return image;
         }
 
         [Fact]
