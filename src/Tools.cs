@@ -43,9 +43,8 @@ namespace Client.Exp.ShareClass
             if (input.ToString().Trim().Length > 4)
             {
                 // The input passes this step if its first character or its first two characters
-                // appear anywhere in the format string. This is a substring check, not a split on
-                // separators.
-                if (!codeFormat.Contains(input.ToString().Substring(0, 1)) && !codeFormat.Contains(input.ToString().Substring(0, 2)))
+                // are one of the comma-separated prefixes of the format string.
+                if (!codeFormat.Split(',').Contains(input.ToString().Substring(0, 1)) && !codeFormat.Split(',').Contains(input.ToString().Substring(0, 2)))
                 {
                     isInputStateRight = false;
                 }
@@ -242,11 +241,11 @@ namespace Client.Exp.ShareClass
             try
             {
                 string Remark2 = ConfigurationManager.AppSettings["Remark2"].ToString().Trim();
-                // The check only runs when Remark2 is set to "1". An empty remark then fails the
-                // length test, even though the message invites leaving it blank.
+                // The check only runs when Remark2 is set to "1". An empty remark is allowed, as
+                // the message says.
                 if (Remark2 == "1")
                 {
-                    if (str.Length != 6)
+                    if (str.Length != 0 && str.Length != 6)
                     {
                         System.Windows.Forms.MessageBox.Show("备注二 用于存放开户账号的后六位数字，您可以正确输入账号后六位或不输留空！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         return false;

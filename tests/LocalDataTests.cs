@@ -45,6 +45,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Remark2TakesSixDigitsOrNothing()
+        {
+            TestSettings.Set("Remark2", "1");
+            List<bool> results = new List<bool>();
+            List<string> texts = Dialogs.Capture(delegate
+            {
+                results.Add(Tools.CheckRemark2(""));
+                results.Add(Tools.CheckRemark2("123456"));
+                results.Add(Tools.CheckRemark2("12345"));
+            });
+            TestSettings.Set("Remark2", "0");
+            Assert.Equal(new[] { true, true, false }, results);
+            Assert.Single(texts);
+        }
+
+        [Fact]
         public void FeeComesFromTheFirstMatchingRangeAndStopsAtAMalformedEntry()
         {
             TestSettings.Set("ReplCostFee", "0-300,15;301-99999,20");
