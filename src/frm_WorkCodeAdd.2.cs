@@ -182,8 +182,9 @@ namespace Client.Exp.ShareClass
                     // Removes every occurrence of the cleaned city text from the address, after
                     // the province and city markers are gone from both; e.g. city "广东省深圳市" becomes
                     // "广东深圳", and that text is cut out of an address that also starts "广东深圳". The
-                    // result is only the street part.
-                    getAddress = getAddress.Replace(getCity, "");
+                    // result is only the street part. A city cleaned to nothing leaves the address.
+                    if (getCity != "")
+                        getAddress = getAddress.Replace(getCity, "");
                 }
             }
 

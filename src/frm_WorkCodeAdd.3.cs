@@ -209,10 +209,12 @@ namespace Client.Exp.ShareClass
                     str = str.Replace(" ", "");
                     str = str.Replace("省", "");
                     str = str.Replace("市", "");
-                    // Runs only when the city is not empty, so Replace is never handed an empty
-                    // search string from this path. A city that is reduced to an empty string by
-                    // the removals above would still reach here.
-                    str = str.Replace(str2, "");
+                    // A city that is reduced to an empty string by the removals above leaves the
+                    // address as it is.
+                    if (str2 != "")
+                    {
+                        str = str.Replace(str2, "");
+                    }
                 }
             }
             // If the detail address was empty, str stays empty and the stored address is cleared.

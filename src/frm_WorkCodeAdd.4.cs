@@ -58,8 +58,9 @@ namespace Client.Exp.ShareClass
 
 
                     // The accepted range is exclusive at both ends: 0.01 and 99999.99 pass, while
-                    // 0 and 100000 are rejected.
-                    if (Convert.ToDecimal(txtReplCost.Text) <= 0|| Convert.ToDecimal(txtReplCost.Text) >= 100000)
+                    // 0, 100000 and text that is no number are rejected.
+                    decimal replCost;
+                    if (!decimal.TryParse(txtReplCost.Text, out replCost) || replCost <= 0 || replCost >= 100000)
                     {
                         MessageBox.Show("不能为零 或  值太大", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         txtReplCost.Focus();

@@ -127,6 +127,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AReceiverCityThatCleansToNothingLeavesTheAddressWhole()
+        {
+            frm_WorkCodeAdd form = Open(null);
+            Find<TextBox>(form, "txtWorkCode").Text = "100000000107";
+            Find<CityControl1>(form, "GetcityControl11").Text = "中国";
+            Find<TextBox>(form, "txtGetAddress").Text = "科技园路9号";
+            MisWorkCode bill = (MisWorkCode)Call(form, "GetSaveData");
+            Assert.Equal("科技园路9号", bill.WorkCodeInfo.GetAddress);
+            form.Close();
+        }
+
+        [Fact]
         public void ChecksRefuseAWrongCodeAndAMissingReceiver()
         {
             frm_WorkCodeAdd form = Open(null);
@@ -141,6 +153,8 @@ namespace Tests
             code.Text = "1000-0000104";
             Assert.Equal(new[] { "输入的运单号格式不对" }, Dialogs.Capture(save.PerformClick));
             code.Text = "DS00000000104";
+            Find<TextBox>(form, "txtReplCost").Text = "abc";
+            Assert.Equal(new[] { "不能为零 或  值太大" }, Dialogs.Capture(save.PerformClick));
             Find<TextBox>(form, "txtReplCost").Text = "100";
             Find<ComboBox>(form, "ClientpersonInfoControl11").Text = "寄件人乙";
             Find<TextBox>(form, "txtGetAddress").Text = "上海市浦东新区世纪大道1号";
