@@ -445,6 +445,14 @@ namespace Client.Exp.ShareClass
                 return;
             }
 
+            // The sub-numbers stored before are replaced, so they go to the delete list.
+            for (int i = 0; i < gvSubCode.RowCount - 1; i++)
+            {
+                if (gvSubCode.GetRowCellValue(i, "WS_ID") != null && gvSubCode.GetRowCellValue(i, "WS_ID").ToString() != "")
+                {
+                    DeleteSubCodeInfo(i);
+                }
+            }
             DataTable dt_SubCode = new MisWorkorderSub_DS.MisWorkorderSubDataTable();
             // The range is inclusive, so AddCount + 1 rows are made: begin "0098" and end "0102"
             // give five rows, "0098" through "0102".

@@ -121,8 +121,8 @@ namespace Client.Exp.ShareClass
         /// </summary>
         private void btnUp_Click(object sender, EventArgs e)
         {
-            // The top row cannot move up.
-            if (gvWorkCodeSet.FocusedRowHandle == 0)
+            // The top row cannot move up, nor can anything in an empty list (no valid handle).
+            if (gvWorkCodeSet.FocusedRowHandle <= 0)
             {
                 return;
             }
@@ -147,8 +147,8 @@ namespace Client.Exp.ShareClass
         //下移
         private void btnDown_Click(object sender, EventArgs e)
         {
-            // The last row cannot move down.
-            if (gvWorkCodeSet.FocusedRowHandle == gvWorkCodeSet.RowCount - 1)
+            // The last row cannot move down, nor can anything in an empty list (no valid handle).
+            if (gvWorkCodeSet.FocusedRowHandle < 0 || gvWorkCodeSet.FocusedRowHandle == gvWorkCodeSet.RowCount - 1)
             {
                 return;
             }
@@ -172,6 +172,10 @@ namespace Client.Exp.ShareClass
         //显示 隐藏
         private void btnShowHide_Click(object sender, EventArgs e)
         {
+            if (gvWorkCodeSet.FocusedRowHandle < 0)
+            {
+                return;
+            }
             // Only an optional shown row can be hidden. A mandatory shown row is refused, which
             // keeps the rule that a mandatory field is never hidden.
             if (gvWorkCodeSet.GetRowCellValue(gvWorkCodeSet.FocusedRowHandle, "ISSHOWHIDE").ToString() == "显示" &&
@@ -302,6 +306,10 @@ namespace Client.Exp.ShareClass
         /// <param name="e"></param>
         private void btnNeed_Click(object sender, EventArgs e)
         {
+            if (gvWorkCodeSet.FocusedRowHandle < 0)
+            {
+                return;
+            }
             // The waybill number and the receiving clerk always stay mandatory. Their names are
             // matched by exact label text.
             if (gvWorkCodeSet.GetRowCellValue(gvWorkCodeSet.FocusedRowHandle, "LABLENAME").ToString() == "运单号")

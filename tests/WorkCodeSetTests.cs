@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using AppServer;
 using Client.Exp.ShareClass;
 using Client.Pub.ServiceProxyFactoryLib;
 using Common.DataContract.EXP;
@@ -71,6 +72,29 @@ namespace Tests
         }
 
         [Fact]
+        public void TheButtonsDoNothingOnAnEmptyList()
+        {
+            Server.Start();
+            List<SetWorkcodesetObject> stored = Store.Of<SetWorkcodesetObject>().ToList();
+            Store.Of<SetWorkcodesetObject>().Clear();
+            try
+            {
+                frm_WorkCodeSet form = new frm_WorkCodeSet();
+                form.Show();
+                Assert.Equal(0, Field<GridView>(form, "gvWorkCodeSet").RowCount);
+                foreach (string name in new[] { "btnUp", "btnDown", "btnShowHide", "btnNeed" })
+                {
+                    Assert.Empty(Dialogs.Capture(Field<Button>(form, name).PerformClick));
+                }
+                form.Close();
+            }
+            finally
+            {
+                Store.Of<SetWorkcodesetObject>().AddRange(stored);
+            }
+        }
+
+        [Fact]
         public void SubCodesOfASupplementRefuseCodesThatExistAndAreSavedWithTheWaybill()
         {
             Server.Start();
@@ -126,6 +150,28 @@ namespace Tests
             view.SetRowCellValue(1, "SUB_CODE", "0097");
             Assert.Equal(new[] { "运单件数为：3,与表格中输入的子单数量不一致，是否确定保存？" }, Dialogs.Capture(Field<Button>(form, "btnSave").PerformClick));
             Assert.Equal(DialogResult.None, form.DialogResult);
+            form.Close();
+        }
+
+        [Fact]
+        public void GeneratedSubCodesReplaceTheOnesTheWaybillHad()
+        {
+            Server.Start();
+            frm_SubCodeAdd form = new frm_SubCodeAdd();
+            form.goodsNum = 2;
+            form.subCodeInfo = new List<MisWorkorderSubObject>
+            {
+                new MisWorkorderSubObject { WsId = 1, WorkId = 1, SubCode = "100000000001-1" },
+                new MisWorkorderSubObject { WsId = 2, WorkId = 1, SubCode = "100000000001-2" }
+            };
+            form.Show();
+            Field<TextBox>(form, "txtBeginCode").Text = "0098";
+            Field<TextBox>(form, "txtEndCode").Text = "0099";
+            Field<Button>(form, "btnCreate").PerformClick();
+            Assert.Empty(Dialogs.Capture(Field<Button>(form, "btnSave").PerformClick));
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(new[] { "0098", "0099" }, form.subCodeInfo.Where(s => s.Dstate != "1").Select(s => s.SubCode));
+            Assert.Equal(new[] { "100000000001-1", "100000000001-2" }, form.subCodeInfo.Where(s => s.Dstate == "1").Select(s => s.SubCode).OrderBy(c => c));
             form.Close();
         }
     }
