@@ -37,26 +37,28 @@ namespace Client.Exp.ShareClass
 
             try
             {
-                StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8);
-                ImportDataCollectorDataSet.LJCollectorRow row = null;
-                ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
-                string line = "";
-                // Every line is parsed, including blank ones, so an empty trailing line also fails
-                // the whole read.
-                while ((line = Reader.ReadLine()) != null)
+                using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
                 {
-                    row = CollectorData.LJCollector.NewLJCollectorRow();
-                    row.OperationType = line.Substring(0, 2).Trim();
-                    row.WorkCode = line.Substring(2, 20).Trim();              
-                    row.OperationTime = TimeFormatConversion(line.Substring (22,14).Trim());
-                    row.OperationPerson = line.Substring(36,9).Trim();
-                    CollectorData.LJCollector.Rows.Add(row);
-                }
+                    ImportDataCollectorDataSet.LJCollectorRow row = null;
+                    ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
+                    string line = "";
+                    // Every line is parsed, including blank ones, so an empty trailing line also fails
+                    // the whole read.
+                    while ((line = Reader.ReadLine()) != null)
+                    {
+                        row = CollectorData.LJCollector.NewLJCollectorRow();
+                        row.OperationType = line.Substring(0, 2).Trim();
+                        row.WorkCode = line.Substring(2, 20).Trim();              
+                        row.OperationTime = TimeFormatConversion(line.Substring (22,14).Trim());
+                        row.OperationPerson = line.Substring(36,9).Trim();
+                        CollectorData.LJCollector.Rows.Add(row);
+                    }
 
-                // AcceptChanges marks the added rows Unchanged, so callers see RowState Unchanged
-                // rather than Added.
-                CollectorData.LJCollector.AcceptChanges();
-                return CollectorData;
+                    // AcceptChanges marks the added rows Unchanged, so callers see RowState Unchanged
+                    // rather than Added.
+                    CollectorData.LJCollector.AcceptChanges();
+                    return CollectorData;
+                }
 
 
             }
@@ -89,30 +91,32 @@ namespace Client.Exp.ShareClass
             int num = 0;//串号
             try
             {
-                StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8);
-                ImportDataCollectorDataSet.DJCollectorRow row = null;
-                ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
-                string line = "";
-                while ((line = Reader.ReadLine()) != null)
+                using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
                 {
-                    // Removes NUL pairs left in the file, so a line made only of padding becomes
-                    // empty and is skipped below.
-                    line = line.Replace("\0\0", "");
-                    if (line == string.Empty)
-                    { continue; }
-                    num++;
-                    row = CollectorData.DJCollector.NewDJCollectorRow();
-                    row.OperationType = line.Substring(0, 2).Trim();
-                    // Parcel numbers are upper-cased here, as in the dispatch file, so they
-                    // compare equal regardless of scanner case.
-                    row.WorkCode = line.Substring(2, 20).ToUpper ().Trim();
-                    row.UpStation = line.Substring(22, 9).Trim();
-                    row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
-                    row.OperationUnit = line.Substring(45, 9).Trim();
-                    CollectorData.DJCollector.Rows.Add(row);
+                    ImportDataCollectorDataSet.DJCollectorRow row = null;
+                    ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
+                    string line = "";
+                    while ((line = Reader.ReadLine()) != null)
+                    {
+                        // Removes NUL pairs left in the file, so a line made only of padding becomes
+                        // empty and is skipped below.
+                        line = line.Replace("\0\0", "");
+                        if (line == string.Empty)
+                        { continue; }
+                        num++;
+                        row = CollectorData.DJCollector.NewDJCollectorRow();
+                        row.OperationType = line.Substring(0, 2).Trim();
+                        // Parcel numbers are upper-cased here, as in the dispatch file, so they
+                        // compare equal regardless of scanner case.
+                        row.WorkCode = line.Substring(2, 20).ToUpper ().Trim();
+                        row.UpStation = line.Substring(22, 9).Trim();
+                        row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
+                        row.OperationUnit = line.Substring(45, 9).Trim();
+                        CollectorData.DJCollector.Rows.Add(row);
+                    }
+                      CollectorData.DJCollector.AcceptChanges();
+                    return CollectorData;
                 }
-                  CollectorData.DJCollector.AcceptChanges();
-                return CollectorData;
 
 
             }
@@ -142,24 +146,26 @@ namespace Client.Exp.ShareClass
 
             try
             {
-                StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8);
-                ImportDataCollectorDataSet.FJCollectorRow row = null;
-                ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
-                string line = "";
-                while ((line = Reader.ReadLine()) != null)
+                using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
                 {
-                    row = CollectorData.FJCollector.NewFJCollectorRow();
-                    row.OperationType = line.Substring(0, 2).Trim();
-                    row.WorkCode = line.Substring(2, 20).ToUpper().Trim();
-                    row.DownStation = line.Substring(22, 9).Trim();
-                    row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
-                    row.OperationUnit = line.Substring(45, 9).Trim();
+                    ImportDataCollectorDataSet.FJCollectorRow row = null;
+                    ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
+                    string line = "";
+                    while ((line = Reader.ReadLine()) != null)
+                    {
+                        row = CollectorData.FJCollector.NewFJCollectorRow();
+                        row.OperationType = line.Substring(0, 2).Trim();
+                        row.WorkCode = line.Substring(2, 20).ToUpper().Trim();
+                        row.DownStation = line.Substring(22, 9).Trim();
+                        row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
+                        row.OperationUnit = line.Substring(45, 9).Trim();
 
-                    CollectorData.FJCollector.Rows.Add(row);
+                        CollectorData.FJCollector.Rows.Add(row);
+                    }
+
+                   CollectorData.FJCollector.AcceptChanges();
+                    return CollectorData;
                 }
-
-               CollectorData.FJCollector.AcceptChanges();
-                return CollectorData;
 
 
             }
@@ -187,22 +193,24 @@ namespace Client.Exp.ShareClass
             }
             try
             {
-                StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8);
-                ImportDataCollectorDataSet.YCCollectorRow row = null;
-                ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
-                string line = "";
-                while ((line = Reader.ReadLine()) != null)
+                using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
                 {
-                    row = CollectorData.YCCollector.NewYCCollectorRow();
-                    row.OperationType = line.Substring(0, 2).Trim();
-                    row.WorkCode = line.Substring(2, 20).Trim();
-                    row.AbortID = line.Substring(22, 9).Trim();
-                    row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
-                    row.OperationPerson = line.Substring(45, 9).Trim();
-                    CollectorData.YCCollector.Rows.Add(row);
+                    ImportDataCollectorDataSet.YCCollectorRow row = null;
+                    ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
+                    string line = "";
+                    while ((line = Reader.ReadLine()) != null)
+                    {
+                        row = CollectorData.YCCollector.NewYCCollectorRow();
+                        row.OperationType = line.Substring(0, 2).Trim();
+                        row.WorkCode = line.Substring(2, 20).Trim();
+                        row.AbortID = line.Substring(22, 9).Trim();
+                        row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
+                        row.OperationPerson = line.Substring(45, 9).Trim();
+                        CollectorData.YCCollector.Rows.Add(row);
+                    }
+                      CollectorData.YCCollector.AcceptChanges();
+                    return CollectorData;
                 }
-                  CollectorData.YCCollector.AcceptChanges();
-                return CollectorData;
 
 
             }
@@ -229,22 +237,24 @@ namespace Client.Exp.ShareClass
             }
             try
             {
-                StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8);
-                ImportDataCollectorDataSet.FHCollectorRow row = null;
-                ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
-                string line = "";
-                while ((line = Reader.ReadLine()) != null)
+                using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
                 {
-                    row = CollectorData.FHCollector.NewFHCollectorRow();
-                    row.OperationType = line.Substring(0, 2).Trim();
-                    row.WorkCode = line.Substring(2, 20).Trim();
-                    row.OperationTime = TimeFormatConversion(line.Substring(22, 14).Trim());
-                    row.OperationPerson = line.Substring(36, 9).Trim();
-                    CollectorData.FHCollector.Rows.Add(row);
-                }
+                    ImportDataCollectorDataSet.FHCollectorRow row = null;
+                    ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
+                    string line = "";
+                    while ((line = Reader.ReadLine()) != null)
+                    {
+                        row = CollectorData.FHCollector.NewFHCollectorRow();
+                        row.OperationType = line.Substring(0, 2).Trim();
+                        row.WorkCode = line.Substring(2, 20).Trim();
+                        row.OperationTime = TimeFormatConversion(line.Substring(22, 14).Trim());
+                        row.OperationPerson = line.Substring(36, 9).Trim();
+                        CollectorData.FHCollector.Rows.Add(row);
+                    }
 
-                 CollectorData.FHCollector.AcceptChanges();
-                return CollectorData;
+                     CollectorData.FHCollector.AcceptChanges();
+                    return CollectorData;
+                }
 
 
             }
@@ -272,24 +282,26 @@ namespace Client.Exp.ShareClass
             }
             try
             {
-                StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8);
-                ImportDataCollectorDataSet.PJCollectorRow row = null;
-                ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
-                string line = "";
-                while ((line = Reader.ReadLine()) != null)
+                using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
                 {
-                    row = CollectorData.PJCollector.NewPJCollectorRow();
-                    row.OperationType = line.Substring(0, 2).Trim();
-                    row.WorkCode = line.Substring(2, 20).Trim();
-                    row.OperationPerson = line.Substring(22, 9).Trim();
-                    // Every row gets the import time, so all rows from one file share nearly the
-                    // same timestamp.
-                    row.OperationTime = DateTime.Now;
-                    CollectorData.PJCollector.Rows.Add(row);
-                }
+                    ImportDataCollectorDataSet.PJCollectorRow row = null;
+                    ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
+                    string line = "";
+                    while ((line = Reader.ReadLine()) != null)
+                    {
+                        row = CollectorData.PJCollector.NewPJCollectorRow();
+                        row.OperationType = line.Substring(0, 2).Trim();
+                        row.WorkCode = line.Substring(2, 20).Trim();
+                        row.OperationPerson = line.Substring(22, 9).Trim();
+                        // Every row gets the import time, so all rows from one file share nearly the
+                        // same timestamp.
+                        row.OperationTime = DateTime.Now;
+                        CollectorData.PJCollector.Rows.Add(row);
+                    }
 
-                CollectorData.PJCollector.AcceptChanges();
-                return CollectorData;
+                    CollectorData.PJCollector.AcceptChanges();
+                    return CollectorData;
+                }
 
 
             }
@@ -317,22 +329,24 @@ namespace Client.Exp.ShareClass
             }
             try
             {
-                StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8);
-                ImportDataCollectorDataSet.QSCollectorRow row = null;
-                ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
-                string line = "";
-                while ((line = Reader.ReadLine()) != null)
+                using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
                 {
-                    row = CollectorData.QSCollector.NewQSCollectorRow();
-                    row.OperationType = line.Substring(0, 2).Trim();
-                    row.WorkCode = line.Substring(2, 20).Trim();
-                    row.DeliveryPerson = line.Substring(22, 9).Trim();
-                    row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
-                    row.OperationPerson = line.Substring(45, 9).Trim();
-                    CollectorData.QSCollector.Rows.Add(row);
+                    ImportDataCollectorDataSet.QSCollectorRow row = null;
+                    ImportDataCollectorDataSet CollectorData = new ImportDataCollectorDataSet();
+                    string line = "";
+                    while ((line = Reader.ReadLine()) != null)
+                    {
+                        row = CollectorData.QSCollector.NewQSCollectorRow();
+                        row.OperationType = line.Substring(0, 2).Trim();
+                        row.WorkCode = line.Substring(2, 20).Trim();
+                        row.DeliveryPerson = line.Substring(22, 9).Trim();
+                        row.OperationTime = TimeFormatConversion(line.Substring(31, 14).Trim());
+                        row.OperationPerson = line.Substring(45, 9).Trim();
+                        CollectorData.QSCollector.Rows.Add(row);
+                    }
+                   CollectorData.QSCollector.AcceptChanges();
+                    return CollectorData;
                 }
-               CollectorData.QSCollector.AcceptChanges();
-                return CollectorData;
 
 
             }
