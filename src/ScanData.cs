@@ -241,12 +241,16 @@ namespace Client.Exp.ShareClass
 
         /// <summary>
         /// Builds SanValue from collectorDataSet, not from the list box, so it holds only the last
-        /// import, trimmed the same way. A successful import must come first, because a null
-        /// collectorDataSet makes the row count access throw. For a step outside 0–4, SanValue
-        /// keeps its previous value and the dialog still closes with OK.
+        /// import, trimmed the same way. Without a successful import it asks for one and the
+        /// dialog stays open.
         /// </summary>
         private void xButton1_Click(object sender, EventArgs e)
         {
+            if (collectorDataSet == null)
+            {
+                MessageBox.Show("请先导入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
             if (_type == 0)
             {
