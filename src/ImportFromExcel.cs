@@ -72,7 +72,7 @@ namespace Client.Exp.ShareClass
                 {
                     dt = new ImportExportToExcel().ImportFromExcel_xls_xlsx(filepath);
                 }
-                catch (System.IO.IOException ex)
+                catch (Exception ex)
                 {
                     MessageBox.Show("文件正被另一个程序使用！" + ex, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;
