@@ -63,6 +63,9 @@ namespace Tests
         {
             frm_Main main = new frm_Main();
             ScanData form = (ScanData)main.OpenEntry("数据采集器");
+            // Confirming before any import asks for one and keeps the dialog open.
+            Assert.Equal(new[] { "请先导入数据" }, Dialogs.Capture(Find<Button>(form, "xButton1").PerformClick));
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
             // Each receive empties the upload folder the import reads; the list keeps both batches.
             foreach (string[] codes in new[] { new[] { "DS1001", " DS1002 " }, new[] { "DS1003" } })
             {
@@ -103,6 +106,11 @@ namespace Tests
             Assert.Equal(new[] { "06", "DS6001", "陈刚" }, new[] { pj.OperationType, pj.WorkCode, pj.OperationPerson });
             Assert.True(DateTime.Now - pj.OperationTime < TimeSpan.FromMinutes(1));
             Assert.Equal(new object[] { "07", "DS7001", "陈刚", new DateTime(2026, 3, 20), "张明" }, One(util.SignScanning().QSCollector).ItemArray);
+            // Each read closes its file, so the next upload can rewrite it.
+            foreach (string file in Directory.GetFiles(Path.Combine(dataDir, "UploadData")))
+            {
+                File.WriteAllText(file, "");
+            }
         }
 
         [Fact]
@@ -119,6 +127,9 @@ namespace Tests
             Assert.Null(result);
             Assert.Equal(new[] { "没有找到揽件的采集器文件" }, Dialogs.Capture(() => result = util.AcceptWorkCode()));
             Assert.Null(result);
+            // A rejected file is closed too.
+            File.WriteAllText(Path.Combine(dataDir, "UploadData", "02DJ.txt"), "");
+            File.WriteAllText(Path.Combine(dataDir, "UploadData", "03FJ.txt"), "");
         }
 
         [Fact]
@@ -173,6 +184,13 @@ namespace Tests
             Dialogs.FileName(xlsx, () => table = ImportFromExcel.Import(ref chosen));
             Assert.Equal(xlsx, chosen);
             Assert.Equal("120", table.Rows.Cast<DataRow>().Single()["代收款"]);
+            // A text file saved as .xls is refused with a message; the chosen path stays.
+            string text = Path.Combine(Path.GetTempPath(), "pda-import-text.xls");
+            File.WriteAllText(text, "运单号,代收款\nDS2002,80\n");
+            Assert.Single(Dialogs.Capture(() => Dialogs.FileName(text, () => table = ImportFromExcel.Import(ref chosen))));
+            Assert.Null(table);
+            Assert.Equal(xlsx, chosen);
+            File.Delete(text);
             File.Delete(xls);
             File.Delete(xlsx);
         }
