@@ -44,6 +44,7 @@ namespace Client.Exp.ShareClass
                 {
                     MessageBox.Show("没有找到要下载的数据文件", "提示"
               , MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
                 }
 
                 //参数依次为：数据采集器类型、通讯口、通讯速度

@@ -36,6 +36,7 @@ namespace Client.Exp.ShareClass
                else
                {
                    MessageBox.Show("没有找到要下载的数据文件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                   return;
                }
 
                // A result of 0 is reported as success and any other value as failure.
