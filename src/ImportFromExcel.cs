@@ -37,13 +37,13 @@ namespace Client.Exp.ShareClass
             {
                 return null;
             }
-            // The first data row holds the headers. Blank header cells keep the reader's default
-            // column name, and duplicate header text would make the rename throw.
+            // The first data row holds the headers. Blank or repeated header cells keep the
+            // reader's default column name.
             if (dt.Rows.Count >= 1)
             {           
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    if (dt.Rows[0][i] != null && dt.Rows[0][i].ToString() != "")
+                    if (dt.Rows[0][i] != null && dt.Rows[0][i].ToString() != "" && !dt.Columns.Contains(dt.Rows[0][i].ToString()))
                     {
                         dt.Columns[i].ColumnName = dt.Rows[0][i].ToString();
                     }
@@ -88,7 +88,7 @@ namespace Client.Exp.ShareClass
             {           
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    if (dt.Rows[0][i] != null && dt.Rows[0][i].ToString() != "")
+                    if (dt.Rows[0][i] != null && dt.Rows[0][i].ToString() != "" && !dt.Columns.Contains(dt.Rows[0][i].ToString()))
                     {
                         dt.Columns[i].ColumnName = dt.Rows[0][i].ToString();
                     }

@@ -179,10 +179,12 @@ namespace Tests
             Assert.Equal(new[] { "运单号", "F2", "收件人" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new[] { "DS1001|x|张明", "DS1002||李娜" }, table.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
 
-            string xlsx = Sheet(new XSSFWorkbook(), "pda-import.xlsx", new[] { "运单号", "代收款" }, new[] { "DS2001", "120" });
+            // A repeated header keeps the default name.
+            string xlsx = Sheet(new XSSFWorkbook(), "pda-import.xlsx", new[] { "运单号", "代收款", "备注", "备注" }, new[] { "DS2001", "120", "易碎", "轻放" });
             string chosen = "";
             Dialogs.FileName(xlsx, () => table = ImportFromExcel.Import(ref chosen));
             Assert.Equal(xlsx, chosen);
+            Assert.Equal(new[] { "运单号", "代收款", "备注", "F4" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("120", table.Rows.Cast<DataRow>().Single()["代收款"]);
             // A text file saved as .xls is refused with a message; the chosen path stays.
             string text = Path.Combine(Path.GetTempPath(), "pda-import-text.xls");
