@@ -63,6 +63,9 @@ namespace Tests
         {
             frm_Main main = new frm_Main();
             ScanData form = (ScanData)main.OpenEntry("数据采集器");
+            // Confirming before any import asks for one and keeps the dialog open.
+            Assert.Equal(new[] { "请先导入数据" }, Dialogs.Capture(Find<Button>(form, "xButton1").PerformClick));
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
             // Each receive empties the upload folder the import reads; the list keeps both batches.
             foreach (string[] codes in new[] { new[] { "DS1001", " DS1002 " }, new[] { "DS1003" } })
             {
@@ -103,6 +106,11 @@ namespace Tests
             Assert.Equal(new[] { "06", "DS6001", "陈刚" }, new[] { pj.OperationType, pj.WorkCode, pj.OperationPerson });
             Assert.True(DateTime.Now - pj.OperationTime < TimeSpan.FromMinutes(1));
             Assert.Equal(new object[] { "07", "DS7001", "陈刚", new DateTime(2026, 3, 20), "张明" }, One(util.SignScanning().QSCollector).ItemArray);
+            // Each read closes its file, so the next upload can rewrite it.
+            foreach (string file in Directory.GetFiles(Path.Combine(dataDir, "UploadData")))
+            {
+                File.WriteAllText(file, "");
+            }
         }
 
         [Fact]
@@ -119,6 +127,9 @@ namespace Tests
             Assert.Null(result);
             Assert.Equal(new[] { "没有找到揽件的采集器文件" }, Dialogs.Capture(() => result = util.AcceptWorkCode()));
             Assert.Null(result);
+            // A rejected file is closed too.
+            File.WriteAllText(Path.Combine(dataDir, "UploadData", "02DJ.txt"), "");
+            File.WriteAllText(Path.Combine(dataDir, "UploadData", "03FJ.txt"), "");
         }
 
         [Fact]
@@ -168,11 +179,20 @@ namespace Tests
             Assert.Equal(new[] { "运单号", "F2", "收件人" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new[] { "DS1001|x|张明", "DS1002||李娜" }, table.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
 
-            string xlsx = Sheet(new XSSFWorkbook(), "pda-import.xlsx", new[] { "运单号", "代收款" }, new[] { "DS2001", "120" });
+            // A repeated header keeps the default name.
+            string xlsx = Sheet(new XSSFWorkbook(), "pda-import.xlsx", new[] { "运单号", "代收款", "备注", "备注" }, new[] { "DS2001", "120", "易碎", "轻放" });
             string chosen = "";
             Dialogs.FileName(xlsx, () => table = ImportFromExcel.Import(ref chosen));
             Assert.Equal(xlsx, chosen);
+            Assert.Equal(new[] { "运单号", "代收款", "备注", "F4" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("120", table.Rows.Cast<DataRow>().Single()["代收款"]);
+            // A text file saved as .xls is refused with a message; the chosen path stays.
+            string text = Path.Combine(Path.GetTempPath(), "pda-import-text.xls");
+            File.WriteAllText(text, "运单号,代收款\nDS2002,80\n");
+            Assert.Single(Dialogs.Capture(() => Dialogs.FileName(text, () => table = ImportFromExcel.Import(ref chosen))));
+            Assert.Null(table);
+            Assert.Equal(xlsx, chosen);
+            File.Delete(text);
             File.Delete(xls);
             File.Delete(xlsx);
         }
