@@ -129,10 +129,10 @@ namespace Client.Exp.ShareClass
             this.highlighter1.SetHighlightOnFocus(this.txtDriverMobile, true);
             this.txtDriverMobile.Location = new System.Drawing.Point(75, 82);
             this.txtDriverMobile.MaxDecimalPlaces = 0;
-            this.txtDriverMobile.MaxWholeDigits = 9;
+            this.txtDriverMobile.MaxWholeDigits = 11;
             this.txtDriverMobile.Name = "txtDriverMobile";
             this.txtDriverMobile.Prefix = "";
-            this.txtDriverMobile.RangeMax = 2147483647D;
+            this.txtDriverMobile.RangeMax = 99999999999D;
             this.txtDriverMobile.RangeMin = -2147483648D;
             this.txtDriverMobile.Size = new System.Drawing.Size(129, 21);
             this.txtDriverMobile.TabIndex = 32;
@@ -289,10 +289,10 @@ namespace Client.Exp.ShareClass
             this.highlighter1.SetHighlightOnFocus(this.txtSendPhone, true);
             this.txtSendPhone.Location = new System.Drawing.Point(78, 91);
             this.txtSendPhone.MaxDecimalPlaces = 0;
-            this.txtSendPhone.MaxWholeDigits = 9;
+            this.txtSendPhone.MaxWholeDigits = 11;
             this.txtSendPhone.Name = "txtSendPhone";
             this.txtSendPhone.Prefix = "";
-            this.txtSendPhone.RangeMax = 2147483647D;
+            this.txtSendPhone.RangeMax = 99999999999D;
             this.txtSendPhone.RangeMin = -2147483648D;
             this.txtSendPhone.Size = new System.Drawing.Size(129, 21);
             this.txtSendPhone.TabIndex = 48;

@@ -189,7 +189,8 @@ namespace Client.Exp.ShareClass
             lblCSOID.Text = carsInfo.CarBarCode.CsoId.ToString();
             // _ccId is shared by both tabs and is never reset by ClearFormValue or
             // ClearSendFormValue, so a value left by an earlier scan on either tab still passes
-            // the _ccId == 0 check in CheckSaveData and CheckSendSaveData.
+            // the _ccId == 0 check; CheckSaveData and CheckSendSaveData therefore also need the
+            // detail ID label that only a full lookup fills after each scan cleared it.
             _ccId = Convert.ToInt64(carsInfo.CarBarCode.CcId);
             _SealCode = carsInfo.CarBarCode.SealCode;
             // Empty values from the lookup leave the existing text in place instead of blanking
@@ -238,7 +239,7 @@ namespace Client.Exp.ShareClass
                 MessageBox.Show("请扫描班车条码！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            else if (_ccId == 0)
+            else if (_ccId == 0 || lblCSID.Text == "")
             {
                 MessageBox.Show("您没有扫描班车条码或者扫描的班车条码在系统中不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -269,7 +270,7 @@ namespace Client.Exp.ShareClass
                 MessageBox.Show("请扫描班车条码！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            else if (_ccId == 0)
+            else if (_ccId == 0 || lblCSOID.Text == "")
             {
                 MessageBox.Show("您没有扫描班车条码或者扫描的班车条码在系统中不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

@@ -35,6 +35,44 @@ namespace Tests
             Store.Of<ScanoutlistRecord>().Add(new ScanoutlistRecord { SolId = somId, SomId = somId, Workcode = workcode, ActNum = 2, ActWeight = 3.5m });
         }
 
+        /// <summary>
+        /// Types the text key by key into a box, through the box's own key handling.
+        /// </summary>
+        private static void Type(TextBox box, string text)
+        {
+            box.Text = "";
+            foreach (char c in text)
+            {
+                KeyPressEventArgs press = new KeyPressEventArgs(c);
+                Call(box, "OnKeyPress", press);
+                if (!press.Handled)
+                {
+                    box.SelectedText = c.ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A bus line of unit 1 with neither route legs nor drivers, once.
+        /// </summary>
+        private static void AddBareLine()
+        {
+            if (!Store.Of<SetCarsObject>().Any(c => c.CId == 9299))
+            {
+                Store.Of<SetCarsObject>().Add(new SetCarsObject { CId = 9299, CarsName = "京保新线", CarsCode = "京E11111", CarsType = "0", CarsAttribute = "0", DepartSiteUnit = 1, ArriveSiteUnit = 2, Dstate = "0" });
+            }
+        }
+
+        /// <summary>
+        /// A sent bus of line cId whose arrival and next departure wait at unit 1, for the tests alone.
+        /// </summary>
+        private static void AddSentBus(long ccId, long cId, string barcode)
+        {
+            Store.Of<MisCarbarcodeObject>().Add(new MisCarbarcodeObject { CcId = ccId, CId = cId, CdId = 1, Barcode = barcode, StartFlag = "1", EndFlag = "0" });
+            Store.Of<MisCarscaninObject>().Add(new MisCarscaninObject { CsId = ccId, CsoId = ccId, CcId = ccId, WriteUnit = 1, Dstate = "0" });
+            Store.Of<MisCarscanoutObject>().Add(new MisCarscanoutObject { CsoId = ccId, CcId = ccId, WriteUnit = 1, Dstate = "0" });
+        }
+
         [Fact]
         public void DepartureWithTwoManifestsIsFoundAndSavedAtEachArrival()
         {
@@ -127,6 +165,54 @@ namespace Tests
             GridView grid = Field<GridView>(depart, "gvMoveCarsScans");
             Assert.DoesNotContain("9103", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "配载单号")));
             depart.Close();
+        }
+
+        [Fact]
+        public void ArrivalAndStopDepartureSaveOnlyAfterTheirOwnFullLookup()
+        {
+            Server.Start();
+            AddBareLine();
+            AddSentBus(9201, 1, "20990101000001");
+            AddSentBus(9202, 9299, "20990101000002");
+            frm_ArriveCarsScans arrive = new frm_ArriveCarsScans();
+            arrive.Show();
+            TabControl tabs = Find<TabControl>(arrive, "tabControl1");
+            string refused = "您没有扫描班车条码或者扫描的班车条码在系统中不存在！";
+
+            // A driver's mobile number has eleven digits on both tabs.
+            Type(Find<TextBox>(arrive, "txtDriverMobile"), "13911110001");
+            Assert.Equal("13911110001", Find<TextBox>(arrive, "txtDriverMobile").Text);
+            Type(Find<TextBox>(arrive, "txtSendPhone"), "13911110002");
+            Assert.Equal("13911110002", Find<TextBox>(arrive, "txtSendPhone").Text);
+
+            // A bus found for leaving is not one found for arriving.
+            tabs.SelectedIndex = 0;
+            Scan(arrive, "txtSendBarCode", "txtSendBarCode_KeyDown", "20990101000001");
+            Assert.Equal("9201", Find<Label>(arrive, "lblCSOID").Text);
+            tabs.SelectedIndex = 1;
+            Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20990101000002");
+            Assert.Equal(new[] { refused }, Dialogs.Capture(Find<Button>(arrive, "btnConfirm").PerformClick));
+
+            // A later arrival lookup without a route keeps nothing of the bus found before.
+            Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20990101000001");
+            Assert.Equal("9201", Find<Label>(arrive, "lblCSID").Text);
+            Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20990101000002");
+            Assert.Equal(new[] { refused }, Dialogs.Capture(Find<Button>(arrive, "btnConfirm").PerformClick));
+
+            // The same on the departure tab.
+            tabs.SelectedIndex = 0;
+            Scan(arrive, "txtSendBarCode", "txtSendBarCode_KeyDown", "20990101000001");
+            Scan(arrive, "txtSendBarCode", "txtSendBarCode_KeyDown", "20990101000002");
+            Assert.Equal(new[] { refused }, Dialogs.Capture(Find<Button>(arrive, "btnSendCar").PerformClick));
+            Assert.All(Store.Of<MisCarscanoutObject>().Where(m => m.CcId >= 9201 && m.CcId <= 9202), m => Assert.Equal("0", m.Dstate));
+            Assert.All(Store.Of<MisCarscaninObject>().Where(a => a.CcId >= 9201 && a.CcId <= 9202), a => Assert.Equal("0", a.Dstate));
+
+            // A full lookup is still saved.
+            tabs.SelectedIndex = 1;
+            Scan(arrive, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20990101000001");
+            Assert.Equal(new[] { "保存成功！" }, Dialogs.Capture(Find<Button>(arrive, "btnConfirm").PerformClick));
+            Assert.Equal("1", Store.Of<MisCarscaninObject>().Single(a => a.CsId == 9201).Dstate);
+            arrive.Close();
         }
 
         [Fact]
