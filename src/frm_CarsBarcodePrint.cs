@@ -86,12 +86,11 @@ namespace Client.Exp.ShareClass
             //条件司机信息
             DisplayCarsDriver(Convert.ToInt32(cboCarLineName.SelectedValue));
             //途经机构，运输路径
-            CarsrouteDt = new DataTable();
-            // CopyToDataTable throws when the Select returns no rows, so a line without route rows
-            // raises here after the other fields are filled.
-            CarsrouteDt =
-                carsInfo.DataSetCarsroute.Tables["SetCarsroute"].Select("C_ID=" +
-                Convert.ToInt32(cboCarLineName.SelectedValue)).CopyToDataTable();
+            // The rows are copied into an empty clone of the route table, so a line without route
+            // rows gets an empty route.
+            CarsrouteDt = carsInfo.DataSetCarsroute.Tables["SetCarsroute"].Clone();
+            carsInfo.DataSetCarsroute.Tables["SetCarsroute"].Select("C_ID=" +
+                Convert.ToInt32(cboCarLineName.SelectedValue)).CopyToDataTable(CarsrouteDt, LoadOption.OverwriteChanges);
             CarsrouteDt.DefaultView.Sort = "CR_ID asc";
         }
 
@@ -149,8 +148,9 @@ namespace Client.Exp.ShareClass
             if (carID == -1)
                 return;
 
-            // Drivers stay as previously bound when the chosen line has none, so the combo can
-            // show drivers of an earlier line.
+            // The drivers of an earlier line are dropped first, so a line without drivers leaves
+            // none to pick.
+            cboDrivers.DataSource = null;
             if (carsInfo.DataSetDeiver != null && carsInfo.DataSetDeiver.Tables["SetCarsDriver"].Rows.Count > 0)
             {
                 // C_ID is quoted here but not in the other filters; DataTable filter expressions

@@ -221,6 +221,7 @@ namespace Tests
             Server.Start();
             string dir = Path.Combine(Path.GetTempPath(), "carcode-" + Guid.NewGuid().ToString("N"));
             TestSettings.Set("PrinterOutput", dir);
+            AddBareLine();
             frm_CarsBarcodePrint form = new frm_CarsBarcodePrint();
             form.Show();
             ComboBox line = Find<ComboBox>(form, "cboCarLineName");
@@ -241,6 +242,11 @@ namespace Tests
 
             // The same barcode cannot be stored twice.
             Assert.Equal(new[] { "保存失败！" }, Dialogs.Capture(Find<Button>(form, "xButton1").PerformClick));
+
+            // A line without route legs or drivers takes neither from the line picked before.
+            line.SelectedIndex = line.FindStringExact("京保新线");
+            Assert.Empty(form.CarsrouteDt.Rows);
+            Assert.Equal(new[] { "请选择正确的司机！" }, Dialogs.Capture(Find<Button>(form, "xButton1").PerformClick));
             form.Close();
             TestSettings.Set("PrinterOutput", null);
         }
