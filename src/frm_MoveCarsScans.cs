@@ -274,8 +274,10 @@ namespace Client.Exp.ShareClass
         /// <param name="carsInfo"></param>
         private void LoadCarInfo(CarsInfo carsInfo)
         {
-            // If the barcode, the vehicle or the driver is missing, the method returns and the
-            // fields keep their earlier values, including _ccId and _cdId.
+            // The vehicle name is cleared first, so when the barcode, the vehicle or the driver is
+            // missing, CheckSaveData asks for a new scan; the other fields keep their earlier
+            // values, including _ccId and _cdId.
+            txtCarName.Text = "";
             if(carsInfo.CarBarCode == null)
             {
                 return;
@@ -316,8 +318,14 @@ namespace Client.Exp.ShareClass
 
             // 配载单号
             MisScanoutmasterObject somBarCode = new MisScanoutmasterObject();
-            // Convert.ToInt64 needs a plain whole number here.
-            somBarCode.SomId = Convert.ToInt64(txtSom.Text.Trim());
+            // Only a plain whole number is looked up.
+            long somId;
+            if (!long.TryParse(txtSom.Text.Trim(), out somId))
+            {
+                MessageBox.Show("请输入正确的配载单号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            somBarCode.SomId = somId;
             StateBar bar = new StateBar();
             bar.Show(@"");
             try
@@ -340,7 +348,7 @@ namespace Client.Exp.ShareClass
             }
             else
             {
-                gvMoveCarsScans.DeleteRow(0);
+                MessageBox.Show("配载单号在系统中不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

@@ -93,6 +93,14 @@ namespace Tests
             Assert.Equal("王强", Find<TextBox>(depart, "txtDriverName").Text);
             Scan(depart, "txtSom", "TxtSomKeyDown", "9101");
             Scan(depart, "txtSom", "TxtSomKeyDown", "9102");
+            // An unknown or mistyped manifest number takes no manifest off the list.
+            Assert.Equal(new[] { "配载单号在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtSom", "TxtSomKeyDown", "9199")));
+            Assert.Equal(new[] { "请输入正确的配载单号！" }, Dialogs.Capture(() => Scan(depart, "txtSom", "TxtSomKeyDown", "91O2")));
+            // A reply without its driver keeps no earlier bus for the save.
+            CarsInfo noDriver = new CarsInfo { CarBarCode = new MisCarbarcodeObject { CcId = 1 }, CarInfo = Store.Of<SetCarsObject>().First(c => c.CId == 2) };
+            Call(depart, "LoadCarInfo", noDriver);
+            Assert.Equal(new[] { "班车名称不能为空，请重新扫描班车条码！" }, Dialogs.Capture(Find<Button>(depart, "btnConfirm").PerformClick));
+            Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", barcode);
             GridView grid = Field<GridView>(depart, "gvMoveCarsScans");
             Assert.Equal(new object[] { "9101", "9102", DBNull.Value }, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "配载单号")));
             Assert.Equal("2", grid.GetRowCellValue(0, "总件数"));
