@@ -238,8 +238,9 @@ namespace Client.Exp.ShareClass
         /// </summary>
         private void LoadCarInfo(CarsInfo carsInfo)
         {
-            // Any missing part ends loading before a field is touched, so ids and fields from an
-            // earlier scan stay as they were.
+            // The car name is cleared first, so when any part is missing, CheckSaveData asks for a
+            // new scan; the ids and other fields from an earlier scan stay as they were.
+            txtCarName.Text = "";
             if (carsInfo.CarBarCode == null) return;
             if (carsInfo.CarInfo == null || !carsInfo.CarInfo.CId.HasValue) return;
             if (carsInfo.CarDriverInfo == null || !carsInfo.CarDriverInfo.CdId.HasValue) return;
@@ -274,8 +275,14 @@ namespace Client.Exp.ShareClass
             _flag = true;
             if (txtSom.Text.Trim() == "") return;//配载单号不为空的判断
             MisScanoutmasterObject _somObj1 = new MisScanoutmasterObject();
-            // The entered text must be a whole number within long range; other input throws here.
-            _somObj1.SomId = Convert.ToInt64(txtSom.Text.Trim());
+            // The entered text must be a whole number within long range; other input is refused.
+            long somId;
+            if (!long.TryParse(txtSom.Text.Trim(), out somId))
+            {
+                MessageBox.Show("请输入正确的配载单号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            _somObj1.SomId = somId;
             StateBar sb = new StateBar();
             sb.Show("");
             try
@@ -295,7 +302,7 @@ namespace Client.Exp.ShareClass
             if (_somObj != null && _somObj.SomId.HasValue)
                 gvMoveCarsScans.AddNewRow();
             else
-                gvMoveCarsScans.DeleteRow(0);
+                MessageBox.Show("配载单号在系统中不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         /// <summary>
         /// 检验数据

@@ -160,7 +160,13 @@ namespace Tests
             Find<TextBox>(depart, "txtSealCode").Text = "FQ001";
             Scan(depart, "txtSom", "TxtSomKeyDown", "9103");
             Scan(depart, "txtSom", "TxtSomKeyDown", "9103");
+            Assert.Equal(new[] { "配载单号在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtSom", "TxtSomKeyDown", "9199")));
+            Assert.Equal(new[] { "请输入正确的配载单号！" }, Dialogs.Capture(() => Scan(depart, "txtSom", "TxtSomKeyDown", "91O3")));
             Assert.Equal(3, Field<GridView>(depart, "gvMoveCarsScans").RowCount);
+            Assert.Equal("9103", Field<GridView>(depart, "gvMoveCarsScans").GetRowCellValue(0, "配载单号"));
+            Call(depart, "LoadCarInfo", new CarsInfo { CarBarCode = new MisCarbarcodeObject { CcId = 1 }, CarInfo = Store.Of<SetCarsObject>().First(c => c.CId == 2) });
+            Assert.Equal(new[] { "班车名称不能为空，请重新扫描班车条码！" }, Dialogs.Capture(Find<Button>(depart, "btnConfirm").PerformClick));
+            Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234");
             Assert.Equal(new[] { "保存成功！" }, Dialogs.Capture(Find<Button>(depart, "btnConfirm").PerformClick));
             Assert.Single(Store.Of<MisCarscanlistObject>().Where(l => l.SomId == 9103));
             MisCarbarcodeObject code = Store.Of<MisCarbarcodeObject>().Single(b => b.Barcode == "20240105081234");
@@ -169,7 +175,7 @@ namespace Tests
 
             // The bus is gone and its manifest is loaded: neither is found for another departure.
             Assert.Equal(new[] { "班车条码在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtCarBarCode", "TxtCarBarCodeKeyDown", "20240105081234")));
-            Scan(depart, "txtSom", "TxtSomKeyDown", "9103");
+            Assert.Equal(new[] { "配载单号在系统中不存在！" }, Dialogs.Capture(() => Scan(depart, "txtSom", "TxtSomKeyDown", "9103")));
             GridView grid = Field<GridView>(depart, "gvMoveCarsScans");
             Assert.DoesNotContain("9103", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "配载单号")));
             depart.Close();
