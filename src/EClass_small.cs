@@ -64,6 +64,13 @@ namespace Client.Exp.ShareClass{
               }
           }
       }
+      /// <summary>
+      /// Closes the port; a closed port stays closed.
+      /// </summary>
+      public void CloseCom()
+      {
+          comm.Close();
+      }
       // 中断处理函数
       private void comm_DataReceived(object sender, SerialDataReceivedEventArgs e)
       { 

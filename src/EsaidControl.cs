@@ -39,7 +39,8 @@ namespace Client.Exp.ShareClass
 
         /// <summary>
         /// Settings come from Electronics.xml. An empty BaudRate leaves eClass.BaudRate at 0 and
-        /// baudrate empty, and a non-numeric value makes Convert.ToInt32 throw.
+        /// baudrate empty, so the port keeps its default rate, and a non-numeric value makes
+        /// Convert.ToInt32 throw.
         /// </summary>
         public EsaidControl()
         {
@@ -195,11 +196,11 @@ namespace Client.Exp.ShareClass
             //判断电子秤打开类型
             if (ElectronicsType == 0)
             {
-                OpenCom();
+                comm.Close();
             }
             else
             {
-                eClass.OpenCom();
+                eClass.CloseCom();
             }
             timer1.Enabled = false;
         }
@@ -231,22 +232,26 @@ namespace Client.Exp.ShareClass
         private void comm_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // DataReceived runs on a worker thread. The bytes are read here, and the text handling
-            // is sent to the UI thread through Invoke.
+            // is posted to the UI thread through BeginInvoke, so closing the port on the UI thread
+            // never waits for a thread that waits for the UI thread.
             n = comm.BytesToRead;
             buf = new byte[n];
             received_count += n;
             comm.Read(buf, 0, n);
-            builder.Remove(0, builder.Length);
-            this.Invoke((EventHandler)(delegate
+            string text = Encoding.ASCII.GetString(buf);
+            this.BeginInvoke((EventHandler)(delegate
             {
-                builder.Append(Encoding.ASCII.GetString(buf));
+                builder.Remove(0, builder.Length);
+                builder.Append(text);
                 txtTemp.AppendText(builder.ToString());
                 // A frame counts as complete once the buffered text holds both "\r\n" and "kg".
-                // curWeight then takes the whole buffer, and buffering starts again.
+                // curWeight then takes the last complete frame, and the text after it stays
+                // buffered as the start of the next one.
                 if (txtTemp.Text.IndexOf("\r\n") != -1 && txtTemp.Text.IndexOf("kg") != -1)
                 {
-                    curWeight = txtTemp.Text;
-                    txtTemp.Text = "";
+                    string[] frames = txtTemp.Text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                    curWeight = frames[frames.Length - 2];
+                    txtTemp.Text = frames[frames.Length - 1];
                 }
             }));
         }
@@ -287,17 +292,20 @@ namespace Client.Exp.ShareClass
             else
             {
                 comm.PortName = portName;
-                // int.Parse throws when BaudRate was empty in Electronics.xml.
-                comm.BaudRate = int.Parse(baudrate);
+                // With no BaudRate in Electronics.xml the port keeps its default rate.
+                if (baudrate != "")
+                    comm.BaudRate = int.Parse(baudrate);
                 comm.NewLine = "\r\n";
                 comm.RtsEnable = true;//允许请求发送 
                 try
                 {
                     comm.Open();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     comm = new SerialPort();
+                    comm.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
+                    MessageBox.Show("打开串口失败！" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
 

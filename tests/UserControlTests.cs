@@ -233,6 +233,56 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ScaleOfKgFramesTellsAFailedOpeningAndReadsEachFrameOfARead()
+        {
+            Program.LoadUser();
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/scale/scale.py");
+            string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Electronics.xml");
+            string kept = File.ReadAllText(settings);
+            string port = "/tmp/scale-tests";
+            Process scale = Process.Start(new ProcessStartInfo("python3", script + " " + port + " -") { RedirectStandardInput = true, UseShellExecute = false });
+            try
+            {
+                WaitFor(() => File.Exists(port));
+                // No baud rate set, and the port not there at first.
+                File.WriteAllText(settings, "<Electronics><BaudRate></BaudRate><ElectronicsType>0</ElectronicsType><Port>" + port + "-none</Port></Electronics>");
+                frm_Main main = new frm_Main();
+                Form form = (Form)main.OpenEntry("电子秤控件");
+                EsaidControl control = form.Controls.OfType<EsaidControl>().Single();
+                MaskedTextBox weight = Find<MaskedTextBox>(control, "myTextBox5");
+                CheckBox box = Find<CheckBox>(control, "myCheckBox2");
+                List<string> texts = Dialogs.Capture(() => box.Checked = true);
+                Assert.StartsWith("打开串口失败！", texts.Single());
+
+                typeof(EsaidControl).GetField("portName", Own).SetValue(control, port);
+                box.Checked = false;
+                Assert.False(Field<System.IO.Ports.SerialPort>(control, "comm").IsOpen);
+                box.Checked = true;
+                Assert.True(Field<System.IO.Ports.SerialPort>(control, "comm").IsOpen);
+
+                // One read with a whole frame and the start of the next.
+                scale.StandardInput.WriteLine("1.25kg\\r\\n1.2");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "1.25");
+                Assert.Equal("1.25", weight.Text);
+                scale.StandardInput.WriteLine("6kg\\r\\n");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "1.26");
+                Assert.Equal(1.26m, EsaidControl.Hav);
+
+                form.Close();
+                Assert.False(Field<System.IO.Ports.SerialPort>(control, "comm").IsOpen);
+                main.Dispose();
+            }
+            finally
+            {
+                File.WriteAllText(settings, kept);
+                Process.Start("kill", scale.Id.ToString()).WaitForExit();
+                scale.WaitForExit();
+            }
+        }
+
         /// <summary>
         /// Lets the forms run until the condition holds or the time is up.
         /// </summary>

@@ -4,7 +4,8 @@
 # scale does. Through the 232 box (ElectronicsType 1) a frame is "=" and the weight's digits in
 # reverse (1.25 kg is "=52.1000"); with FORM kg (ElectronicsType 0) it is "1.25kg\r\n".
 # Usage: scale.py [PORT [WEIGHT [FORM]]]  writes WEIGHT (default 1.25) five times a second;
-#        scale.py PORT -                  writes each line of standard input as one frame.
+#        scale.py PORT -                  writes each line of standard input as one frame
+#                                         (a written \r\n in it is sent as CR LF).
 import signal
 import subprocess
 import sys
@@ -13,7 +14,7 @@ import time
 port = sys.argv[1] if len(sys.argv) > 1 else '/tmp/scale'
 weight = sys.argv[2] if len(sys.argv) > 2 else '1.25'
 if weight == '-':
-    frames = (line.rstrip('\n') for line in sys.stdin)
+    frames = (line.rstrip('\n').replace('\\r\\n', '\r\n') for line in sys.stdin)
 elif sys.argv[3:] == ['kg']:
     frames = iter(lambda: weight + 'kg\r\n', None)
 else:
