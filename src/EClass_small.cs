@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Text;
+using System.Windows.Forms;
 
 namespace Client.Exp.ShareClass{
     /// <summary>
@@ -39,7 +40,8 @@ namespace Client.Exp.ShareClass{
           else
           {
               //波特率
-              comm.BaudRate = BaudRate;
+              if (BaudRate != 0)
+                  comm.BaudRate = BaudRate;
               //奇偶检验
               comm.Parity = Parity.None;
               //数据停止位
@@ -50,17 +52,20 @@ namespace Client.Exp.ShareClass{
               comm.Handshake = Handshake.None;
               //串口名
               comm.PortName = PortName;
+              // Removed first, so reopening the same port keeps one handler.
+              comm.DataReceived -= new SerialDataReceivedEventHandler(comm_DataReceived);
               comm.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
               try
               {
                   //打开串口
                   comm.Open();
               }
-              catch
+              catch (Exception ex)
               {
                   // If opening fails, the port is swapped for a fresh, unconfigured one, so the
                   // next call runs the configure-and-open branch again.
                   comm = new SerialPort();
+                  MessageBox.Show("打开串口失败！" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
               }
           }
       }
@@ -76,11 +81,12 @@ namespace Client.Exp.ShareClass{
       { 
        sp = (SerialPort)sender;
        indata = sp.ReadExisting();
-       // This spins until a chunk containing '=' arrives, and each read replaces the previous
-       // chunk.
+       // This spins until a chunk containing '=' arrives. The chunks read meanwhile are kept as
+       // the start of the frame, unless the new chunk itself starts a frame with '='.
        while (indata.IndexOf("=") <0)
        {
-           indata = sp.ReadExisting();
+           string chunk = sp.ReadExisting();
+           indata = chunk.StartsWith("=") ? chunk : indata + chunk;
        }
        // Example: "01.2=" splits into "01.2" and "", and the two parts are joined as "" + "01.2".
        string[] values = indata.Split(new char[]{'='});
