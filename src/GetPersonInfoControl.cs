@@ -306,22 +306,23 @@ namespace Client.Exp.ShareClass
                     {
                         _workCodeInfoObj.SortAreaCode = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "SORT_AREA_CODE").ToString();
                     }
-                    // Setting the box text raises TextChanged, which filters again and can show
-                    // the grid. The Visible = false after these writes hides it again.
-                    txtGetPersonInfo.Text = _workCodeInfoObj.GetPerson;
                     _workCodeInfoObj.GetCity = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_CITY").ToString();
                     _workCodeInfoObj.GetAddress = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_ADDRESS").ToString();
                     _workCodeInfoObj.GetTel = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_TEL").ToString();
                     _workCodeInfoObj.GetPhone = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_PHONE").ToString();
+                    // Setting the box text raises TextChanged, which filters again, can show the
+                    // grid and focuses its first row, so it comes after the row is read. The
+                    // Visible = false below hides the grid again.
+                    txtGetPersonInfo.Text = _workCodeInfoObj.GetPerson;
                 }
                 else if (_flag == 1)
                 {
                     _workCodeInfoObj.ClientPerson = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_PERSON").ToString();
-                    txtGetPersonInfo.Text = _workCodeInfoObj.ClientPerson;
                     _workCodeInfoObj.ClientCity = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_CITY").ToString();
                     _workCodeInfoObj.ClientAddress = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_ADDRESS").ToString();
                     _workCodeInfoObj.ClientTel = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_TEL").ToString();
                     _workCodeInfoObj.ClientPhone = this.gvGetPersonInfo.GetRowCellValue(this.gvGetPersonInfo.FocusedRowHandle, "GET_PHONE").ToString();
+                    txtGetPersonInfo.Text = _workCodeInfoObj.ClientPerson;
                 }
                 this.gcGetPersonInfo.Visible = false;
             }

@@ -164,7 +164,29 @@ namespace Tests
             Assert.Equal(new[] { "孙悦", "310115", "上海市上海市浦东新区", "世纪大道100号", "021-55005201", "13500005201" },
                 new[] { info.GetPerson, info.SortAreaCode, info.GetCity, info.GetAddress, info.GetTel, info.GetPhone });
             Assert.Equal("孙悦", picker.Text);
+
+            // A second 孙悦, found by the mobile, keeps its own address when its name also finds the first one.
+            Field<System.Data.DataSet>(picker, "ds").Tables[0].Rows.Add(3L, "孙悦", "110108", "北京市北京市海淀区", "中关村大街1号", "010-66003301", "13900003301");
+            box.Text = "3301";
+            Call(picker, "txtGetPersonInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "孙悦", "110108", "北京市北京市海淀区", "中关村大街1号", "010-66003301", "13900003301" },
+                new[] { info.GetPerson, info.SortAreaCode, info.GetCity, info.GetAddress, info.GetTel, info.GetPhone });
             form.Close();
+
+            Form senders = new Form();
+            GetPersonInfoControl sender = new GetPersonInfoControl { Top = 30 };
+            senders.Controls.Add(new TextBox());
+            senders.Controls.Add(sender);
+            senders.Show();
+            sender.Init(1);
+            Field<System.Data.DataSet>(sender, "ds").Tables[0].Rows.Add(3L, "赵雷", "", "天津市天津市和平区", "南京路5号", "022-66003401", "13900003401");
+            box = Find<TextBox>(sender, "txtGetPersonInfo");
+            box.Text = "3401";
+            Call(sender, "txtGetPersonInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            info = sender.WorkCodeInfoObj;
+            Assert.Equal(new[] { "赵雷", "天津市天津市和平区", "南京路5号", "022-66003401", "13900003401" },
+                new[] { info.ClientPerson, info.ClientCity, info.ClientAddress, info.ClientTel, info.ClientPhone });
+            senders.Close();
             main.Dispose();
         }
 
