@@ -142,11 +142,10 @@ namespace Client.Exp.ShareClass
             this.DISTRICT.Visible = true;
             this.DISTRICT.VisibleIndex = 4;
 
-            // Only two levels are checked: the direct parent, or else its parent. The grid must
-            // land on a container that covers the area below the textbox, and the walk assumes a
-            // parent exists.
+            // The parents are walked up to the form, whose coordinates the location above is in;
+            // the walk assumes the control is on a form.
             Control csl = this.Parent;
-            if (!(csl is Form))
+            while (!(csl is Form))
             {
                 csl = csl.Parent;
             }
@@ -195,7 +194,7 @@ namespace Client.Exp.ShareClass
             sqlstr += " and PROVINCE like '%" + EscapeLikeValue(txtCityInfo.Text.Trim()) + "%'";
             sqlstr += " or CITY like '%" + EscapeLikeValue(txtCityInfo.Text.Trim()) + "%'";
             sqlstr += " or DISTRICT like '%" + EscapeLikeValue(txtCityInfo.Text.Trim()) + "%'";
-            gcCityInfo.DataSource = dtCityInfo.Select(sqlstr);
+            gcCityInfo.DataSource = new System.Data.DataView(dtCityInfo, sqlstr, "", System.Data.DataViewRowState.CurrentRows);
             gvCityInfo.MoveFirst();
             // With no matches the popup is hidden again, so typing text that matches nothing
             // closes the list.

@@ -203,10 +203,10 @@ namespace Client.Exp.ShareClass
             this.GET_PHONE.VisibleIndex = 7;
             this.GET_PHONE.Width = 75;
 
-            // Only one level is climbed. The grid's location is relative to the form, so it lines
-            // up only when the control whose Controls it joins starts at the form's origin.
+            // The parents are climbed up to the form, since the grid's location is relative to
+            // the form.
             Control P = this.Parent;
-            if (!(this.Parent is Form))
+            while (!(P is Form))
             {
                 P = P.Parent;
             }

@@ -333,13 +333,13 @@ namespace Client.Exp.ShareClass
         #region 主数据事件
         /// <summary>
         /// Looks up by number or by name with the same value, because the ClientNum and ClientName
-        /// setters both route here. Matches are appended to the current selection without clearing
-        /// it, so repeated calls accumulate entries and the single-choice getters keep returning
-        /// the first one found.
+        /// setters both route here. The matches replace the current selection, and the
+        /// single-choice getters return the first one found.
         /// </summary>
         private void SetClientNum(string clientNum)
         {
             CrmBasicObject crm = null;
+            _crmBasicList = new List<CrmBasicObject>();
             string efft = " CLIENT_NUM='" + EscapeFilterValue(clientNum) + "' or CLIENT_NAME='" + EscapeFilterValue(clientNum) + "' ";
             foreach (DataRow dr in dt.Select(efft))
             {
@@ -435,9 +435,9 @@ namespace Client.Exp.ShareClass
                 efft = efft + " or CONTACTS like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
                 efft = efft + " or MOBILE like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
                 efft = efft + " or PHONE like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
-                // The grid is bound to a DataRow array here, while GetClientData binds the full
-                // table; the column field names work for both.
-                this.gridClientInfo.DataSource = dt.Select(efft);
+                // A view of the matching rows keeps the column fields that the grid binds, as the
+                // full table bound by GetClientData does.
+                this.gridClientInfo.DataSource = new DataView(dt, efft, "", DataViewRowState.CurrentRows);
                 if (this.dgvClientInfo.RowCount > 0)
                 {
                     this.dgvClientInfo.MoveFirst();
@@ -455,8 +455,7 @@ namespace Client.Exp.ShareClass
 
         /// <summary>
         /// Rebuilds the whole selection each time. In multi-select mode it collects every ticked
-        /// visible row; otherwise it takes the focused row, which must exist, because a missing row
-        /// returns null and the ToString calls then throw.
+        /// visible row; otherwise it takes the focused row, and with no rows nothing is chosen.
         /// </summary>
         private void GridClientInfoDoubleClick(object sender, EventArgs e)
         {
@@ -488,7 +487,7 @@ namespace Client.Exp.ShareClass
                     }
                 }
             }
-            else
+            else if (this.dgvClientInfo.RowCount > 0)
             {
                 crm = new CrmBasicObject();
                 crm.ClientNum = Convert.ToInt64(this.dgvClientInfo.GetRowCellValue(this.dgvClientInfo.FocusedRowHandle, "CLIENT_NUM"));
@@ -684,7 +683,7 @@ namespace Client.Exp.ShareClass
             // 
             System.Windows.Forms.Control c = this.Parent;
 
-            if (!(c is System.Windows.Forms.Form))
+            while (!(c is System.Windows.Forms.Form))
             {
                 c = c.Parent;
             }

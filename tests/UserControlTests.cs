@@ -147,6 +147,14 @@ namespace Tests
             Assert.Equal(new object[] { "华联商贸有限公司" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "CLIENT_NAME")));
             Call(picker, "GridClientInfoDoubleClick", null, EventArgs.Empty);
             Assert.Equal(new object[] { 101L, "华联商贸有限公司", "赵雷", "13800001201" }, new object[] { picker.ClientNum, picker.ClientName, picker.Contacts, picker.Mobile });
+            picker.ClientName = "浦江服饰";
+            Assert.Equal(new object[] { 201L, "浦江服饰" }, new object[] { picker.ClientNum, picker.ClientName });
+
+            TextBox box = Find<TextBox>(picker, "txtClientInfo");
+            box.Text = "没有这家";
+            Assert.Equal(0, view.RowCount);
+            Call(picker, "txtClientInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new object[] { 0L, "" }, new object[] { picker.ClientNum, picker.ClientName });
             form.Close();
             main.Dispose();
         }
@@ -188,6 +196,34 @@ namespace Tests
                 new[] { info.ClientPerson, info.ClientCity, info.ClientAddress, info.ClientTel, info.ClientPhone });
             senders.Close();
             main.Dispose();
+        }
+
+        [Fact]
+        public void PickersInNestedPanelsHangTheirListsBelowTheBox()
+        {
+            Server.Start();
+            Form form = new Form { ClientSize = new System.Drawing.Size(700, 500) };
+            Panel outer = new Panel { Location = new System.Drawing.Point(30, 40), Size = new System.Drawing.Size(650, 420) };
+            Panel inner = new Panel { Location = new System.Drawing.Point(10, 20), Size = new System.Drawing.Size(620, 380) };
+            UCClientControls clients = new UCClientControls { Location = new System.Drawing.Point(5, 5) };
+            CityControl cities = new CityControl { Location = new System.Drawing.Point(5, 60) };
+            GetPersonInfoControl persons = new GetPersonInfoControl { Location = new System.Drawing.Point(5, 120) };
+            inner.Controls.AddRange(new Control[] { clients, cities, persons });
+            outer.Controls.Add(inner);
+            // The pickers are entered only once their lists are made.
+            form.Controls.Add(new TextBox { TabIndex = 0 });
+            outer.TabIndex = 1;
+            form.Controls.Add(outer);
+            form.Show();
+            clients.Init(1001);
+            cities.Init();
+            persons.Init(0);
+            foreach (Tuple<Control, Control> pair in new[] { Tuple.Create<Control, Control>(clients, Field<Control>(clients, "gridClientInfo")),
+                Tuple.Create<Control, Control>(cities, Field<Control>(cities, "gcCityInfo")), Tuple.Create<Control, Control>(persons, Field<Control>(persons, "gcGetPersonInfo")) })
+            {
+                Assert.Equal(pair.Item1.PointToScreen(new System.Drawing.Point(0, pair.Item1.Height)), pair.Item2.PointToScreen(System.Drawing.Point.Empty));
+            }
+            form.Close();
         }
 
         [Fact]
