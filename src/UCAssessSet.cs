@@ -106,12 +106,15 @@ namespace Client.Exp.ShareClass
         /// <param name="crmStorageExamine"></param>
         private void SetCrmStorageExamine(CrmStorageExamineObject crmStorageExamine)
         {
-            // A null id leaves the label as it was, so an id from an earlier record stays in
-            // place.
+            // A null id empties the label, so an id from an earlier record is not kept.
             if (crmStorageExamine.SeId != null)
                 lblSE_ID.Text=crmStorageExamine.SeId.ToString();
+            else
+                lblSE_ID.Text = "";
             if (crmStorageExamine.SsId != null)
                 lblSS_ID.Text=crmStorageExamine.SsId.ToString();
+            else
+                lblSS_ID.Text = "";
             // Only an exact "1" ticks a box. Null, "0" or any other value clears it, and the
             // getter later sends that back as "0".
             if (crmStorageExamine.Dstate == "1")

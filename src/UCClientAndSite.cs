@@ -155,9 +155,10 @@ namespace Client.Exp.ShareClass
         {
 
             // "全部" entry, no selection or no data source all give null. Otherwise a list item is
-            // taken only when both its ID and its Name match the current selection.
+            // taken only when both its ID and its Name match the current selection, else null.
             if ((cboClentAndSite.SelectedIndex != -1) && (cboClentAndSite.SelectedValue != null) && (cboClentAndSite.DataSource != null) && (cboClentAndSite.Text != "全部"))
             {
+                _clientAndSiteInfo = null;
                 var wList = ((List<ClientAndSiteObj>)cboClentAndSite.Tag);
                 foreach (ClientAndSiteObj item in wList)
                 {

@@ -78,6 +78,8 @@ namespace Tests
             Assert.Equal(101, all.ClientAndSiteInfo.ID);
             Assert.Equal("华联商贸有限公司", raised.Last().Name);
             Assert.Equal("深圳网点", first.ClientAndSiteInfo.Name);
+            all.cboClentAndSite.Text = "杭州网点";
+            Assert.Null(all.ClientAndSiteInfo);
             form.Close();
         }
 
@@ -97,6 +99,9 @@ namespace Tests
             CrmStorageExamineObject read = set.CrmStorageExamineObject;
             Assert.Equal(new object[] { 7L, 3L, "1", "0", "0", "1", "0" },
                 new object[] { read.SeId, read.SsId, read.Dstate, read.Hurl24, read.Successrate24, read.Successrate48, read.Trydeliveryrate72 });
+            set.CrmStorageExamineObject = new CrmStorageExamineObject { Hurl24 = "1" };
+            read = set.CrmStorageExamineObject;
+            Assert.Equal(new object[] { null, null, "1" }, new object[] { read.SeId, read.SsId, read.Hurl24 });
             form.Close();
             main.Dispose();
         }
@@ -130,6 +135,8 @@ namespace Tests
             keyDown.Invoke(picker, new object[] { box, new KeyEventArgs(Keys.Enter) });
             Assert.Equal(new[] { "SZ01", "未找到站点", "" }, new[] { picker.UnitCode, picker.UnitName, picker.UnitId });
             Assert.Equal(2, scans);
+            picker.UnitCode = "BJ01";
+            Assert.Equal(new[] { "BJ01", "未找到站点" }, new[] { picker.UnitCode, picker.UnitName });
             form.Close();
             main.Dispose();
         }

@@ -120,7 +120,7 @@ namespace Client.Exp.ShareClass.用户自定义控件
         public string UnitCode
         {
             get { return this.xLabel1.Text; }
-            set { xTextBox1.Text = value; }
+            set { xLabel1.Text = value; }
         }
         [Description("单位Id")]
         [Category("自定义属性")]
