@@ -285,6 +285,13 @@ namespace Tests
                 WaitFor(() => weight.Text == "1.25");
                 Assert.Equal(1.25m, EsaidControl.Hav);
 
+                // A frame read in two pieces, the "=" in the second.
+                scale.StandardInput.WriteLine("52.3");
+                scale.StandardInput.WriteLine("000=");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "3.25");
+                Assert.Equal(3.25m, EsaidControl.Hav);
+
                 form.Close();
                 Assert.Equal("0", weight.Text);
                 Assert.Equal(0, EsaidControl.HavFlag);
@@ -335,13 +342,6 @@ namespace Tests
                 scale.StandardInput.Flush();
                 WaitFor(() => weight.Text == "1.26");
                 Assert.Equal(1.26m, EsaidControl.Hav);
-
-                // A frame read in two pieces, the "=" in the second.
-                scale.StandardInput.WriteLine("52.3");
-                scale.StandardInput.WriteLine("000=");
-                scale.StandardInput.Flush();
-                WaitFor(() => weight.Text == "3.25");
-                Assert.Equal(3.25m, EsaidControl.Hav);
 
                 form.Close();
                 Assert.False(Field<System.IO.Ports.SerialPort>(control, "comm").IsOpen);
