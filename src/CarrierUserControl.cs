@@ -193,8 +193,8 @@ namespace Client.Exp.ShareClass
             }
             catch (Exception e)
             {
-                // On failure _CarrierInfoDt stays null, and typing or Enter afterwards will throw
-                // when Select is called on it.
+                // On failure _CarrierInfoDt stays null, and typing or Enter afterwards find no
+                // carrier.
                 MessageBox.Show(string.Format("获取承运商信息失败！\n{0}\n", e.Message), string.Format("提示信息", ""), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -279,7 +279,7 @@ namespace Client.Exp.ShareClass
                 // The typed text is escaped before being put into the DataTable filter, so quotes,
                 // brackets, * and % are matched literally.
                 string sql = " CarriersName like '%" + EscapeLikeValue(this.txt_CarrierNameShow.Text) + "%'";
-                DataRow[] rows = _CarrierInfoDt.Select(sql);
+                DataRow[] rows = _CarrierInfoDt == null ? new DataRow[0] : _CarrierInfoDt.Select(sql);
                 if (rows.Length > 0)
                 {
                     // Enter takes the first match of the filter, even when several carriers
@@ -339,7 +339,7 @@ namespace Client.Exp.ShareClass
                 if (this.txt_CarrierNameShow.Text!="")
                 {
                     string sql = " CarriersName like '%" + EscapeLikeValue(this.txt_CarrierNameShow.Text) + "%'";
-                DataRow[] rows = _CarrierInfoDt.Select(sql);
+                DataRow[] rows = _CarrierInfoDt == null ? new DataRow[0] : _CarrierInfoDt.Select(sql);
                     foreach (DataRow row in rows)
                     {
                         DataRow newRow = newDt.NewRow();

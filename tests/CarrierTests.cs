@@ -65,6 +65,21 @@ namespace Tests
             Assert.Equal("CY001", picker.CARRIERSCODE);
             Assert.Equal(1L, picker.ID);
             form.Close();
+
+            // With the carriers not read, typing and Enter find none.
+            Client.Pub.ServiceProxyFactoryLib.SPF.ServiceUrl += "missing/";
+            form = new Form();
+            picker = new CarrierUserControl();
+            form.Controls.Add(picker);
+            List<string> texts = Dialogs.Capture(form.Show);
+            Server.Start();
+            Assert.StartsWith("获取承运商信息失败！", texts.Single());
+            box = Find<TextBox>(picker, "txt_CarrierNameShow");
+            box.Focus();
+            box.Text = "顺";
+            Call(picker, "txt_CarrierNameShow_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Null(picker.CARRIERSCODE);
+            form.Close();
         }
     }
 }
