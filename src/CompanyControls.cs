@@ -227,25 +227,30 @@ namespace Client.Exp.ShareClass
         {
             StateBar waitFormTest = new StateBar();
             waitFormTest.Show("正在加载单位信息", true);
-
-            TreeNode node = new TreeNode("", 0, 2);
-            CreatTree(node, "0");
-
-            tvCompany.Nodes.Clear();
-            foreach (TreeNode tn in node.Nodes)
+            try
             {
-                tvCompany.Nodes.Add(tn);
+                TreeNode node = new TreeNode("", 0, 2);
+                CreatTree(node, "0");
+
+                tvCompany.Nodes.Clear();
+                foreach (TreeNode tn in node.Nodes)
+                {
+                    tvCompany.Nodes.Add(tn);
+                }
+
+
+                ResultPageNetDeliverychargesset resultPageNetDeliverychargesset = GetAllModelUsing();
+
+                // Only descendants of the first top-level node get model names. That node's own text
+                // is left as is.
+                SetNodeText(tvCompany.Nodes[0], resultPageNetDeliverychargesset);
+
+                tvCompany.Nodes[0].Expand();
             }
-
-
-            ResultPageNetDeliverychargesset resultPageNetDeliverychargesset = GetAllModelUsing();
-
-            // Only descendants of the first top-level node get model names. That node's own text
-            // is left as is.
-            SetNodeText(tvCompany.Nodes[0], resultPageNetDeliverychargesset);
-
-            tvCompany.Nodes[0].Expand();
-            waitFormTest.Close();    //关闭等待界面
+            finally
+            {
+                waitFormTest.Close();    //关闭等待界面
+            }
         }
 
 

@@ -455,7 +455,7 @@ namespace Client.TMS.ShareUI.CommonControls
             }
 
             // Count is taken after the filter: no rows hides the grid, exactly one is picked
-            // without a click, more resizes the grid.
+            // without a click, more resizes the grid and places it again for its new size.
             if (_DataGrid.Rows.Count == 0)
             {
                 _DataGrid.Visible = false;
@@ -465,7 +465,10 @@ namespace Client.TMS.ShareUI.CommonControls
                 GetValue(0);
             }
             else
+            {
                 HeightSetup(_DataGrid.Rows.Count);
+                SetDataGridPosition();
+            }
         }
 
         /// <summary>
@@ -547,7 +550,7 @@ namespace Client.TMS.ShareUI.CommonControls
             {
                 if (_upGridView)
                 {
-                    _DataGrid.Location = new Point(textBoxPoint.X + this.Width - _DataGrid.Width < 10 ? 10 : textBoxPoint.X - _DataGrid.Width + this.Width, textBoxPoint.Y - this.Height - _DataGrid.Height);
+                    _DataGrid.Location = new Point(textBoxPoint.X + this.Width - _DataGrid.Width < 10 ? 10 : textBoxPoint.X - _DataGrid.Width + this.Width, textBoxPoint.Y - _DataGrid.Height);
                 }
                 else
                 {
@@ -558,7 +561,7 @@ namespace Client.TMS.ShareUI.CommonControls
             {
                 if (_upGridView)
                 {
-                    _DataGrid.Location = new Point(textBoxPoint.X, textBoxPoint.Y - this.Height - _DataGrid.Height);
+                    _DataGrid.Location = new Point(textBoxPoint.X, textBoxPoint.Y - _DataGrid.Height);
                 }
                 else
                 {
