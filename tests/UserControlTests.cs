@@ -78,6 +78,8 @@ namespace Tests
             Assert.Equal(101, all.ClientAndSiteInfo.ID);
             Assert.Equal("华联商贸有限公司", raised.Last().Name);
             Assert.Equal("深圳网点", first.ClientAndSiteInfo.Name);
+            all.cboClentAndSite.Text = "杭州网点";
+            Assert.Null(all.ClientAndSiteInfo);
             form.Close();
         }
 
@@ -97,6 +99,9 @@ namespace Tests
             CrmStorageExamineObject read = set.CrmStorageExamineObject;
             Assert.Equal(new object[] { 7L, 3L, "1", "0", "0", "1", "0" },
                 new object[] { read.SeId, read.SsId, read.Dstate, read.Hurl24, read.Successrate24, read.Successrate48, read.Trydeliveryrate72 });
+            set.CrmStorageExamineObject = new CrmStorageExamineObject { Hurl24 = "1" };
+            read = set.CrmStorageExamineObject;
+            Assert.Equal(new object[] { null, null, "1" }, new object[] { read.SeId, read.SsId, read.Hurl24 });
             form.Close();
             main.Dispose();
         }
@@ -130,6 +135,8 @@ namespace Tests
             keyDown.Invoke(picker, new object[] { box, new KeyEventArgs(Keys.Enter) });
             Assert.Equal(new[] { "SZ01", "未找到站点", "" }, new[] { picker.UnitCode, picker.UnitName, picker.UnitId });
             Assert.Equal(2, scans);
+            picker.UnitCode = "BJ01";
+            Assert.Equal(new[] { "BJ01", "未找到站点" }, new[] { picker.UnitCode, picker.UnitName });
             form.Close();
             main.Dispose();
         }
@@ -147,6 +154,14 @@ namespace Tests
             Assert.Equal(new object[] { "华联商贸有限公司" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "CLIENT_NAME")));
             Call(picker, "GridClientInfoDoubleClick", null, EventArgs.Empty);
             Assert.Equal(new object[] { 101L, "华联商贸有限公司", "赵雷", "13800001201" }, new object[] { picker.ClientNum, picker.ClientName, picker.Contacts, picker.Mobile });
+            picker.ClientName = "浦江服饰";
+            Assert.Equal(new object[] { 201L, "浦江服饰" }, new object[] { picker.ClientNum, picker.ClientName });
+
+            TextBox box = Find<TextBox>(picker, "txtClientInfo");
+            box.Text = "没有这家";
+            Assert.Equal(0, view.RowCount);
+            Call(picker, "txtClientInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new object[] { 0L, "" }, new object[] { picker.ClientNum, picker.ClientName });
             form.Close();
             main.Dispose();
         }
@@ -164,8 +179,58 @@ namespace Tests
             Assert.Equal(new[] { "孙悦", "310115", "上海市上海市浦东新区", "世纪大道100号", "021-55005201", "13500005201" },
                 new[] { info.GetPerson, info.SortAreaCode, info.GetCity, info.GetAddress, info.GetTel, info.GetPhone });
             Assert.Equal("孙悦", picker.Text);
+
+            // A second 孙悦, found by the mobile, keeps its own address when its name also finds the first one.
+            Field<System.Data.DataSet>(picker, "ds").Tables[0].Rows.Add(3L, "孙悦", "110108", "北京市北京市海淀区", "中关村大街1号", "010-66003301", "13900003301");
+            box.Text = "3301";
+            Call(picker, "txtGetPersonInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "孙悦", "110108", "北京市北京市海淀区", "中关村大街1号", "010-66003301", "13900003301" },
+                new[] { info.GetPerson, info.SortAreaCode, info.GetCity, info.GetAddress, info.GetTel, info.GetPhone });
             form.Close();
+
+            Form senders = new Form();
+            GetPersonInfoControl sender = new GetPersonInfoControl { Top = 30 };
+            senders.Controls.Add(new TextBox());
+            senders.Controls.Add(sender);
+            senders.Show();
+            sender.Init(1);
+            Field<System.Data.DataSet>(sender, "ds").Tables[0].Rows.Add(3L, "赵雷", "", "天津市天津市和平区", "南京路5号", "022-66003401", "13900003401");
+            box = Find<TextBox>(sender, "txtGetPersonInfo");
+            box.Text = "3401";
+            Call(sender, "txtGetPersonInfo_KeyDown", box, new KeyEventArgs(Keys.Return));
+            info = sender.WorkCodeInfoObj;
+            Assert.Equal(new[] { "赵雷", "天津市天津市和平区", "南京路5号", "022-66003401", "13900003401" },
+                new[] { info.ClientPerson, info.ClientCity, info.ClientAddress, info.ClientTel, info.ClientPhone });
+            senders.Close();
             main.Dispose();
+        }
+
+        [Fact]
+        public void PickersInNestedPanelsHangTheirListsBelowTheBox()
+        {
+            Server.Start();
+            Form form = new Form { ClientSize = new System.Drawing.Size(700, 500) };
+            Panel outer = new Panel { Location = new System.Drawing.Point(30, 40), Size = new System.Drawing.Size(650, 420) };
+            Panel inner = new Panel { Location = new System.Drawing.Point(10, 20), Size = new System.Drawing.Size(620, 380) };
+            UCClientControls clients = new UCClientControls { Location = new System.Drawing.Point(5, 5) };
+            CityControl cities = new CityControl { Location = new System.Drawing.Point(5, 60) };
+            GetPersonInfoControl persons = new GetPersonInfoControl { Location = new System.Drawing.Point(5, 120) };
+            inner.Controls.AddRange(new Control[] { clients, cities, persons });
+            outer.Controls.Add(inner);
+            // The pickers are entered only once their lists are made.
+            form.Controls.Add(new TextBox { TabIndex = 0 });
+            outer.TabIndex = 1;
+            form.Controls.Add(outer);
+            form.Show();
+            clients.Init(1001);
+            cities.Init();
+            persons.Init(0);
+            foreach (Tuple<Control, Control> pair in new[] { Tuple.Create<Control, Control>(clients, Field<Control>(clients, "gridClientInfo")),
+                Tuple.Create<Control, Control>(cities, Field<Control>(cities, "gcCityInfo")), Tuple.Create<Control, Control>(persons, Field<Control>(persons, "gcGetPersonInfo")) })
+            {
+                Assert.Equal(pair.Item1.PointToScreen(new System.Drawing.Point(0, pair.Item1.Height)), pair.Item2.PointToScreen(System.Drawing.Point.Empty));
+            }
+            form.Close();
         }
 
         [Fact]
@@ -220,6 +285,13 @@ namespace Tests
                 WaitFor(() => weight.Text == "1.25");
                 Assert.Equal(1.25m, EsaidControl.Hav);
 
+                // A frame read in two pieces, the "=" in the second.
+                scale.StandardInput.WriteLine("52.3");
+                scale.StandardInput.WriteLine("000=");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "3.25");
+                Assert.Equal(3.25m, EsaidControl.Hav);
+
                 form.Close();
                 Assert.Equal("0", weight.Text);
                 Assert.Equal(0, EsaidControl.HavFlag);
@@ -228,6 +300,56 @@ namespace Tests
             finally
             {
                 // The script ends its pseudo-terminal on TERM.
+                Process.Start("kill", scale.Id.ToString()).WaitForExit();
+                scale.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void ScaleOfKgFramesTellsAFailedOpeningAndReadsEachFrameOfARead()
+        {
+            Program.LoadUser();
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/scale/scale.py");
+            string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Electronics.xml");
+            string kept = File.ReadAllText(settings);
+            string port = "/tmp/scale-tests";
+            Process scale = Process.Start(new ProcessStartInfo("python3", script + " " + port + " -") { RedirectStandardInput = true, UseShellExecute = false });
+            try
+            {
+                WaitFor(() => File.Exists(port));
+                // No baud rate set, and the port not there at first.
+                File.WriteAllText(settings, "<Electronics><BaudRate></BaudRate><ElectronicsType>0</ElectronicsType><Port>" + port + "-none</Port></Electronics>");
+                frm_Main main = new frm_Main();
+                Form form = (Form)main.OpenEntry("电子秤控件");
+                EsaidControl control = form.Controls.OfType<EsaidControl>().Single();
+                MaskedTextBox weight = Find<MaskedTextBox>(control, "myTextBox5");
+                CheckBox box = Find<CheckBox>(control, "myCheckBox2");
+                List<string> texts = Dialogs.Capture(() => box.Checked = true);
+                Assert.StartsWith("打开串口失败！", texts.Single());
+
+                typeof(EsaidControl).GetField("portName", Own).SetValue(control, port);
+                box.Checked = false;
+                Assert.False(Field<System.IO.Ports.SerialPort>(control, "comm").IsOpen);
+                box.Checked = true;
+                Assert.True(Field<System.IO.Ports.SerialPort>(control, "comm").IsOpen);
+
+                // One read with a whole frame and the start of the next.
+                scale.StandardInput.WriteLine("1.25kg\\r\\n1.2");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "1.25");
+                Assert.Equal("1.25", weight.Text);
+                scale.StandardInput.WriteLine("6kg\\r\\n");
+                scale.StandardInput.Flush();
+                WaitFor(() => weight.Text == "1.26");
+                Assert.Equal(1.26m, EsaidControl.Hav);
+
+                form.Close();
+                Assert.False(Field<System.IO.Ports.SerialPort>(control, "comm").IsOpen);
+                main.Dispose();
+            }
+            finally
+            {
+                File.WriteAllText(settings, kept);
                 Process.Start("kill", scale.Id.ToString()).WaitForExit();
                 scale.WaitForExit();
             }
