@@ -455,8 +455,8 @@ namespace Client.Exp.ShareClass
 
                 // Bus type and property are dictionary IDs resolved under their own categories and
                 // replaced by item names in place.
-                if (dr["CarType"] != null) dr["CarType"] = _idr.GetObjectFromID("班车类型", "", Convert.ToInt32(dr["CarType"].ToString())).ItemName;
-                if (dr["CarProperty"] != null) dr["CarProperty"] = _idr.GetObjectFromID("班车属性", "", Convert.ToInt32(dr["CarProperty"].ToString())).ItemName;
+                if (dr["CarType"] != null && dr["CarType"].ToString() != "") dr["CarType"] = _idr.GetObjectFromID("班车类型", "", Convert.ToInt32(dr["CarType"].ToString())).ItemName;
+                if (dr["CarProperty"] != null && dr["CarProperty"].ToString() != "") dr["CarProperty"] = _idr.GetObjectFromID("班车属性", "", Convert.ToInt32(dr["CarProperty"].ToString())).ItemName;
                 if (dr["StartSite"] != null && dr["StartSite"].ToString() != "") dr["StartSite"] = _company.GetCompanyNameFromID(Convert.ToInt32(dr["StartSite"].ToString()));
                 if (dr["ArriveSite"] != null && dr["ArriveSite"].ToString() != "") dr["ArriveSite"] = _company.GetCompanyNameFromID(Convert.ToInt32(dr["ArriveSite"].ToString()));
                
@@ -466,15 +466,15 @@ namespace Client.Exp.ShareClass
                 // 1 first step, 2 middle steps and 1 final step, 4 steps in all.
                 if (i != 0)
                 {
-                    // Legs flagged "未到车" still use type 0 whenever StartTime is present. Only the
-                    // last step below can become an unreached step.
+                    // Legs flagged "未到车" still use type 0 whenever StartTime is present, and
+                    // type 1 (unreached) when it is empty.
                     if (dr["ArriveFlag"].ToString() != "未到车")
                     {
                         SetCarInfo(dr["StartSite"].ToString(), dr["StartTime"].ToString(), result.DataSetData.Tables["BusMonitordt"].Rows[i - 1]["ArriveTime"].ToString(), 0);
                     }
                     else
                     {
-                        if (dr["StartTime"] != null)
+                        if (dr["StartTime"] != null && dr["StartTime"].ToString() != "")
                         {
                             SetCarInfo(dr["StartSite"].ToString(), dr["StartTime"].ToString(), result.DataSetData.Tables["BusMonitordt"].Rows[i - 1]["ArriveTime"].ToString(), 0);
                         }

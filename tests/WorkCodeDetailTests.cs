@@ -112,6 +112,8 @@ namespace Tests
                 new[] { "txtOrderState", "txtReceiptCode", "txt_CarrierName", "txt_SendCode", "txt_SendScaneTime" }.Select(b => Text(form, b)));
             Assert.True(Field<CheckBox>(form, "cbx_IsShare").Checked && Field<CheckBox>(form, "cbx_IsRelation").Checked);
             Assert.Equal(new[] { "【天河网点】已录单", "货物已到【北京总部】" }, Column((DataTable)Field<GridControl>(form, "gcReceipt").DataSource, "Event"));
+            DataTable legs = Tab(form, 13, "gcBusMonitor");
+            Assert.Equal(new[] { " 穗京干线" }, legs.Rows.Cast<DataRow>().Select(r => r["CarType"] + r["CarProperty"].ToString() + " " + r["CarName"]));
             form.Close();
         }
 

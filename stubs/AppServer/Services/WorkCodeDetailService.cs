@@ -108,7 +108,7 @@ namespace AppServer.Services
 
     /// <summary>
     /// A bus leg a waybill travelled on: departure scan (CsoId), load manifest (SomId), bus,
-    /// sites (company IDs), times and seals. CarType and CarProperty are code-list values.
+    /// sites (company IDs), times and seals. CarType and CarProperty are code-list values, or none.
     /// </summary>
     public class BusLegRecord
     {
@@ -118,8 +118,8 @@ namespace AppServer.Services
         public string CarCode { get; set; }
         public string CarName { get; set; }
         public string CarId { get; set; }
-        public int CarType { get; set; }
-        public int CarProperty { get; set; }
+        public int? CarType { get; set; }
+        public int? CarProperty { get; set; }
         public int StartSite { get; set; }
         public int ArriveSite { get; set; }
         public DateTime StartTime { get; set; }
