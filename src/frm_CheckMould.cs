@@ -17,17 +17,17 @@ namespace Client.Exp.ShareClass
 
 
         /// <summary>
-        /// 1是子单打印模板；2是无子单模板
+        /// 1是子单打印模板；2是无子单模板；0是未选择（关闭窗口）
         /// </summary>
-        public int MouldType = 3;
+        public int MouldType = 0;
         private void frm_CheckMould_Load(object sender, EventArgs e)
         {
         
         }
 
         /// <summary>
-        /// Closing the window without this button leaves MouldType at its initial 3, the same value
-        /// that choosing the third template gives.
+        /// Closing the window without this button leaves MouldType at its initial 0, which no
+        /// template choice gives.
         /// </summary>
         private void txtPrint_Click(object sender, EventArgs e)
         {

@@ -142,15 +142,19 @@ namespace Client.Exp.ShareClass
             frm_CheckMould a = new frm_CheckMould();
             a.ShowDialog();
             FlieRadio = a.MouldType;
+            if (FlieRadio == 0)
+            {
+                return;
+            }
 
             if (this._IsTplflag == 0)
             {
                 frm_SiteSendPrite frmSiteSendPrint = new frm_SiteSendPrite(0, FlieRadio);
-                // In single-id mode the id is read from row 0's SOM_ID, so at least one row must
-                // be present. In list mode the whole id string is passed on instead.
+                // In single-id mode the id the form was opened with is passed on. In list mode the
+                // whole id string is passed on instead.
                 if (_somIdstr == "")
                 {
-                    frmSiteSendPrint.SomId = long.Parse(gvSomList.GetRowCellValue(0, "SOM_ID").ToString());
+                    frmSiteSendPrint.SomId = _somId;
                 }
                 else
                 {
@@ -306,7 +310,7 @@ namespace Client.Exp.ShareClass
         }
         /// <summary>
         /// Prints totals only. Unlike the detail print, TotalHav here is the sum of ACT_NUM, the
-        /// scanned piece count, and each ACT_NUM cell is parsed without a blank check.
+        /// scanned piece count; a blank ACT_NUM cell counts nothing.
         /// </summary>
         private void btn_PrintTotvl_Click(object sender, EventArgs e)
         {
@@ -319,11 +323,15 @@ namespace Client.Exp.ShareClass
                 frmNewSitePrite.ReceiveUnit = txtWriteUnit.Text;
                 frmNewSitePrite.LineName = LineName;
                 frmNewSitePrite.WriteTime = DateTime.Parse(txtWriteTime.Text);
-                // The id always comes from _somId here, even in list mode.
+                // In list mode the whole id string is passed on.
                 frmNewSitePrite.SomId = _somId;
+                frmNewSitePrite.SomIdStr = _somIdstr;
                 for (int i = 0; i < gvSomList.RowCount; i++)
                 {
-                    totalhav += int.Parse(gvSomList.GetRowCellValue(i, "ACT_NUM").ToString());
+                    if (gvSomList.GetRowCellValue(i, "ACT_NUM").ToString() != "")
+                    {
+                        totalhav += int.Parse(gvSomList.GetRowCellValue(i, "ACT_NUM").ToString());
+                    }
                     if (gvSomList.GetRowCellValue(i, "WEIGHT").ToString()!="")
                     {
                         totalWeight += decimal.Parse(gvSomList.GetRowCellValue(i, "WEIGHT").ToString());
@@ -343,7 +351,10 @@ namespace Client.Exp.ShareClass
                 frmNewSitePrite.WriteTime = DateTime.Parse(txtWriteTime.Text);
                 for (int i = 0; i < gvSomList.RowCount; i++)
                 {
-                    totalhav += int.Parse(gvSomList.GetRowCellValue(i, "ACT_NUM").ToString());
+                    if (gvSomList.GetRowCellValue(i, "ACT_NUM").ToString() != "")
+                    {
+                        totalhav += int.Parse(gvSomList.GetRowCellValue(i, "ACT_NUM").ToString());
+                    }
                     if (gvSomList.GetRowCellValue(i, "WEIGHT").ToString() != "")
                     {
                         totalWeight += decimal.Parse(gvSomList.GetRowCellValue(i, "WEIGHT").ToString());

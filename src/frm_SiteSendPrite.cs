@@ -104,9 +104,9 @@ namespace Client.Exp.ShareClass
             grid1.Cell(11, 5).Text = DockContent.userinfo.EmployeeName;
             grid1.Cell(11, 18).Text = DateTime.Now.ToString();
             grid1.Cell(11, 31).Text = DockContent.userinfo.CompanyName;
-            grid1.Cell(3, 15).Text = SomId.ToString();
-            // The dispatch id in this cell is rendered as a Code128 barcode, so the cell text has
-            // to stay the bare id.
+            grid1.Cell(3, 15).Text = SomIdStr == "" ? SomId.ToString() : SomIdStr;
+            // The dispatch id (or the list of ids) in this cell is rendered as a Code128 barcode,
+            // so the cell text has to stay the bare ids.
             grid1.Cell(3, 15).CellType = CellTypeEnum.Barcode;
             grid1.Cell(3, 15).BarcodeType = BarcodeTypeEnum.Code128;
         }
@@ -251,7 +251,7 @@ namespace Client.Exp.ShareClass
             {
                 grid1.Cell(2, 5).Text = SomIdStr.ToString();
             }
-            if (PrintData.Rows.Count > 0)
+            if (PrintData != null && PrintData.Rows.Count > 0)
             {
                 int j = 2;
                 Range range;

@@ -103,6 +103,38 @@ namespace Tests
             Assert.Equal("100000000002", grid.Cell(10, 1).Text);
             Assert.Single(Directory.GetFiles(output, "*.png"));
             TestSettings.Set("PrinterOutput", "PrinterOutput");
+
+            // Closing the mould choice with its close box prints nothing.
+            form = Open("5002,5004", 0);
+            form.txtWriteTime.Text = "2026-12-13 08:30:00";
+            List<Form> printed = new List<Form>();
+            Dialogs.While<Form>(() => Call(form, "BtnPrintClick", null, EventArgs.Empty), f =>
+            {
+                if (!(f is frm_CheckMould))
+                {
+                    printed.Add(f);
+                }
+                f.Close();
+            }, f => (f is frm_CheckMould || f is frm_SiteSendPrite) && !Application.OpenForms.OfType<StateBar>().Any());
+            form.Close();
+            Assert.Empty(printed);
+
+            // A dispatch with no scans prints its id and no rows in the sub-number mould.
+            form = new frm_SendScanList(5009L, 0);
+            form.Show();
+            form.txtWriteTime.Text = "2026-12-13 08:30:00";
+            Dialogs.While<Form>(() => Call(form, "BtnPrintClick", null, EventArgs.Empty), f =>
+            {
+                if (f is frm_CheckMould)
+                {
+                    Field<Button>(f, "txtPrint").PerformClick();
+                    return;
+                }
+                grid = Field<FlexCell.Grid>(f, "grid1");
+                f.Close();
+            }, f => (f is frm_CheckMould || f is frm_SiteSendPrite) && !Application.OpenForms.OfType<StateBar>().Any());
+            form.Close();
+            Assert.Equal(new[] { "5009", "0" }, new[] { grid.Cell(2, 5).Text, grid.Cell(7, 5).Text });
         }
 
         [Fact]
@@ -121,6 +153,19 @@ namespace Tests
             form.Close();
             main.Close();
             Assert.Equal("5004", barcode);
+
+            // A list of dispatches, one scan without a piece count: the slip is of the listed ones.
+            form = Open("5004,5006", 0);
+            form.txtWriteTime.Text = "2026-12-13 08:30:00";
+            string pieces = null;
+            Dialogs.While<frm_SiteSendPrite>(() => Call(form, "btn_PrintTotvl_Click", null, EventArgs.Empty), f =>
+            {
+                barcode = Field<FlexCell.Grid>(f, "grid1").Cell(3, 15).Text;
+                pieces = Field<FlexCell.Grid>(f, "grid1").Cell(10, 18).Text;
+                f.Close();
+            }, f => !Application.OpenForms.OfType<StateBar>().Any());
+            form.Close();
+            Assert.Equal(new[] { "5004,5006", "1" }, new[] { barcode, pieces });
         }
     }
 }

@@ -9,8 +9,8 @@ using Common.OperaContract.EXP;
 namespace AppServer.Services
 {
     /// <summary>
-    /// One scanned waybill of a load manifest (MisScanoutmasterObject): the pieces and weight
-    /// scanned, the sub numbers scanned and, for a third-party handover, the courier's number;
+    /// One scanned waybill of a load manifest (MisScanoutmasterObject): the pieces (none when not
+    /// counted) and weight scanned, the sub numbers scanned and, for a third-party handover, the courier's number;
     /// the unit and time of the send scan, the carrier and its shipping number, IsShare "0" not shared.
     /// </summary>
     public class ScanoutlistRecord
@@ -18,7 +18,7 @@ namespace AppServer.Services
         public long SolId { get; set; }
         public long SomId { get; set; }
         public string Workcode { get; set; }
-        public int ActNum { get; set; }
+        public int? ActNum { get; set; }
         public decimal ActWeight { get; set; }
         public string ScanSubWorkcodes { get; set; }
         public string TplWorkcode { get; set; }
