@@ -178,6 +178,18 @@ namespace Tests
             Field<Button>(form, "btnPrint").PerformClick();
             Assert.Single(Pages(dir));
             form.Close();
+
+            // Eight codes fill one row and merge no row below it; fifteen border the empty last slot.
+            Func<int, List<int[]>> merges = count =>
+            {
+                form = new frm_PrintHandoverCode(codes.Concat(codes).Take(count).ToList());
+                form.Show();
+                List<int[]> merged = Field<List<int[]>>(Field<Grid>(form, "grid1"), "merges");
+                form.Close();
+                return merged;
+            };
+            Assert.DoesNotContain(merges(8), m => m[0] == 5 && m[2] == 5);
+            Assert.Contains(merges(15), m => m.SequenceEqual(new[] { 5, 36, 5, 40 }));
         }
 
         [Fact]
