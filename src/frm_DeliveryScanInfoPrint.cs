@@ -58,8 +58,8 @@ namespace Client.Exp.ShareClass
         {
 
             // "0" opens DeliveryScanPrint_New.flx and any other value opens DeliveryScanPrint.flx.
-            // SetTablList checks for "1" instead, so its branch choice must match the template
-            // loaded here.
+            // SetTablList checks for "0" too, so its branch choice matches the template loaded
+            // here.
             if (_setSystemLogicXml.SetSystemlogicObject.IsDeliveryVisible == "0")
             {
 
@@ -194,7 +194,7 @@ namespace Client.Exp.ShareClass
             //Range.WrapText = true,可允许换行
             FlexCell.Range r;
 
-            if (_setSystemLogicXml.SetSystemlogicObject.IsDeliveryVisible == "1")
+            if (_setSystemLogicXml.SetSystemlogicObject.IsDeliveryVisible != "0")
             {
                 // Redraw is paused during the bulk fill and turned back on only after the last
                 // row.

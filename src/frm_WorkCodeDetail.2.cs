@@ -18,8 +18,6 @@ namespace Client.Exp.ShareClass
 
         public frm_WorkCodeDetail(string workCode)
         {
-            if (workCode.Trim() == "")
-                return;
             this._workCode = workCode;
             this.InitializeComponent();
             this.gvFlowInfo.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(GridStyle.GridViewCustomDrawRowIndicator);

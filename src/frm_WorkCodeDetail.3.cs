@@ -719,10 +719,10 @@ namespace Client.Exp.ShareClass
                         if (list != null)
                         {
                             Service _searchExpressInfoService = new Service();
-                            _searchExpressInfoService.SearchThirdExpressInfo(result.WorkCodeInfo.SENDCODE,thirdPartyGoodsTrac1.ExpressType, "YOUR_SEARCH_SERVICE_KEY");
+                            SearchThirdExpressInfo1.ContentData[] found = _searchExpressInfoService.SearchThirdExpressInfo(result.WorkCodeInfo.SENDCODE,thirdPartyGoodsTrac1.ExpressType, "YOUR_SEARCH_SERVICE_KEY");
                             DataRow drs = result.OperateInfo.Tables["MisOperationstatus"].NewRow();
 
-                            foreach (ContentData obj in list)
+                            foreach (SearchThirdExpressInfo1.ContentData obj in found ?? new SearchThirdExpressInfo1.ContentData[0])
                             {
                                 drs = result.OperateInfo.Tables["MisOperationstatus"].NewRow();
 
@@ -771,10 +771,10 @@ namespace Client.Exp.ShareClass
                             if (list != null)
                             {
                                 Service _searchExpressInfoService = new Service();
-                                _searchExpressInfoService.SearchThirdExpressInfo(result.MisTplWorkcodeObj.TplWorkcode, thirdPartyGoodsTrac1.ExpressType, "YOUR_SEARCH_SERVICE_KEY");
+                                SearchThirdExpressInfo1.ContentData[] found = _searchExpressInfoService.SearchThirdExpressInfo(result.MisTplWorkcodeObj.TplWorkcode, thirdPartyGoodsTrac1.ExpressType, "YOUR_SEARCH_SERVICE_KEY");
                                 DataRow drs = result.OperateInfo.Tables["MisOperationstatus"].NewRow();
 
-                                foreach (ContentData obj in list)
+                                foreach (SearchThirdExpressInfo1.ContentData obj in found ?? new SearchThirdExpressInfo1.ContentData[0])
                                 {
                                     drs = result.OperateInfo.Tables["MisOperationstatus"].NewRow();
 
