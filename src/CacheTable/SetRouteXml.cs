@@ -117,9 +117,9 @@ namespace Client.Exp.ShareClass.CacheTable
         /// <returns>true :有自定义线路 false：没有自定义线路</returns>
         public bool IsRoute(long departure, long destination)
         {
-            // Both ids are compared as quoted text. This call throws if the constructor failed to
-            // load the table, because _setRouteInfo is then null.
-            if (_setRouteInfo.Select("DEPARTURE='"+departure+"' and DESTINATION ='"+destination+"'").Length>0)
+            // Both ids are compared as quoted text. When the constructor failed to load the table,
+            // _setRouteInfo is null and there is no custom route.
+            if (_setRouteInfo != null && _setRouteInfo.Select("DEPARTURE='"+departure+"' and DESTINATION ='"+destination+"'").Length>0)
             {
                 return true;
             }
@@ -136,9 +136,9 @@ namespace Client.Exp.ShareClass.CacheTable
         public List<SetRouteObject> GetRouteInfo(int departure, int destination)
         {
             List<SetRouteObject> lstobj = new List<SetRouteObject>();
-            // The same unit, or a destination of 0, gives an empty list, which callers read as no
-            // route.
-            if (departure == destination || destination==0)
+            // The same unit, a destination of 0, or a route table that failed to load gives an
+            // empty list, which callers read as no route.
+            if (departure == destination || destination==0 || _setRouteInfo == null)
             {
                 return lstobj;
             }
@@ -202,10 +202,10 @@ namespace Client.Exp.ShareClass.CacheTable
                     }
                     else
                     {
-                        // The chain from GetRouteInfos between the destination and its centre is
-                        // appended. If that chain is empty, the whole result is replaced by an
-                        // empty list.
-                        List<SetRouteObject> lstr1 = GetRouteInfos(destination, GetAcenter(destination));
+                        // The downward chain from GetRouteInfosByAcenter between the centre and
+                        // the destination is appended. If that chain is empty, the whole result is
+                        // replaced by an empty list.
+                        List<SetRouteObject> lstr1 = GetRouteInfosByAcenter(GetAcenter(destination), destination);
                         if (lstr1.Count > 0)
                         {
                             lstobj.AddRange(lstr1);
@@ -578,7 +578,7 @@ namespace Client.Exp.ShareClass.CacheTable
             DataRow _dr = null;
             // The query is run once to test for a match and once more to fetch it, and the first
             // matching row is used.
-            if (_setRouteInfo.Select(" DEPARTURE='" + departure + "' and DESTINATION ='" + destination + "'").Length > 0)
+            if (_setRouteInfo != null && _setRouteInfo.Select(" DEPARTURE='" + departure + "' and DESTINATION ='" + destination + "'").Length > 0)
             {
                 _dr = _setRouteInfo.NewRow();
                 _dr = _setRouteInfo.Select(" DEPARTURE='" + departure + "' and DESTINATION ='" + destination + "'")[0];
