@@ -32,8 +32,8 @@ namespace Client.Exp.ShareClass.CacheTable
             SetSystemlogicObject systemObject = new SetSystemlogicObject();
             try
             {
-               // Any exception inside the loop is swallowed. Fields already assigned keep their
-               // values, and later ones stay at their defaults.
+               // An exception inside the loop is shown to the user. Fields already assigned keep
+               // their values, and later ones stay at their defaults.
                foreach (DataRow row in systemLogicTable.Rows)
                 {
                     systemObject.WorkcodeType = row["WORKCODE_TYPE"].ToString();
@@ -104,10 +104,11 @@ namespace Client.Exp.ShareClass.CacheTable
                     systemObject.Notreturnsendnotreturnarrive = row["NOTRETURNSENDNOTRETURNARRIVE"].ToString();
                     systemObject.Automaticsave = row["AUTOMATICSAVE"].ToString();
                     systemObject.Notinunitcannotsend = row["NOTINUNITCANNOTSEND"].ToString();
-                    // There is no DBNull check here. An empty or non-numeric value throws, so
-                    // every field assigned after this line keeps its default. Keep this in mind
-                    // when reordering lines.
-                    systemObject.Arrivedefaultloaddays =Convert.ToInt32( row["ARRIVEDEFAULTLOADDAYS"].ToString());
+                    // The column is text, so an empty or missing value leaves the property unset.
+                    if (row["ARRIVEDEFAULTLOADDAYS"].ToString() != "")
+                    {
+                        systemObject.Arrivedefaultloaddays =Convert.ToInt32( row["ARRIVEDEFAULTLOADDAYS"].ToString());
+                    }
                     systemObject.Autofreshinsendscan = row["AUTOFRESHINSENDSCAN"].ToString();
                     systemObject.SelectOne = row["SELECTONE"].ToString();
                     systemObject.SumLackSave = row["SUMLACKSAVE"].ToString();
@@ -152,7 +153,7 @@ namespace Client.Exp.ShareClass.CacheTable
             }
             catch(Exception ex)
             {
-               
+                MessageBox.Show("读取系统逻辑配置失败！\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return systemObject;
         }
