@@ -169,6 +169,24 @@ namespace Tests
             Assert.Equal("0", logic.TimeLimit);
             Assert.Equal("备注二", logic.Remark2);
             Assert.Equal("48", logic.Deliverydeadline);
+
+            // An empty load-days value is left unset and the later settings are still read; a
+            // cache lacking a column tells the user.
+            string path = System.IO.Path.Combine(Application.StartupPath, "CacheTable", "PUB", "SET_SYSTEMLOGIC.xml");
+            string shipped = System.IO.File.ReadAllText(path);
+            try
+            {
+                System.IO.File.WriteAllText(path, shipped.Replace("<ARRIVEDEFAULTLOADDAYS>3</ARRIVEDEFAULTLOADDAYS>", "<ARRIVEDEFAULTLOADDAYS></ARRIVEDEFAULTLOADDAYS>"));
+                Assert.Empty(Dialogs.Capture(() => logic = new Set_SystemLogicXml().SetSystemlogicObject));
+                Assert.Null(logic.Arrivedefaultloaddays);
+                Assert.Equal("48", logic.Deliverydeadline);
+                System.IO.File.WriteAllText(path, shipped.Replace("<xs:element name=\"DELIVERYDEADLINE\" type=\"xs:string\" minOccurs=\"0\" />", "").Replace("<DELIVERYDEADLINE>48</DELIVERYDEADLINE>", ""));
+                Assert.Single(Dialogs.Capture(() => new Set_SystemLogicXml()));
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(path, shipped);
+            }
         }
 
         [Fact]
@@ -184,6 +202,24 @@ namespace Tests
             Assert.Empty(routes.GetRouteInfo(4, 67470));
             Assert.Equal("深圳-广州", routes.GetRouteInfo(4, 5)[0].Abbreviation);
             Assert.Equal(3, routes.GetTheNextUnit(4, 5));
+            // Up from the departure to the centre, then down through a branch to the destination.
+            Assert.Equal(new[] { "67468-67467", "67465-67470", "67467-67465" }, Legs(routes.GetRouteInfo(67468, 67470)));
+            Assert.Equal(67467, routes.GetTheNextUnit(67468, 67470));
+
+            // Without the route file the user is told, and no unit has a custom route.
+            string path = System.IO.Path.Combine(Application.StartupPath, "CacheTable", "PUB", "SET_ROUTE.xml");
+            System.IO.File.Move(path, path + ".away");
+            try
+            {
+                Assert.Single(Dialogs.Capture(() => routes = new SetRouteXml()));
+                Assert.False(routes.IsRoute(4, 3));
+                Assert.Empty(routes.GetRouteInfo(4, 5));
+                Assert.Equal(0, routes.GetTheNextUnit(4, 5));
+            }
+            finally
+            {
+                System.IO.File.Move(path + ".away", path);
+            }
         }
 
         [Fact]
@@ -193,6 +229,7 @@ namespace Tests
             Assert.Equal("张明", employees.GetEmployeeNameByCode("1001"));
             Assert.Equal("", employees.GetEmployeeNameByCode("9999"));
             Assert.Equal(new[] { "1001", "1002" }, employees.GetEmployeeDataTableByUnit(1L).Rows.Cast<DataRow>().Select(r => r["EmployeeCode"].ToString()));
+            Assert.Equal(new[] { "1002" }, employees.GetEmployeeDataTableByUnit(1L, "客服文员").Rows.Cast<DataRow>().Select(r => r["EmployeeCode"].ToString()));
 
             SetSignUnitXml signUnits = new SetSignUnitXml();
             Assert.Equal("3,4,6", signUnits.GetUnit("3"));
