@@ -114,7 +114,7 @@ namespace Client.Exp.ShareClass.CacheTable
             DataRow dr = null;
             if (_employeeInfo != null && _employeeInfo.Rows.Count > 0)
             {
-                DataRow[] mend = _employeeInfo.Select("STATE='0' and COMPANYID='" + unit + "'");
+                DataRow[] mend = _employeeInfo.Select("STATE='0' and COMPANYID='" + unit + "' and ITEMNAME='" + EscapeFilterValue(itemName) + "'");
                 foreach (DataRow mrPerson in mend)
                 {
                     dr = date.NewRow();
