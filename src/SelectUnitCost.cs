@@ -9,13 +9,13 @@ using Client.Pub;
 namespace Client.Exp.ShareClass
 {
     /// <summary>
-    /// Each query builds a proxy on its own endpoint name and turns any failure into a default
-    /// result, so callers never see the exception.
+    /// Each query builds a proxy on its own endpoint name. The amount queries pass a failure on to
+    /// the caller; the others turn it into a default result.
     /// </summary>
     public class SelectUnitCost
     {
         /// <summary>
-        /// A failed call returns 0, which cannot be told apart from a real zero balance.
+        /// A failed call throws to the caller, so it is not taken for a zero balance.
         /// </summary>
         public static decimal GetUnitBalance(int UnitId)
         {
@@ -30,14 +30,13 @@ namespace Client.Exp.ShareClass
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
 
         }
 
         /// <summary>
-        /// Same as the balance query: 0 on any failure, whether the unit owes nothing or the call
-        /// did not succeed.
+        /// Same as the balance query: a failed call throws, so it is not taken for no arrears.
         /// </summary>
         public static decimal GetUnitArrears(int UnitId)
         {
@@ -52,7 +51,7 @@ namespace Client.Exp.ShareClass
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
 
         }
@@ -74,7 +73,7 @@ namespace Client.Exp.ShareClass
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
 
         }
@@ -112,7 +111,7 @@ namespace Client.Exp.ShareClass
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
 
         }

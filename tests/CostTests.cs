@@ -70,6 +70,20 @@ namespace Tests
             Assert.Equal(4455.70m - 1760.50m, SelectUnitCost.GetUnitReceivables(1));
             Assert.Equal(1760.80m - 640m, SelectUnitCost.GetUnitArrears(1));
             Assert.Equal(13, SelectUnitCost.GetAccountsiteInfoByUnit(1).Length);
+
+            // With the service out of reach the caller gets the failure, not a zero amount.
+            Client.Pub.ServiceProxyFactoryLib.SPF.ServiceUrl = "http://127.0.0.1:1/";
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => SelectUnitCost.GetUnitBalance(1));
+                Assert.ThrowsAny<Exception>(() => SelectUnitCost.GetUnitArrears(1));
+                Assert.ThrowsAny<Exception>(() => SelectUnitCost.GetUnitReceivables(1));
+                Assert.ThrowsAny<Exception>(() => SelectUnitCost.GetAnticitation(1));
+            }
+            finally
+            {
+                Server.Start();
+            }
         }
 
         [Fact]
