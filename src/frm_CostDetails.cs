@@ -20,10 +20,9 @@ namespace Client.Exp.ShareClass
 
         private int _type = -1;
         /// <summary>
-        /// Static, so every open instance shares it, and the last constructed form's company is the
-        /// one used.
+        /// The company whose details this form lists.
         /// </summary>
-        static int _company = 0;
+        int _company = 0;
 
         /// <summary>
         /// 构造函数
@@ -185,9 +184,8 @@ namespace Client.Exp.ShareClass
 
         private void gvInfo_CustomDrawEmptyForeground(object sender, CustomDrawEventArgs e)
         {
-            // Draws the empty-grid placeholder with graphics from the form, not from the grid's
-            // event arguments.
-            System.Drawing.Graphics g = this.CreateGraphics();
+            // Draws the empty-grid placeholder with the graphics of the grid's event arguments.
+            System.Drawing.Graphics g = e.Graphics;
             GridStyle.LoadNullSource(sender, e, g);
         }
     }
