@@ -19,8 +19,7 @@ namespace Client.Exp.ShareClass.CacheTable
                 // The key must be set before reading, because the cached XML is read using the
                 // current user's DECKey.
                 CacheTableRead.DECKey = Client.Pub.GetUserInfo.GetCurUserInfo.DECKey;
-                // A read failure is swallowed and leaves _SetSignUnit null, so GetUnit then
-                // throws.
+                // A read failure leaves _SetSignUnit null, and GetUnit then gives the id alone.
                 _SetSignUnit = CacheTableRead.ReadDataTableFromXml(Application.StartupPath + "\\CacheTable\\PUB\\SET_SIGNUNIT.xml");
             }
             catch
@@ -33,7 +32,7 @@ namespace Client.Exp.ShareClass.CacheTable
             // The result always starts with the given id. For example, id "5" with UNITA values
             // "7" and "9" gives "5,7,9", and the trailing comma is cut below.
             string UnitIdS = UnitId + ",";
-            DataRow[] rows = _SetSignUnit.Select(" UNITB='" + (UnitId ?? "").Replace("'", "''") + "'");
+            DataRow[] rows = _SetSignUnit == null ? new DataRow[0] : _SetSignUnit.Select(" UNITB='" + (UnitId ?? "").Replace("'", "''") + "'");
             foreach (DataRow row in rows)
             {
                 if (row["UNITA"] != null)
