@@ -113,27 +113,18 @@ namespace Tests
         }
 
         [Fact]
-        public void BlankWeightAndCountTakeTheirDefaults()
+        public void BlankWeightAndCountTakeTheirDefaultsAndACityThatCleansToNothingLeavesTheAddress()
         {
             frm_WorkCodeAdd form = Open(null);
             Find<TextBox>(form, "txtWorkCode").Text = "100000000103";
             Find<TextBox>(form, "txtGoodNum").Text = "";
             Find<TextBox>(form, "txtGoodWeight").Text = "";
+            Find<CityControl1>(form, "GetcityControl11").Text = "中国";
+            Find<TextBox>(form, "txtGetAddress").Text = "科技园路9号";
             MisWorkCode bill = (MisWorkCode)Call(form, "GetSaveData");
             Assert.Equal(1, bill.WorkCodeInfo.GoodsNum);
             Assert.Equal(0m, bill.WorkCodeInfo.GoodsWeight);
             Assert.Equal(0m, bill.WorkCodeInfo.GoodsBillableWeight);
-            form.Close();
-        }
-
-        [Fact]
-        public void AReceiverCityThatCleansToNothingLeavesTheAddressWhole()
-        {
-            frm_WorkCodeAdd form = Open(null);
-            Find<TextBox>(form, "txtWorkCode").Text = "100000000107";
-            Find<CityControl1>(form, "GetcityControl11").Text = "中国";
-            Find<TextBox>(form, "txtGetAddress").Text = "科技园路9号";
-            MisWorkCode bill = (MisWorkCode)Call(form, "GetSaveData");
             Assert.Equal("科技园路9号", bill.WorkCodeInfo.GetAddress);
             form.Close();
         }
