@@ -27,107 +27,107 @@ namespace Client.Exp.ShareClass
             // status, sub-orders and, for cash-paid freight, a freight confirmation entry. Blank
             // numeric fields fall back to defaults, but non-numeric text makes Convert throw, so
             // nothing is returned for a partly filled form.
-            MisWorkCode obj = new MisWorkCode();
+            MisWorkCode workCode = new MisWorkCode();
 
-            obj.WorkCode = new MisWorkcodeObject();
-            obj.WorkCode.Workcode = txtWorkCode.Text.Trim();
+            workCode.WorkCode = new MisWorkcodeObject();
+            workCode.WorkCode.Workcode = txtWorkCode.Text.Trim();
             if (cboGetMember.SelectedValue == null || cboGetMember.SelectedValue.ToString() == "")
-                obj.WorkCode.Receiver = "";
+                workCode.WorkCode.Receiver = "";
             else
-                obj.WorkCode.Receiver = cboGetMember.SelectedValue.ToString();
-            obj.WorkCode.WriteTime = DateTime.Now;
-            obj.WorkCode.Dstate = "0";
+                workCode.WorkCode.Receiver = cboGetMember.SelectedValue.ToString();
+            workCode.WorkCode.WriteTime = DateTime.Now;
+            workCode.WorkCode.Dstate = "0";
 
-            obj.WorkCodeInfo = new MisWorkcodeinfoObject();
-            obj.WorkCodeInfo.Workcode = txtWorkCode.Text.Trim();
+            workCode.WorkCodeInfo = new MisWorkcodeinfoObject();
+            workCode.WorkCodeInfo.Workcode = txtWorkCode.Text.Trim();
             // Combo values are read only when the combo is shown; a shown combo with nothing
             // selected makes SelectedValue null and ToString throws.
             if (cboOrderType.Visible)
-                obj.WorkCodeInfo.WorkcodeType = cboOrderType.SelectedValue.ToString();
+                workCode.WorkCodeInfo.WorkcodeType = cboOrderType.SelectedValue.ToString();
             if (cboGOODS_TYPE.Visible)
-                obj.WorkCodeInfo.GoodsType = cboGOODS_TYPE.SelectedValue.ToString();
+                workCode.WorkCodeInfo.GoodsType = cboGOODS_TYPE.SelectedValue.ToString();
 
             // Single quotes and commas are removed from free text before saving; the same rule is
             // applied to the other text fields below.
-            obj.WorkCodeInfo.GoodsName = txtGoodName.Text.Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.GoodsName = txtGoodName.Text.Trim().Replace("'", "").Replace(",", "");
 
             if (cboCHARGINGMODE.Visible)
-                obj.WorkCodeInfo.Chargingmode = cboCHARGINGMODE.SelectedValue.ToString();
+                workCode.WorkCodeInfo.Chargingmode = cboCHARGINGMODE.SelectedValue.ToString();
             if (txtGoodNum.Text.Trim() != "")
-                obj.WorkCodeInfo.GoodsNum = Convert.ToInt32(txtGoodNum.Text.Trim());//货品数量
+                workCode.WorkCodeInfo.GoodsNum = Convert.ToInt32(txtGoodNum.Text.Trim());//货品数量
             else
-                obj.WorkCodeInfo.GoodsNum = 1;
+                workCode.WorkCodeInfo.GoodsNum = 1;
             if (txtGoodWeight.Text.Trim() != "")
-                obj.WorkCodeInfo.GoodsWeight = Convert.ToDecimal(txtGoodWeight.Text.Trim());//货品重量
+                workCode.WorkCodeInfo.GoodsWeight = Convert.ToDecimal(txtGoodWeight.Text.Trim());//货品重量
             else
-                obj.WorkCodeInfo.GoodsWeight = 0;
-            obj.WorkCodeInfo.GoodsSize = txtGoodSize.Text.Trim().Trim().Replace("'", "").Replace(",", "");
+                workCode.WorkCodeInfo.GoodsWeight = 0;
+            workCode.WorkCodeInfo.GoodsSize = txtGoodSize.Text.Trim().Trim().Replace("'", "").Replace(",", "");
 
             //货品重量不低于设定的重量时，计费重量取货品重量
-            if (Convert.ToDecimal(obj.WorkCodeInfo.GoodsWeight) >= goodsBillableWeight)//设定的重量
+            if (Convert.ToDecimal(workCode.WorkCodeInfo.GoodsWeight) >= goodsBillableWeight)//设定的重量
             {
-                obj.WorkCodeInfo.GoodsBillableWeight = Convert.ToDecimal(obj.WorkCodeInfo.GoodsWeight);
+                workCode.WorkCodeInfo.GoodsBillableWeight = Convert.ToDecimal(workCode.WorkCodeInfo.GoodsWeight);
             }
             else
             {
-                obj.WorkCodeInfo.GoodsBillableWeight = goodsBillableWeight;
+                workCode.WorkCodeInfo.GoodsBillableWeight = goodsBillableWeight;
             }
             if (txtReplCost.Text.Trim() != "")
-                obj.WorkCodeInfo.ReplCost = Convert.ToDecimal(txtReplCost.Text.Trim()); //代收货款
+                workCode.WorkCodeInfo.ReplCost = Convert.ToDecimal(txtReplCost.Text.Trim()); //代收货款
             else
-                obj.WorkCodeInfo.ReplCost = 0;
+                workCode.WorkCodeInfo.ReplCost = 0;
             if (cboSETTLEMENTWAY.Visible) //结算方式
-                obj.WorkCodeInfo.Settlementway = cboSETTLEMENTWAY.SelectedValue.ToString();
+                workCode.WorkCodeInfo.Settlementway = cboSETTLEMENTWAY.SelectedValue.ToString();
             if (txtFreight.Text.Trim() != "")
-                obj.WorkCodeInfo.Freight = Convert.ToDecimal(txtFreight.Text.Trim()); //运费-应收
+                workCode.WorkCodeInfo.Freight = Convert.ToDecimal(txtFreight.Text.Trim()); //运费-应收
             else
-                obj.WorkCodeInfo.Freight = 0;
+                workCode.WorkCodeInfo.Freight = 0;
             if (txtPackingCost.Text.Trim() != "")
-                obj.WorkCodeInfo.PackingCost = Convert.ToDecimal(txtPackingCost.Text.Trim());
+                workCode.WorkCodeInfo.PackingCost = Convert.ToDecimal(txtPackingCost.Text.Trim());
             else
-                obj.WorkCodeInfo.PackingCost = 0;
+                workCode.WorkCodeInfo.PackingCost = 0;
             if (txtGoodValue.Text.Trim() != "")
-                obj.WorkCodeInfo.GoodsValue = Convert.ToDecimal(txtGoodValue.Text.Trim());
+                workCode.WorkCodeInfo.GoodsValue = Convert.ToDecimal(txtGoodValue.Text.Trim());
             else
-                obj.WorkCodeInfo.GoodsValue = 0;
+                workCode.WorkCodeInfo.GoodsValue = 0;
             if (txtInsurance.Text.Trim() != "")
-                obj.WorkCodeInfo.Insurance = Convert.ToDecimal(txtInsurance.Text.Trim());
+                workCode.WorkCodeInfo.Insurance = Convert.ToDecimal(txtInsurance.Text.Trim());
             else
-                obj.WorkCodeInfo.Insurance = 0;
+                workCode.WorkCodeInfo.Insurance = 0;
             if (txtOtherCost.Text.Trim() != "")
-                obj.WorkCodeInfo.OtherCost = Convert.ToDecimal(txtOtherCost.Text.Trim());
+                workCode.WorkCodeInfo.OtherCost = Convert.ToDecimal(txtOtherCost.Text.Trim());
             else
-                obj.WorkCodeInfo.OtherCost = 0;
+                workCode.WorkCodeInfo.OtherCost = 0;
 
-            obj.WorkCodeInfo.OrderCode = txtOrderCode.Text.Trim();
+            workCode.WorkCodeInfo.OrderCode = txtOrderCode.Text.Trim();
             //回单份数
             if (txtReceiptNumber.Text.Trim() != "")
-                obj.WorkCodeInfo.ReceiptNumber = Convert.ToInt32(txtReceiptNumber.Text.Trim());
+                workCode.WorkCodeInfo.ReceiptNumber = Convert.ToInt32(txtReceiptNumber.Text.Trim());
             else
-                obj.WorkCodeInfo.ReceiptNumber = 0;
+                workCode.WorkCodeInfo.ReceiptNumber = 0;
 
-            obj.WorkCodeInfo.Remark1 = txtRemark1.Text.Trim().Trim().Replace("'", "").Replace(",", "");
-            obj.WorkCodeInfo.Remark2 = txtRemark2.Text.Trim().Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.Remark1 = txtRemark1.Text.Trim().Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.Remark2 = txtRemark2.Text.Trim().Trim().Replace("'", "").Replace(",", "");
             //寄件人信息
 
             if (ClientpersonInfoControl11.Visible)
-                obj.WorkCodeInfo.ClientPerson = ClientpersonInfoControl11.Text.Trim().Replace("'", "").Replace(",", "");
+                workCode.WorkCodeInfo.ClientPerson = ClientpersonInfoControl11.Text.Trim().Replace("'", "").Replace(",", "");
 
             // The sender client is set only when the control is shown and not empty, so a typed
             // name with no client match is not saved.
             if (clientControl11.Visible && clientControl11.Text != "")
             {
-                obj.WorkCodeInfo.CilienName = clientControl11.Text.Trim().Replace("'", "").Replace(",", "");
-                obj.WorkCodeInfo.ClientNum = clientControl11.ClientNum;
+                workCode.WorkCodeInfo.CilienName = clientControl11.Text.Trim().Replace("'", "").Replace(",", "");
+                workCode.WorkCodeInfo.ClientNum = clientControl11.ClientNum;
             }
             if (cboPayType.Visible)
-                obj.WorkCodeInfo.PayType = cboPayType.SelectedValue.ToString();//付款方式
+                workCode.WorkCodeInfo.PayType = cboPayType.SelectedValue.ToString();//付款方式
             // The sender address, city and phones are saved as typed, without trimming or
             // character removal.
-            obj.WorkCodeInfo.ClientAddress = txtClientDetailAddress.Text;
-            obj.WorkCodeInfo.ClientCity = ClientcityControl11.Text;
-            obj.WorkCodeInfo.ClientPhone = txtClientPhone.Text;
-            obj.WorkCodeInfo.ClientTel = txtClientTel.Text;
+            workCode.WorkCodeInfo.ClientAddress = txtClientDetailAddress.Text;
+            workCode.WorkCodeInfo.ClientCity = ClientcityControl11.Text;
+            workCode.WorkCodeInfo.ClientPhone = txtClientPhone.Text;
+            workCode.WorkCodeInfo.ClientTel = txtClientTel.Text;
 
             #region 2017-04-07 14:56:27      清除地址中带有的省市信息
 
@@ -188,63 +188,63 @@ namespace Client.Exp.ShareClass
                 }
             }
 
-            obj.WorkCodeInfo.GetAddress = getAddress.Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.GetAddress = getAddress.Trim().Replace("'", "").Replace(",", "");
             // GetCity keeps 省 and 市 because it reads the control, not getCity; only the address
             // has those characters removed.
-            obj.WorkCodeInfo.GetCity = this.GetcityControl11.Text.Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.GetCity = this.GetcityControl11.Text.Trim().Replace("'", "").Replace(",", "");
             #endregion
-            obj.WorkCodeInfo.GetPerson = GetpersonInfoControl11.Text.Trim().Replace("'", "").Replace(",", "");
-            obj.WorkCodeInfo.GetPhone = txtGetPhone.Text.Trim().Replace("'", "").Replace(",", "");
-            obj.WorkCodeInfo.GetTel = txtGetTel.Text.Trim().Replace("'", "").Replace(",", "");
-            obj.WorkCodeInfo.SortAreaCode = txtSortAreaCode.Text.Trim();
+            workCode.WorkCodeInfo.GetPerson = GetpersonInfoControl11.Text.Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.GetPhone = txtGetPhone.Text.Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.GetTel = txtGetTel.Text.Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.SortAreaCode = txtSortAreaCode.Text.Trim();
 
             if (clientControl12.Visible && clientControl12.Text != "")
             {
-                obj.WorkCodeInfo.GetclientNum = clientControl12.ClientNum;
-                obj.WorkCodeInfo.GetclientName = clientControl12.ClientName;
+                workCode.WorkCodeInfo.GetclientNum = clientControl12.ClientNum;
+                workCode.WorkCodeInfo.GetclientName = clientControl12.ClientName;
             }
             //是否上门取件
             if (ckIsMyself.Checked)
-                obj.WorkCodeInfo.Ismyself = "0";
+                workCode.WorkCodeInfo.Ismyself = "0";
             else
-                obj.WorkCodeInfo.Ismyself = "1";
+                workCode.WorkCodeInfo.Ismyself = "1";
 
             //配送要求
-            obj.WorkCodeInfo.DeliveryReuire = this.txtRemark.Text.Trim().Replace("'", "").Replace(",", "");
+            workCode.WorkCodeInfo.DeliveryReuire = this.txtRemark.Text.Trim().Replace("'", "").Replace(",", "");
             //记单人
-            obj.WorkCodeInfo.WriteCode = userinfo.EmployeeCode;
+            workCode.WorkCodeInfo.WriteCode = userinfo.EmployeeCode;
             //记单部门
-            obj.WorkCodeInfo.WriteUnit = userinfo.CompanyID;
-            obj.WorkCodeInfo.BuildAction = "0";
-            obj.WorkCodeInfo.Dstate = "0";
+            workCode.WorkCodeInfo.WriteUnit = userinfo.CompanyID;
+            workCode.WorkCodeInfo.BuildAction = "0";
+            workCode.WorkCodeInfo.Dstate = "0";
 
-            obj.WorkCodeCurState = new MisWorkStateObject();
-            obj.WorkCodeCurState.CurrentCode = userinfo.EmployeeCode;//当前操作人
-            obj.WorkCodeCurState.CurrentUnit = userinfo.CompanyID; //当前操作部门id
-            obj.WorkCodeCurState.CurrentWorkstate = 0;//当前运单状态 已开单
-            obj.WorkCodeCurState.CurrentFlag = 0;
+            workCode.WorkCodeCurState = new MisWorkStateObject();
+            workCode.WorkCodeCurState.CurrentCode = userinfo.EmployeeCode;//当前操作人
+            workCode.WorkCodeCurState.CurrentUnit = userinfo.CompanyID; //当前操作部门id
+            workCode.WorkCodeCurState.CurrentWorkstate = 0;//当前运单状态 已开单
+            workCode.WorkCodeCurState.CurrentFlag = 0;
 
-            obj.StateObject = new MisSettlestatusObject();
+            workCode.StateObject = new MisSettlestatusObject();
             //单据的当前操作状态，操作人、操作人姓名、操作部门、操作部门名称
-            obj.operateObj = new MisOperationstatusObject();
-            obj.operateObj.OperationCode = userinfo.EmployeeCode; //设置操作人
-            obj.operateObj.OperationName = userinfo.EmployeeName; //设置操作人名称
-            obj.operateObj.OperationUnit = userinfo.CompanyID;            //设置操作人部门
-            obj.operateObj.OperationUnitname = userinfo.CompanyName; //设置操作部门名称
-            obj.operateObj.OperationType = 0; //设置操作类型
-            obj.operateObj.IsState = "0";//设置操作状态的最新状态 是
+            workCode.operateObj = new MisOperationstatusObject();
+            workCode.operateObj.OperationCode = userinfo.EmployeeCode; //设置操作人
+            workCode.operateObj.OperationName = userinfo.EmployeeName; //设置操作人名称
+            workCode.operateObj.OperationUnit = userinfo.CompanyID;            //设置操作人部门
+            workCode.operateObj.OperationUnitname = userinfo.CompanyName; //设置操作部门名称
+            workCode.operateObj.OperationType = 0; //设置操作类型
+            workCode.operateObj.IsState = "0";//设置操作状态的最新状态 是
             // An empty list is always assigned, so the sub-order list is never null even when
             // subCodeInfo is null.
-            obj.subObjectList = new List<MisWorkorderSubObject>();
+            workCode.subObjectList = new List<MisWorkorderSubObject>();
             if (subCodeInfo != null)
             {
-                obj.subObjectList = subCodeInfo;
+                workCode.subObjectList = subCodeInfo;
             }
 
             //1 当单子的结算方式为现付的时候向NetVerList里面添加一条现付运费的确认费用
             if (cboSETTLEMENTWAY.Visible && cboSETTLEMENTWAY.Text == "现付")
             {
-                obj.NetVerList = new List<NetVerificationsheetObject>();
+                workCode.NetVerList = new List<NetVerificationsheetObject>();
                 // The entry is kept in the NetVerObj field as well as in the list, so it is still
                 // there after this method returns.
                 NetVerObj = new NetVerificationsheetObject();
@@ -265,10 +265,10 @@ namespace Client.Exp.ShareClass
                     NetVerObj.HandName = cboGetMember.Text.Trim();
                 }
                 NetVerObj.Dstate = "0";
-                obj.NetVerList.Add(NetVerObj);
+                workCode.NetVerList.Add(NetVerObj);
             }
-            obj.WorkCodeInfo.ReplacementCode = userinfo.EmployeeCode;
-            return obj;
+            workCode.WorkCodeInfo.ReplacementCode = userinfo.EmployeeCode;
+            return workCode;
         }
         #endregion
     }
