@@ -44,7 +44,7 @@ namespace Client.Exp.ShareClass
             // default to 0. Non-numeric text makes Convert throw, and nothing here catches it.
             if (this.txtGoodNum.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.GoodsNum = new int?(Convert.ToInt32(this.txtGoodNum.Text.Trim()));
+                this.reObj.WorkCodeInfo.GoodsNum = Convert.ToInt32(this.txtGoodNum.Text.Trim());
             }
             else
             {
@@ -52,11 +52,11 @@ namespace Client.Exp.ShareClass
             }
             if (this.txtGoodWeight.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.GoodsWeight = new decimal?(Convert.ToDecimal(this.txtGoodWeight.Text.Trim()));
+                this.reObj.WorkCodeInfo.GoodsWeight = Convert.ToDecimal(this.txtGoodWeight.Text.Trim());
             }
             else
             {
-                this.reObj.WorkCodeInfo.GoodsWeight = 0M;
+                this.reObj.WorkCodeInfo.GoodsWeight = 0;
             }
             this.reObj.WorkCodeInfo.GoodsSize = this.txtGoodSize.Text.Trim();
             // The billable weight is the larger of the entered weight and goodsBillableWeight.
@@ -64,19 +64,19 @@ namespace Client.Exp.ShareClass
             // as 2.5. An empty weight counts as 0 and so bills at the floor.
             if (Convert.ToDecimal(this.reObj.WorkCodeInfo.GoodsWeight) >= this.goodsBillableWeight)
             {
-                this.reObj.WorkCodeInfo.GoodsBillableWeight = new decimal?(Convert.ToDecimal(this.reObj.WorkCodeInfo.GoodsWeight));
+                this.reObj.WorkCodeInfo.GoodsBillableWeight = Convert.ToDecimal(this.reObj.WorkCodeInfo.GoodsWeight);
             }
             else
             {
-                this.reObj.WorkCodeInfo.GoodsBillableWeight = new decimal?(this.goodsBillableWeight);
+                this.reObj.WorkCodeInfo.GoodsBillableWeight = this.goodsBillableWeight;
             }
             if (this.txtReplCost.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.ReplCost = new decimal?(Convert.ToDecimal(this.txtReplCost.Text.Trim()));
+                this.reObj.WorkCodeInfo.ReplCost = Convert.ToDecimal(this.txtReplCost.Text.Trim());
             }
             else
             {
-                this.reObj.WorkCodeInfo.ReplCost = 0M;
+                this.reObj.WorkCodeInfo.ReplCost = 0;
             }
             if (this.cboSETTLEMENTWAY.Visible)
             {
@@ -84,48 +84,48 @@ namespace Client.Exp.ShareClass
             }
             if (this.txtFreight.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.Freight = new decimal?(Convert.ToDecimal(this.txtFreight.Text.Trim()));
+                this.reObj.WorkCodeInfo.Freight = Convert.ToDecimal(this.txtFreight.Text.Trim());
             }
             else
             {
-                this.reObj.WorkCodeInfo.Freight = 0M;
+                this.reObj.WorkCodeInfo.Freight = 0;
             }
             if (this.txtPackingCost.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.PackingCost = new decimal?(Convert.ToDecimal(this.txtPackingCost.Text.Trim()));
+                this.reObj.WorkCodeInfo.PackingCost = Convert.ToDecimal(this.txtPackingCost.Text.Trim());
             }
             else
             {
-                this.reObj.WorkCodeInfo.PackingCost = 0M;
+                this.reObj.WorkCodeInfo.PackingCost = 0;
             }
             if (this.txtGoodValue.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.GoodsValue = new decimal?(Convert.ToDecimal(this.txtGoodValue.Text.Trim()));
+                this.reObj.WorkCodeInfo.GoodsValue = Convert.ToDecimal(this.txtGoodValue.Text.Trim());
             }
             else
             {
-                this.reObj.WorkCodeInfo.GoodsValue = 0M;
+                this.reObj.WorkCodeInfo.GoodsValue = 0;
             }
             if (this.txtInsurance.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.Insurance = new decimal?(Convert.ToDecimal(this.txtInsurance.Text.Trim()));
+                this.reObj.WorkCodeInfo.Insurance = Convert.ToDecimal(this.txtInsurance.Text.Trim());
             }
             else
             {
-                this.reObj.WorkCodeInfo.Insurance = 0M;
+                this.reObj.WorkCodeInfo.Insurance = 0;
             }
             if (this.txtOtherCost.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.OtherCost = new decimal?(Convert.ToDecimal(this.txtOtherCost.Text.Trim()));
+                this.reObj.WorkCodeInfo.OtherCost = Convert.ToDecimal(this.txtOtherCost.Text.Trim());
             }
             else
             {
-                this.reObj.WorkCodeInfo.OtherCost = 0M;
+                this.reObj.WorkCodeInfo.OtherCost = 0;
             }
             this.reObj.WorkCodeInfo.OrderCode = this.txtOrderCode.Text.Trim();
             if (this.txtReceiptNumber.Text.Trim() != "")
             {
-                this.reObj.WorkCodeInfo.ReceiptNumber = new int?(Convert.ToInt32(this.txtReceiptNumber.Text.Trim()));
+                this.reObj.WorkCodeInfo.ReceiptNumber = Convert.ToInt32(this.txtReceiptNumber.Text.Trim());
             }
             else
             {
@@ -160,8 +160,8 @@ namespace Client.Exp.ShareClass
             this.reObj.WorkCodeInfo.ClientCity = this.ClientcityControl11.Text;
             this.reObj.WorkCodeInfo.ClientPhone = this.txtClientPhone.Text;
             this.reObj.WorkCodeInfo.ClientTel = this.txtClientTel.Text;
-            string str = string.Empty;
-            string str2 = string.Empty;
+            string getAddress = string.Empty;
+            string getCity = string.Empty;
             if (!string.IsNullOrEmpty(this.txtGetAddress.Text))
             {
                 // When the address combo text starts with "中国", the first two characters are cut
@@ -170,22 +170,22 @@ namespace Client.Exp.ShareClass
                 // with it.
                 if (this.cboGetAddress.Text.Trim().StartsWith("中国"))
                 {
-                    str = this.txtGetAddress.Text.Trim().Substring(2);
+                    getAddress = this.txtGetAddress.Text.Trim().Substring(2);
                 }
                 else
                 {
-                    str = this.txtGetAddress.Text.Trim();
+                    getAddress = this.txtGetAddress.Text.Trim();
                 }
-                str = str.Replace("'", "");
-                str = str.Replace(",", "");
-                str = str.Replace("%", "");
-                str = str.Replace(";", "");
-                str = str.Replace("_", "");
-                str = str.Replace(" ", "");
-                str = str.Replace("&", "");
-                str = str.Replace("‘", "");
-                str = str.Replace("，", "");
-                str = str.Replace("；", "");
+                getAddress = getAddress.Replace("'", "");
+                getAddress = getAddress.Replace(",", "");
+                getAddress = getAddress.Replace("%", "");
+                getAddress = getAddress.Replace(";", "");
+                getAddress = getAddress.Replace("_", "");
+                getAddress = getAddress.Replace(" ", "");
+                getAddress = getAddress.Replace("&", "");
+                getAddress = getAddress.Replace("‘", "");
+                getAddress = getAddress.Replace("，", "");
+                getAddress = getAddress.Replace("；", "");
                 // The city text is cleaned in place on the control itself. The cleaned city, with
                 // "中国", "省" and "市" removed, is then deleted from the address, so a city shown as
                 // "中国广州市" strips "广州" from "广州天河路" and leaves "天河路". Every "省" and "市" is also
@@ -202,23 +202,23 @@ namespace Client.Exp.ShareClass
                     this.GetcityControl11.Text = this.GetcityControl11.Text.Replace("‘", "");
                     this.GetcityControl11.Text = this.GetcityControl11.Text.Replace("，", "");
                     this.GetcityControl11.Text = this.GetcityControl11.Text.Replace("；", "");
-                    str2 = this.GetcityControl11.Text.Trim();
-                    str2 = str2.Replace("中国", "");
-                    str2 = str2.Replace("省", "");
-                    str2 = str2.Replace("市", "");
-                    str = str.Replace(" ", "");
-                    str = str.Replace("省", "");
-                    str = str.Replace("市", "");
+                    getCity = this.GetcityControl11.Text.Trim();
+                    getCity = getCity.Replace("中国", "");
+                    getCity = getCity.Replace("省", "");
+                    getCity = getCity.Replace("市", "");
+                    getAddress = getAddress.Replace(" ", "");
+                    getAddress = getAddress.Replace("省", "");
+                    getAddress = getAddress.Replace("市", "");
                     // A city that is reduced to an empty string by the removals above leaves the
                     // address as it is.
-                    if (str2 != "")
+                    if (getCity != "")
                     {
-                        str = str.Replace(str2, "");
+                        getAddress = getAddress.Replace(getCity, "");
                     }
                 }
             }
-            // If the detail address was empty, str stays empty and the stored address is cleared.
-            this.reObj.WorkCodeInfo.GetAddress = str.Trim().Replace("'", "").Replace(",", "");
+            // If the detail address was empty, getAddress stays empty and the stored address is cleared.
+            this.reObj.WorkCodeInfo.GetAddress = getAddress.Trim().Replace("'", "").Replace(",", "");
             this.reObj.WorkCodeInfo.GetCity = this.GetcityControl11.Text.Trim().Replace("'", "").Replace(",", "");
             this.reObj.WorkCodeInfo.GetPerson = this.GetpersonInfoControl11.Text.Trim().Replace("'", "").Replace(",", "");
             this.reObj.WorkCodeInfo.GetPhone = this.txtGetPhone.Text.Trim().Replace("'", "").Replace(",", "");
@@ -278,17 +278,17 @@ namespace Client.Exp.ShareClass
                         {
                             if (this.txtReplCost.Text.Trim() != "")
                             {
-                                current.GetMoney = new decimal?(Convert.ToDecimal(this.txtReplCost.Text.Trim()));
+                                current.GetMoney = Convert.ToDecimal(this.txtReplCost.Text.Trim());
                             }
                             else
                             {
-                                current.GetMoney = 0M;
+                                current.GetMoney = 0;
                             }
                             if ((this.cboGetMember.SelectedValue != null) && (this.cboGetMember.SelectedValue.ToString() != ""))
                             {
                                 // HandCode is parsed from the selected value as a long. HandName
                                 // comes from the combo's display text, not its value.
-                                current.HandCode = new long?(Convert.ToInt64(this.cboGetMember.SelectedValue));
+                                current.HandCode = Convert.ToInt64(this.cboGetMember.SelectedValue);
                                 current.HandName = this.cboGetMember.Text.Trim();
                             }
                             current.UpdateCode = userinfo.EmployeeCode;
@@ -313,15 +313,15 @@ namespace Client.Exp.ShareClass
                                 current.CostType = this.cboSETTLEMENTWAY.Text.Trim() + "运费";
                                 if (this.txtFreight.Text.Trim() != "")
                                 {
-                                    current.GetMoney = new decimal?(Convert.ToDecimal(this.txtFreight.Text.Trim()));
+                                    current.GetMoney = Convert.ToDecimal(this.txtFreight.Text.Trim());
                                 }
                                 else
                                 {
-                                    current.GetMoney = 0M;
+                                    current.GetMoney = 0;
                                 }
                                 if ((this.cboGetMember.SelectedValue != null) && (this.cboGetMember.SelectedValue.ToString() != ""))
                                 {
-                                    current.HandCode = new long?(Convert.ToInt64(this.cboGetMember.SelectedValue));
+                                    current.HandCode = Convert.ToInt64(this.cboGetMember.SelectedValue);
                                     current.HandName = this.cboGetMember.Text.Trim();
                                 }
                                 current.UpdateCode = userinfo.EmployeeCode;
@@ -347,18 +347,18 @@ namespace Client.Exp.ShareClass
                 this.NetVerObj = new NetVerificationsheetObject();
                 if (this.txtFreight.Text.Trim() != "")
                 {
-                    this.NetVerObj.GetMoney = new decimal?(Convert.ToDecimal(this.txtFreight.Text.Trim()));
+                    this.NetVerObj.GetMoney = Convert.ToDecimal(this.txtFreight.Text.Trim());
                 }
                 else
                 {
-                    this.NetVerObj.GetMoney = 0M;
+                    this.NetVerObj.GetMoney = 0;
                 }
                 this.NetVerObj.CostType = "现付运费";
                 this.NetVerObj.Confirmstatus = "0";
                 this.NetVerObj.HandUnit = userinfo.CompanyID;
                 if ((this.cboGetMember.SelectedValue != null) && (this.cboGetMember.SelectedValue.ToString() != ""))
                 {
-                    this.NetVerObj.HandCode = new long?(Convert.ToInt64(this.cboGetMember.SelectedValue));
+                    this.NetVerObj.HandCode = Convert.ToInt64(this.cboGetMember.SelectedValue);
                     this.NetVerObj.HandName = this.cboGetMember.Text.Trim();
                 }
                 this.NetVerObj.Dstate = "0";
