@@ -112,7 +112,7 @@ namespace Client.Exp.ShareClass
             }
 
             //业务必填项具体值检查---【非0】项-------
-            decimal num = new decimal(0.1);
+            decimal requiredValue = new decimal(0.1);
             // Only controls inside "groupBox1" are checked for zero, and only when they are
             // required and not empty.
             foreach (Control c in Controls)
@@ -130,13 +130,13 @@ namespace Client.Exp.ShareClass
                                     // Text that does not parse is treated as 0, so non-numeric
                                     // input is reported as "cannot be zero" rather than as a
                                     // format error.
-                                    num = Convert.ToDecimal(cc.Text.Trim());
+                                    requiredValue = Convert.ToDecimal(cc.Text.Trim());
                                 }
                                 catch
                                 {
-                                    num = new Decimal(0);
+                                    requiredValue = new Decimal(0);
                                 }
-                                if (num == new decimal(0))//必填项且为0  判断
+                                if (requiredValue == new decimal(0))//必填项且为0  判断
                                 {
                                     foreach (string str in _sArray.Keys)
                                     {
@@ -157,13 +157,13 @@ namespace Client.Exp.ShareClass
                                 {
                                     // Count fields are parsed as Int32. Input such as "1.5" throws
                                     // here and is therefore reported as zero.
-                                    num = Convert.ToInt32(cc.Text.Trim());
+                                    requiredValue = Convert.ToInt32(cc.Text.Trim());
                                 }
                                 catch
                                 {
-                                    num = new Decimal(0);
+                                    requiredValue = new Decimal(0);
                                 }
-                                if (num == new decimal(0))
+                                if (requiredValue == new decimal(0))
                                 {
                                     foreach (string str in _sArray.Keys)
                                     {
@@ -182,7 +182,7 @@ namespace Client.Exp.ShareClass
             }
 
             //业务项必填值大小检查---------
-            decimal num2 = new decimal(0.1);
+            decimal enteredValue = new decimal(0.1);
             // This check applies to every non-empty money or weight field in groupBox1, required
             // or not, and it ignores visibility.
             foreach (Control c in Controls)
@@ -199,15 +199,15 @@ namespace Client.Exp.ShareClass
                                 {
                                     // Unparseable text falls back to 0 here, which passes the size
                                     // check.
-                                    num2 = Convert.ToDecimal(cc.Text.Trim());
+                                    enteredValue = Convert.ToDecimal(cc.Text.Trim());
                                 }
                                 catch
                                 {
-                                    num2 = new Decimal(0);
+                                    enteredValue = new Decimal(0);
                                 }
                                 // Money and weight fields must stay below 100000, so 99999.99 is
                                 // accepted.
-                                if (num2 >= 100000)//数值不合法
+                                if (enteredValue >= 100000)//数值不合法
                                 {
                                     foreach (string str in _sArray.Keys)
                                     {
@@ -224,14 +224,14 @@ namespace Client.Exp.ShareClass
                             {
                                 try
                                 {
-                                    num2 = Convert.ToInt32(cc.Text.Trim());
+                                    enteredValue = Convert.ToInt32(cc.Text.Trim());
                                 }
                                 catch
                                 {
-                                    num2 = new Decimal(0);
+                                    enteredValue = new Decimal(0);
                                 }
                                 // Counts may be as large as 10000 inclusive. 10001 is rejected.
-                                if (num2 > 10000)
+                                if (enteredValue > 10000)
                                 {
                                     foreach (string str in _sArray.Keys)
                                     {
@@ -471,20 +471,20 @@ namespace Client.Exp.ShareClass
             }
 
             //---货物件数非空检查且非零---------------------------------------------------------------------
-            int num5 = 0;
+            int goodsCount = 0;
             if (txtGoodNum.Visible == true && txtGoodNum.Text.Trim() != "")
             {
                 try
                 {
-                    // A parse failure leaves num5 at 0, so non-numeric text is reported as a zero
+                    // A parse failure leaves goodsCount at 0, so non-numeric text is reported as a zero
                     // piece count.
-                    num5 = Convert.ToInt32(txtGoodNum.Text.Trim());
+                    goodsCount = Convert.ToInt32(txtGoodNum.Text.Trim());
                 }
                 catch (Exception)
                 {
 
                 }
-                if (num5 == 0)//件数为零时
+                if (goodsCount == 0)//件数为零时
                 {
                     MessageBox.Show("件数不能为 0！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtGoodNum.Focus();
