@@ -34,7 +34,7 @@ namespace Client.Exp.ShareClass
             this.gvSignRetrunReview.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(GridStyle.GridViewCustomDrawRowIndicator);
             // The complaint button is shown only to users holding this permission code. Every
             // other user has it hidden.
-            if (Client.Pub.Tools.ClientTools.PopedomCheck(0x4e, DockContent.userinfo.PopedomString))
+            if (Client.Pub.Tools.ClientTools.PopedomCheck(78, DockContent.userinfo.PopedomString))
             {
                 this.btnAddComplaints.Visible = true;
             }
@@ -48,7 +48,7 @@ namespace Client.Exp.ShareClass
         {
             // isSeePhone must be set before LoadWorkCodeDetailInfo runs, because that method reads
             // it to decide how the phone fields are handled.
-            if (Client.Pub.Tools.ClientTools.PopedomCheck(0x105, DockContent.userinfo.PopedomString))
+            if (Client.Pub.Tools.ClientTools.PopedomCheck(261, DockContent.userinfo.PopedomString))
             {
                 isSeePhone = true;
             }
@@ -80,7 +80,7 @@ namespace Client.Exp.ShareClass
             // The permission check runs after loading, so txtNewAddress and btnSaveNewAddress
             // always end in a state set by the permission. Loading cannot leave them in another
             // state.
-            if (Client.Pub.Tools.ClientTools.PopedomCheck(0x8d, DockContent.userinfo.PopedomString))
+            if (Client.Pub.Tools.ClientTools.PopedomCheck(141, DockContent.userinfo.PopedomString))
             {
                 this.txtNewAddress.ReadOnly = false;
                 this.btnSaveNewAddress.Visible = true;
@@ -110,14 +110,14 @@ namespace Client.Exp.ShareClass
             // The query is sent with Dstate set to "0" together with the tracking code.
             data.Dstate = "0";
 
-            WorkCodeDetailInfoObject obj1 = new WorkCodeDetailInfoObject();
+            WorkCodeDetailInfoObject detail = new WorkCodeDetailInfoObject();
             Client.Pub.WinFormsUI.Docking.StateBar bar = new Client.Pub.WinFormsUI.Docking.StateBar();
             bar.Show("");
             try
             {
                 var service = Client.Pub.ServiceProxyFactoryLib.SPF.
                               Create<IWorkCodeDetail>("WorkCodeDetailSRV");
-                obj1 = service.SearchWorkCodeDetail(data);
+                detail = service.SearchWorkCodeDetail(data);
                 // The status bar must be closed on both the success path and the failure path, or
                 // it would stay on screen after a failed call.
                 bar.Close();    
@@ -133,7 +133,7 @@ namespace Client.Exp.ShareClass
 
             // A null result closes the window without any message. The grids are never filled and
             // neither review search runs.
-            if (obj1 == null)
+            if (detail == null)
             {
                 
                 this.Close();
@@ -145,14 +145,14 @@ namespace Client.Exp.ShareClass
                 // returned them.
                 if (isSeePhone)
                 {
-                    obj1.WorkCodeInfo.GetTel = Tools.GetPhone (obj1.WorkCodeInfo.GetTel );
-                    obj1.WorkCodeInfo.GetPhone = Tools.GetPhone(obj1.WorkCodeInfo.GetPhone);
+                    detail.WorkCodeInfo.GetTel = Tools.GetPhone (detail.WorkCodeInfo.GetTel );
+                    detail.WorkCodeInfo.GetPhone = Tools.GetPhone(detail.WorkCodeInfo.GetPhone);
                 }
 
                 // The tabs load their rows when selected: back to the first one, so that a caller
                 // selecting its tab again after a reload gets that tab's rows anew.
                 this.tabControl1.SelectedIndex = 0;
-                this.EditResultData(obj1);
+                this.EditResultData(detail);
                 CustmerReviewSearch();
                 SignRetrunReviewSearch();
             }
