@@ -21,56 +21,54 @@ namespace Client.Exp.ShareClass
         /// </summary>
         private string GetCurrentState(long currentWorkState, ref string orderState, ref string newFlowInfo)
         {
-            string str = "";
-            long num = currentWorkState;
-            switch (num)
+            switch (currentWorkState)
             {
-                case 0L:
+                case 0:
                     orderState = "受理";
                     newFlowInfo = "运单已被受理";
                     break;
 
-                case 1L:
+                case 1:
                     orderState = "提货成功";
                     newFlowInfo = "运单已被提货成功";
                     break;
 
-                case 2L:
+                case 2:
                     orderState = "在途";
                     newFlowInfo = "运单正在途中";
                     break;
 
-                case 3L:
+                case 3:
                     orderState = "派件";
                     newFlowInfo = "运单正在被派件";
                     break;
 
-                case 5L:
+                case 5:
                     orderState = "签收";
                     newFlowInfo = "运单已被签收";
                     break;
 
-                case 6L:
+                case 6:
                     orderState = "改派";
                     newFlowInfo = "运单已被改派";
                     break;
 
-                case 7L:
+                case 7:
                     orderState = "拒收";
                     newFlowInfo = "运单被拒收";
                     break;
 
-                case 9L:
+                case 9:
                     orderState = "退货途中";
                     newFlowInfo = "运单正在退货途中";
                     break;
 
-                case 10L:
+                case 10:
                     orderState = "返货签收";
                     newFlowInfo = "运单被返货签收";
                     break;
             }
-            return str;
+            return "";
         }
 
         private void btnAddComplaints_Click(object sender, EventArgs e)
@@ -125,7 +123,7 @@ namespace Client.Exp.ShareClass
                         // A blank MC_ID leaves McId null instead of failing Convert.ToInt64.
                         if ((this.gvComplaints.GetRowCellValue(j, "MC_ID") != null) && (this.gvComplaints.GetRowCellValue(j, "MC_ID").ToString() != ""))
                         {
-                            item.McId = new long?(Convert.ToInt64(this.gvComplaints.GetRowCellValue(j, "MC_ID").ToString()));
+                            item.McId = Convert.ToInt64(this.gvComplaints.GetRowCellValue(j, "MC_ID").ToString());
                         }
                         if ((this.gvComplaints.GetRowCellValue(j, "DISPOSE_DETAILS") != null) && (this.gvComplaints.GetRowCellValue(j, "DISPOSE_DETAILS").ToString() != ""))
                         {
@@ -167,13 +165,13 @@ namespace Client.Exp.ShareClass
 
         public void ComplaintsDispose(List<MisComplaintsSearchObject> saveList)
         {
-            int num = 0;
+            int result = 0;
             StateBar bar = new StateBar();
             bar.Show("");
             try
             {
                 IMisComplaintsSearch search = SPF.Create<IMisComplaintsSearch>("MisComplaintsSearchSrvUpdate1");
-                num = search.UpdateComplaintsList(saveList);
+                result = search.UpdateComplaintsList(saveList);
                 // The progress bar is closed on both paths before any message box, so it never
                 // stays over a dialog.
                 bar.Close();
@@ -185,7 +183,7 @@ namespace Client.Exp.ShareClass
                 return;
             }
             // The service reports success with 0. Any other count is treated as failure.
-            if (num == 0)
+            if (result == 0)
             {
                 MessageBox.Show("处理成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.LoadWorkCodeDetailInfo();
@@ -255,14 +253,14 @@ namespace Client.Exp.ShareClass
                 if (this.lvSearchCustomerRegistration.GetRowCellValue(0, "CUSTOMERREGISTRATION").ToString() != "")
                 {
                     misCustomerregistrationObject.Customerregistration = this.lvSearchCustomerRegistration.GetRowCellValue(0, "CUSTOMERREGISTRATION").ToString();
-                    misCustomerregistrationObject.WorkId = new long?(this._workID);
+                    misCustomerregistrationObject.WorkId = this._workID;
                     // The writer and unit come from the logged-in user, not from the grid.
-                    misCustomerregistrationObject.WriteCode = new long?((long) DockContent.userinfo.EmployeeCode);
-                    misCustomerregistrationObject.WriteUnit = new long?((long) DockContent.userinfo.CompanyID);
+                    misCustomerregistrationObject.WriteCode = DockContent.userinfo.EmployeeCode;
+                    misCustomerregistrationObject.WriteUnit = DockContent.userinfo.CompanyID;
                     // The write time comes from the WRITE_TIME cell of row 0, not from the clock.
                     // Convert.ToDateTime throws if that cell holds unparsable text, and nothing
                     // here catches it.
-                    misCustomerregistrationObject.WriteTime = new DateTime?(Convert.ToDateTime(this.lvSearchCustomerRegistration.GetRowCellValue(0, "WRITE_TIME").ToString()));
+                    misCustomerregistrationObject.WriteTime = Convert.ToDateTime(this.lvSearchCustomerRegistration.GetRowCellValue(0, "WRITE_TIME").ToString());
                     misCustomerregistrationObject.Dstate = "0";
                 }
             }
@@ -272,14 +270,14 @@ namespace Client.Exp.ShareClass
             }
             else
             {
-                int num = 0;
+                int result = 0;
                 StateBar bar = new StateBar();
                 bar.Show("");
                 try
                 {
                     //写数据的方法
                     IMisCustomerregistration registration = SPF.Create<IMisCustomerregistration>("MisCustomerregistrationSrv");
-                    num = registration.InsertMisCustomerregistration(misCustomerregistrationObject);
+                    result = registration.InsertMisCustomerregistration(misCustomerregistrationObject);
                     bar.Close();
                 }
                 catch (Exception exception)
@@ -288,7 +286,7 @@ namespace Client.Exp.ShareClass
                     MessageBox.Show("保存出错！" + exception + " MisCustomerregistrationSrv ", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (num == 0)
+                if (result == 0)
                 {
                     this.LoadWorkCodeDetailInfo();
                     // Tab 8 is shown again after the reload so the user stays with the
@@ -352,16 +350,16 @@ namespace Client.Exp.ShareClass
                 updateAddress.GetAddress = this.txtNewAddress.Text.Trim();
                 // The writer and unit come from the logged-in user. Dstate "0" is set the same way
                 // as for customer registrations.
-                updateAddress.WriteCode = new long?((long) DockContent.userinfo.EmployeeCode);
-                updateAddress.WriteUnit = new long?((long) DockContent.userinfo.CompanyID);
+                updateAddress.WriteCode = DockContent.userinfo.EmployeeCode;
+                updateAddress.WriteUnit = DockContent.userinfo.CompanyID;
                 updateAddress.Dstate = "0";
-                // num is assigned only in the try block. The catch returns, so num is always set
+                // result is assigned only in the try block. The catch returns, so result is always set
                 // when it is compared below.
-                int num;
+                int result;
                 try
                 {
                     IMisUpdateaddress address = SPF.Create<IMisUpdateaddress>("MisUpdateaddressSrv");
-                    num = address.InsertMisUpdateaddress(updateAddress);
+                    result = address.InsertMisUpdateaddress(updateAddress);
                 }
                 catch (Exception exception)
                 {
@@ -369,7 +367,7 @@ namespace Client.Exp.ShareClass
                     MessageBox.Show("查询出错！" + exception + " MisUpdateaddressSrv", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (num == 0)
+                if (result == 0)
                 {
                     MessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -383,12 +381,12 @@ namespace Client.Exp.ShareClass
         private void CollectionRiskMonitorSearch()
         {
             DataTable collectionRiskMonitorDetails = new DataTable();
-            MisWorkcodeinfoObject graph = new MisWorkcodeinfoObject();
-            graph.Workcode = this._workCode;
+            MisWorkcodeinfoObject query = new MisWorkcodeinfoObject();
+            query.Workcode = this._workCode;
             try
             {
                 IWorkCodeDetail detail = SPF.Create<IWorkCodeDetail>("WorkCodeDetailSRV");
-                collectionRiskMonitorDetails = detail.CollectionRiskMonitorSearch(graph).DataSetData.CollectionRiskMonitorDetails;
+                collectionRiskMonitorDetails = detail.CollectionRiskMonitorSearch(query).DataSetData.CollectionRiskMonitorDetails;
             }
             catch (Exception exception)
             {
@@ -434,12 +432,12 @@ namespace Client.Exp.ShareClass
         private void CustmerReviewSearch()
         {
             DataTable misCustomerreview = new DataTable();
-            MisWorkcodeinfoObject graph = new MisWorkcodeinfoObject();
-            graph.Workcode = this._workCode;
+            MisWorkcodeinfoObject query = new MisWorkcodeinfoObject();
+            query.Workcode = this._workCode;
             try
             {
                 IWorkCodeDetail detail = SPF.Create<IWorkCodeDetail>("WorkCodeDetailSRV");
-                misCustomerreview = detail.CustmerReviewSearch(graph).DataSetData.MisCustomerreview;
+                misCustomerreview = detail.CustmerReviewSearch(query).DataSetData.MisCustomerreview;
             }
             catch (Exception exception)
             {
@@ -473,12 +471,12 @@ namespace Client.Exp.ShareClass
         private void SignRetrunReviewSearch()
         {
             DataTable netSignReturnReview = new DataTable();
-            MisWorkcodeinfoObject graph = new MisWorkcodeinfoObject();
-            graph.Workcode = this._workCode;
+            MisWorkcodeinfoObject query = new MisWorkcodeinfoObject();
+            query.Workcode = this._workCode;
             try
             {
                 IWorkCodeDetail detail = SPF.Create<IWorkCodeDetail>("WorkCodeDetailSRV");
-                netSignReturnReview = detail.SignRetrunReviewSearch(graph).DataSetData.NetSignReturnReview;
+                netSignReturnReview = detail.SignRetrunReviewSearch(query).DataSetData.NetSignReturnReview;
             }
             catch (Exception exception)
             {
@@ -572,8 +570,8 @@ namespace Client.Exp.ShareClass
                     StateBar bar = new StateBar();
                     bar.Show("");
                     MisCustomerregistrationObject misCustomerregistrationObject = new MisCustomerregistrationObject();
-                    misCustomerregistrationObject.CrId = new long?(long.Parse(this.lvSearchCustomerRegistration.GetRowCellValue(focusedRowHandle, "CR_ID").ToString()));
-                    misCustomerregistrationObject.AppState = new long?(5L);
+                    misCustomerregistrationObject.CrId = long.Parse(this.lvSearchCustomerRegistration.GetRowCellValue(focusedRowHandle, "CR_ID").ToString());
+                    misCustomerregistrationObject.AppState = 5;
                     frm_Remark remark = new frm_Remark();
                     remark.Remark = this.lvSearchCustomerRegistration.GetRowCellValue(focusedRowHandle, "CUSTOMERREGISTRATION").ToString();
                     remark.ShowDialog();
@@ -584,11 +582,11 @@ namespace Client.Exp.ShareClass
                     // other value, the progress bar is closed and nothing is written.
                     if (remark.isSend == 1)
                     {
-                        int num2 = 0;
+                        int result = 0;
                         try
                         {
                             IMisCustomerregistration registration = SPF.Create<IMisCustomerregistration>("MisCustomerregistrationSrv");
-                            num2 = registration.UpdateMisCustomerregistration(misCustomerregistrationObject);
+                            result = registration.UpdateMisCustomerregistration(misCustomerregistrationObject);
                             bar.Close();
                         }
                         catch (Exception exception)
@@ -597,7 +595,7 @@ namespace Client.Exp.ShareClass
                             MessageBox.Show("保存出错！" + exception + " MisCustomerregistrationSrv ", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
-                        if (num2 == 0)
+                        if (result == 0)
                         {
                             this.LoadWorkCodeDetailInfo();
                             this.tabControl1.SelectedIndex = 8;
