@@ -41,13 +41,13 @@ namespace Client.Exp.ShareClass
         {
             // The rows are collected before the progress bar is shown and before the service call.
             SetWorkcodesetObject[] objList = GetSaveInfo();
-            int num;
+            int result;
             StateBar stateBar = new StateBar();
             stateBar.Show("");
             try
             {
                 ISetWorkcodeset setWorkCodeSet = Pub.ServiceProxyFactoryLib.SPF.Create<ISetWorkcodeset>("SetWorkcodesetSrv");
-                num = setWorkCodeSet.UpdateSetWorkcodesetArray(objList);
+                result = setWorkCodeSet.UpdateSetWorkcodesetArray(objList);
                 stateBar.Close();
             }
             catch (Exception ex)
@@ -60,7 +60,7 @@ namespace Client.Exp.ShareClass
             }
             // The dialog closes with OK only when the service returns 0. Any other count keeps it
             // open without a message.
-            if (num == 0)
+            if (result == 0)
             {
                 this.DialogResult = DialogResult.OK;
             }
@@ -73,7 +73,7 @@ namespace Client.Exp.ShareClass
         {
             // Running position among shown fields. A hidden row takes the current value without
             // advancing it. Example: shown, hidden, shown gives Entersort 0, 1, 1.
-            int num = 0;
+            int enterSort = 0;
             SetWorkcodesetObject[] objList = new SetWorkcodesetObject[gvWorkCodeSet.RowCount];
           
             for (int i = 0; i < gvWorkCodeSet.RowCount; i++)
@@ -90,12 +90,12 @@ namespace Client.Exp.ShareClass
                 if (gvWorkCodeSet.GetRowCellValue(i, "ISSHOWHIDE").ToString() == "显示")
                 {
                     objList[i].Isshowhide = 0;
-                    objList[i].Entersort = num;
-                    num++;
+                    objList[i].Entersort = enterSort;
+                    enterSort++;
                 }
                 else
                 {
-                    objList[i].Entersort = num;
+                    objList[i].Entersort = enterSort;
                     objList[i].Isshowhide = 1;
                 }
                 // A mandatory row is saved as shown even when its status text says hidden. This
