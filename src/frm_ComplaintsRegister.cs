@@ -58,7 +58,7 @@ namespace Client.Exp.ShareClass
             {
                 // This is only run when a branch is already selected after Init. Otherwise the
                 // courier list waits for AfterSelect.
-                DataTable dt = employee.GetEmployeeDataTableByUnit((long)comUnit.GetCurrentCompany, "取派员");
+                DataTable dt = employee.GetEmployeeDataTableByUnit(comUnit.GetCurrentCompany, "取派员");
                 if (null != dt && dt.Rows.Count > 0)
                 {
                     dt.Rows.Add(new object[] { "", "请选择取派员" });
@@ -281,7 +281,7 @@ namespace Client.Exp.ShareClass
             {
                 // The unit id is taken from GetCurrentCompany, not from the selected string that
                 // was validated.
-                misc.ComplaintsUnit = (long)comUnit.GetCurrentCompany;
+                misc.ComplaintsUnit = comUnit.GetCurrentCompany;
             }
             if (!String.IsNullOrEmpty(cboComplaintsName.Text))
             {
@@ -395,7 +395,7 @@ namespace Client.Exp.ShareClass
         {
             if (!String.IsNullOrEmpty(comUnit.GetSelectValue))
             {
-                DataTable dt = employee.GetEmployeeDataTableByUnit((long)comUnit.GetCurrentCompany, "取派员");
+                DataTable dt = employee.GetEmployeeDataTableByUnit(comUnit.GetCurrentCompany, "取派员");
                 if (null != dt && dt.Rows.Count > 0)
                 {
                     // The placeholder is appended as the last row with an empty EmployeeCode.

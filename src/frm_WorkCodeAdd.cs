@@ -292,7 +292,7 @@ namespace Client.Exp.ShareClass
             //绑定接件员
 
             pubEmployeeInfo = new Client.Exp.ShareClass.CacheTable.PubEmployeeInfoXml();
-            dtReceiver = pubEmployeeInfo.GetEmployeeDataTableByUnit((long)userinfo.CompanyID);
+            dtReceiver = pubEmployeeInfo.GetEmployeeDataTableByUnit(userinfo.CompanyID);
             cboGetMember.DisplayMember = "EmployeeName";
             cboGetMember.ValueMember = "EmployeeCode";
             // The Receiver setting picks the default receiver. With "0" a blank row is added and
