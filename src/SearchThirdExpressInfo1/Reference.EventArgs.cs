@@ -1,4 +1,4 @@
-// The part of the generated proxy of web reference SearchThirdExpressInfo1 that was missing.
+// The event arguments of the generated proxy of web reference SearchThirdExpressInfo1.
 #pragma warning disable 1591
 
 namespace Client.Exp.ShareClass.SearchThirdExpressInfo1 {

@@ -1,4 +1,4 @@
-// The generated proxy class of web reference WebReference (the photo service) and its event arguments, which were missing.
+// The generated proxy class of web reference WebReference (the photo service) and its event arguments.
 #pragma warning disable 1591
 
 namespace Client.Exp.ShareClass.WebReference {
