@@ -259,13 +259,13 @@ namespace Client.Exp.ShareClass
         /// </summary>
         private void txtGoodNum_Leave(object sender, EventArgs e)
         {
-            int num;
-            int.TryParse(txtGoodNum.Text.Trim(), out num);
-            if (num > 1 && num != goodsNum && _setSystemLogicXml.SetSystemlogicObject.IsSubCode == "0")
+            int count;
+            int.TryParse(txtGoodNum.Text.Trim(), out count);
+            if (count > 1 && count != goodsNum && _setSystemLogicXml.SetSystemlogicObject.IsSubCode == "0")
             {
                 using (frm_SubCodeAdd sub = new frm_SubCodeAdd())
                 {
-                    sub.goodsNum = num;
+                    sub.goodsNum = count;
                     sub.subCodeInfo = subCodeInfo;
                     if (sub.ShowDialog(this) == DialogResult.OK)
                     {
@@ -274,7 +274,7 @@ namespace Client.Exp.ShareClass
                     }
                 }
             }
-            goodsNum = num;
+            goodsNum = count;
         }
 
         /// <summary>
