@@ -265,20 +265,52 @@ namespace Client.Exp.ShareClass
             // Order of the loop matters: existing payment records are updated or marked first, and
             // only afterwards may a new prepaid-freight record be appended, so the new record is
             // never touched by this loop.
-            using (List<NetVerificationsheetObject>.Enumerator enumerator = this.reObj.NetVerList.GetEnumerator())
+            foreach (NetVerificationsheetObject current in this.reObj.NetVerList)
             {
-                while (enumerator.MoveNext())
+                // Cash-on-delivery amounts are rewritten only when UpdateReplFlag is exactly
+                // "0". With a null, empty or other flag the existing record is left as it was.
+                if (!string.IsNullOrEmpty(this.reObj.UpdateReplFlag) && (this.reObj.UpdateReplFlag == "0"))
                 {
-                    NetVerificationsheetObject current = enumerator.Current;
-                    // Cash-on-delivery amounts are rewritten only when UpdateReplFlag is exactly
-                    // "0". With a null, empty or other flag the existing record is left as it was.
-                    if (!string.IsNullOrEmpty(this.reObj.UpdateReplFlag) && (this.reObj.UpdateReplFlag == "0"))
+                    if (current.CostType == "代收款")
                     {
-                        if (current.CostType == "代收款")
+                        if (this.txtReplCost.Text.Trim() != "")
                         {
-                            if (this.txtReplCost.Text.Trim() != "")
+                            current.GetMoney = Convert.ToDecimal(this.txtReplCost.Text.Trim());
+                        }
+                        else
+                        {
+                            current.GetMoney = 0;
+                        }
+                        if ((this.cboGetMember.SelectedValue != null) && (this.cboGetMember.SelectedValue.ToString() != ""))
+                        {
+                            // HandCode is parsed from the selected value as a long. HandName
+                            // comes from the combo's display text, not its value.
+                            current.HandCode = Convert.ToInt64(this.cboGetMember.SelectedValue);
+                            current.HandName = this.cboGetMember.Text.Trim();
+                        }
+                        current.UpdateCode = userinfo.EmployeeCode;
+                        current.UpdateUnit = userinfo.CompanyID;
+                        current.UpdateTime = DateTime.Now;
+                    }
+                }
+                // Freight records are rewritten only when UpdateFreightFlag is exactly "0".
+                // Settlement values "2" and "3" keep a freight record and rename its cost type
+                // from the combo's display text. Any other value sets Dstate to "1" on the
+                // existing freight record instead of removing it.
+                if (!string.IsNullOrEmpty(this.reObj.UpdateFreightFlag) && (this.reObj.UpdateFreightFlag == "0"))
+                {
+                    if ((this.cboSETTLEMENTWAY.SelectedValue.ToString() == "2") || (this.cboSETTLEMENTWAY.SelectedValue.ToString() == "3"))
+                    {
+                        if ((current.CostType == "现付运费") || (current.CostType == "到付运费"))
+                        {
+                            // The cost type is built as display text plus "运费". If the combo
+                            // text is "到付", the result is "到付运费". It matches the two names
+                            // tested above only when the display text is one of those
+                            // prefixes.
+                            current.CostType = this.cboSETTLEMENTWAY.Text.Trim() + "运费";
+                            if (this.txtFreight.Text.Trim() != "")
                             {
-                                current.GetMoney = Convert.ToDecimal(this.txtReplCost.Text.Trim());
+                                current.GetMoney = Convert.ToDecimal(this.txtFreight.Text.Trim());
                             }
                             else
                             {
@@ -286,8 +318,6 @@ namespace Client.Exp.ShareClass
                             }
                             if ((this.cboGetMember.SelectedValue != null) && (this.cboGetMember.SelectedValue.ToString() != ""))
                             {
-                                // HandCode is parsed from the selected value as a long. HandName
-                                // comes from the combo's display text, not its value.
                                 current.HandCode = Convert.ToInt64(this.cboGetMember.SelectedValue);
                                 current.HandName = this.cboGetMember.Text.Trim();
                             }
@@ -296,46 +326,12 @@ namespace Client.Exp.ShareClass
                             current.UpdateTime = DateTime.Now;
                         }
                     }
-                    // Freight records are rewritten only when UpdateFreightFlag is exactly "0".
-                    // Settlement values "2" and "3" keep a freight record and rename its cost type
-                    // from the combo's display text. Any other value sets Dstate to "1" on the
-                    // existing freight record instead of removing it.
-                    if (!string.IsNullOrEmpty(this.reObj.UpdateFreightFlag) && (this.reObj.UpdateFreightFlag == "0"))
+                    else if ((current.CostType == "现付运费") || (current.CostType == "到付运费"))
                     {
-                        if ((this.cboSETTLEMENTWAY.SelectedValue.ToString() == "2") || (this.cboSETTLEMENTWAY.SelectedValue.ToString() == "3"))
-                        {
-                            if ((current.CostType == "现付运费") || (current.CostType == "到付运费"))
-                            {
-                                // The cost type is built as display text plus "运费". If the combo
-                                // text is "到付", the result is "到付运费". It matches the two names
-                                // tested above only when the display text is one of those
-                                // prefixes.
-                                current.CostType = this.cboSETTLEMENTWAY.Text.Trim() + "运费";
-                                if (this.txtFreight.Text.Trim() != "")
-                                {
-                                    current.GetMoney = Convert.ToDecimal(this.txtFreight.Text.Trim());
-                                }
-                                else
-                                {
-                                    current.GetMoney = 0;
-                                }
-                                if ((this.cboGetMember.SelectedValue != null) && (this.cboGetMember.SelectedValue.ToString() != ""))
-                                {
-                                    current.HandCode = Convert.ToInt64(this.cboGetMember.SelectedValue);
-                                    current.HandName = this.cboGetMember.Text.Trim();
-                                }
-                                current.UpdateCode = userinfo.EmployeeCode;
-                                current.UpdateUnit = userinfo.CompanyID;
-                                current.UpdateTime = DateTime.Now;
-                            }
-                        }
-                        else if ((current.CostType == "现付运费") || (current.CostType == "到付运费"))
-                        {
-                            current.Dstate = "1";
-                            current.UpdateCode = userinfo.EmployeeCode;
-                            current.UpdateUnit = userinfo.CompanyID;
-                            current.UpdateTime = DateTime.Now;
-                        }
+                        current.Dstate = "1";
+                        current.UpdateCode = userinfo.EmployeeCode;
+                        current.UpdateUnit = userinfo.CompanyID;
+                        current.UpdateTime = DateTime.Now;
                     }
                 }
             }
