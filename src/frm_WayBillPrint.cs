@@ -13,26 +13,26 @@ namespace Client.Exp.ShareClass
         /// caller must set every property before calling PrintWorkCode, and the values are printed
         /// as given, with no formatting or checks.
         /// </summary>
-        private string cNameTextBox;
-        private string cPersonTextBox;
-        private string cAddressTextBox;
-        private string cMoblieTextBox;
-        private string cPhoneTextBox;
-        private string gPersonTextBox;
-        private string gAddressTextBox;
-        private string gMobileTextBox;
-        private string gPhoneTextBox;
-        private string gNameTextBox;
-        private string gWeightTextBox;
-        private string gNumTextBox;
-        private string dRequireTextBox;
+        private string clientName;
+        private string clientPerson;
+        private string clientAddress;
+        private string clientTel;
+        private string clientPhone;
+        private string getPerson;
+        private string getAddress;
+        private string getTel;
+        private string getPhone;
+        private string goodsName;
+        private string goodsWeight;
+        private string goodsNum;
+        private string deliveryReuire;
         /// <summary>
         /// Only "1", "2" or "3" ticks a payment box on the waybill. Any other value, including null
         /// or empty, prints with no box ticked.
         /// </summary>
-        private string cSettlementwayTextBox;
-        private string cFreightTextBox;
-        private string cTotalTextBox;
+        private string settlementway;
+        private string freight;
+        private string costSum;
         private string sortAreaCode;
 
         public frm_WayBillPrint()
@@ -48,11 +48,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cNameTextBox;
+                return this.clientName;
             }
             set
             {
-                this.cNameTextBox = value;
+                this.clientName = value;
             }
         }
 
@@ -63,11 +63,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cPersonTextBox;
+                return this.clientPerson;
             }
             set
             {
-                this.cPersonTextBox = value;
+                this.clientPerson = value;
             }
         }
 
@@ -78,11 +78,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cAddressTextBox;
+                return this.clientAddress;
             }
             set
             {
-                this.cAddressTextBox = value;
+                this.clientAddress = value;
             }
         }
 
@@ -93,11 +93,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cMoblieTextBox;
+                return this.clientTel;
             }
             set
             {
-                this.cMoblieTextBox = value;
+                this.clientTel = value;
             }
         }
 
@@ -108,11 +108,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cPhoneTextBox;
+                return this.clientPhone;
             }
             set
             {
-                this.cPhoneTextBox = value;
+                this.clientPhone = value;
             }
         }
 
@@ -123,11 +123,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.gPersonTextBox;
+                return this.getPerson;
             }
             set
             {
-                this.gPersonTextBox = value;
+                this.getPerson = value;
             }
         }
 
@@ -138,11 +138,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.gAddressTextBox;
+                return this.getAddress;
             }
             set
             {
-                this.gAddressTextBox = value;
+                this.getAddress = value;
             }
         }
 
@@ -153,11 +153,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.gMobileTextBox;
+                return this.getTel;
             }
             set
             {
-                this.gMobileTextBox = value;
+                this.getTel = value;
             }
         }
 
@@ -168,11 +168,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.gPhoneTextBox;
+                return this.getPhone;
             }
             set
             {
-                this.gPhoneTextBox = value;
+                this.getPhone = value;
             }
         }
 
@@ -183,11 +183,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.gNameTextBox;
+                return this.goodsName;
             }
             set
             {
-                this.gNameTextBox = value;
+                this.goodsName = value;
             }
         }
 
@@ -198,11 +198,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.gWeightTextBox;
+                return this.goodsWeight;
             }
             set
             {
-                this.gWeightTextBox = value;
+                this.goodsWeight = value;
             }
         }
 
@@ -213,11 +213,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.gNumTextBox;
+                return this.goodsNum;
             }
             set
             {
-                this.gNumTextBox = value;
+                this.goodsNum = value;
             }
         }
 
@@ -228,11 +228,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.dRequireTextBox;
+                return this.deliveryReuire;
             }
             set
             {
-                this.dRequireTextBox = value;
+                this.deliveryReuire = value;
             }
         }
 
@@ -243,11 +243,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cSettlementwayTextBox;
+                return this.settlementway;
             }
             set
             {
-                this.cSettlementwayTextBox = value;
+                this.settlementway = value;
             }
         }
 
@@ -258,11 +258,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cFreightTextBox;
+                return this.freight;
             }
             set
             {
-                this.cFreightTextBox = value;
+                this.freight = value;
             }
         }
 
@@ -273,11 +273,11 @@ namespace Client.Exp.ShareClass
         {
             get
             {
-                return this.cTotalTextBox;
+                return this.costSum;
             }
             set
             {
-                this.cTotalTextBox = value;
+                this.costSum = value;
             }
         }
 
