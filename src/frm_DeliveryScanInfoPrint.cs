@@ -346,7 +346,7 @@ namespace Client.Exp.ShareClass
                 // This layout also fills header rows 5 and 6, so shipment rows begin at row 8.
                 start =8;
 
-                decimal m = 0;
+                decimal collectFreight = 0;
 
                 gridDSInfoPrint.AutoRedraw = false;
 
@@ -491,7 +491,7 @@ namespace Client.Exp.ShareClass
 
                             // Only freight from collect rows is summed. The "1" layout keeps no
                             // such total.
-                            m += Convert.ToDecimal(PrintData.PrintTable.Rows[i]["freight"].ToString());
+                            collectFreight += Convert.ToDecimal(PrintData.PrintTable.Rows[i]["freight"].ToString());
 
 
                         }
@@ -525,7 +525,7 @@ namespace Client.Exp.ShareClass
 
                 // Written after the loop. Inserting rows at 8 and below never moves row 5, so the
                 // total lands in the fixed header cell.
-                gridDSInfoPrint.Cell(5, 10).Text = m.ToString();
+                gridDSInfoPrint.Cell(5, 10).Text = collectFreight.ToString();
             }
         }
 
