@@ -22,7 +22,7 @@ namespace Client.Exp.ShareClass
 
         public string WriteUnit;
         public string LineName;
-        private DataTable printDate;
+        private DataTable printData;
 
         public long ReviceUnit;
         private long _somId;
@@ -187,9 +187,9 @@ namespace Client.Exp.ShareClass
                 frmSiteSendPrint.TotalActHav = totalActHav;
                 frmSiteSendPrint.TotalNum = gvSomList.RowCount;
                 frmSiteSendPrint.TotalWeight = totalWeight;
-                // printDate is the same table bound to the grid. Settlement codes have already
+                // printData is the same table bound to the grid. Settlement codes have already
                 // been replaced by names, and rows removed by btnDel_Click are gone from it.
-                frmSiteSendPrint.PrintData = printDate;
+                frmSiteSendPrint.PrintData = printData;
                 frmSiteSendPrint.ShowDialog();
             }
             else if (this._IsTplflag == 1)
@@ -218,7 +218,7 @@ namespace Client.Exp.ShareClass
                 
                 frmNewSitePrite.TotalNum = gvSomList.RowCount;
                 frmNewSitePrite.TotalWeight = totalWeight;
-                frmNewSitePrite.PrintData = printDate;
+                frmNewSitePrite.PrintData = printData;
                 frmNewSitePrite.ShowDialog();
             }
         }
@@ -260,8 +260,8 @@ namespace Client.Exp.ShareClass
                 return;
             }
            
-            // When the result is empty the list grid is cleared. The anomaly grid and printDate
-            // are left unchanged in that case, and printDate stays null if nothing has loaded
+            // When the result is empty the list grid is cleared. The anomaly grid and printData
+            // are left unchanged in that case, and printData stays null if nothing has loaded
             // before.
             if (resultMisScanoutlist == null || !resultMisScanoutlist.DataSetData.Tables.Contains("MisScanoutlist") ||
                 resultMisScanoutlist.DataSetData.Tables["MisScanoutlist"].Rows.Count == 0)
@@ -284,7 +284,7 @@ namespace Client.Exp.ShareClass
                 }
                 gcSomList.DataSource = resultMisScanoutlist.DataSetData.Tables["MisScanoutlist"];
                 gcAbnormal.DataSource = resultMisScanoutlist.listSendAbObj;
-                printDate = resultMisScanoutlist.DataSetData.Tables["MisScanoutlist"];
+                printData = resultMisScanoutlist.DataSetData.Tables["MisScanoutlist"];
             }
         }
         #endregion
