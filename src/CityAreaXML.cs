@@ -27,7 +27,7 @@ namespace Client.Exp.ShareClass
             DataTable tableCon = CacheTableRead.ReadDataTableFromXml(path + "Set_CityAreaInfo.xml");
             foreach (DataRow row in tableCon.Rows)
             {
-                ((DataTable)CityAreDataSet.Set_CityArea).ImportRow(row);
+                CityAreDataSet.Set_CityArea.ImportRow(row);
             }
         }
 
@@ -41,7 +41,7 @@ namespace Client.Exp.ShareClass
             DataTable tableCon = CacheTableRead.ReadDataTableFromXml(path + "Set_CityAreaInfo.xml");
             foreach (DataRow row in tableCon.Rows)
             {
-                ((DataTable)CityAreDataSet.Set_CityArea).ImportRow(row);
+                CityAreDataSet.Set_CityArea.ImportRow(row);
             }
         }
 
@@ -102,7 +102,7 @@ namespace Client.Exp.ShareClass
         {
             // This is a prefix match. A partial name such as the first characters of a province
             // returns true.
-            DataRow[] rows = ((DataTable)CityAreDataSet.Set_CityArea).Select("Province like '" + EscapeLikeValue(str) + "%'");
+            DataRow[] rows = CityAreDataSet.Set_CityArea.Select("Province like '" + EscapeLikeValue(str) + "%'");
             if (rows.Length > 0)
             {
                 return true;
@@ -117,7 +117,7 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public bool FindCitystr(string str)
         {
-            DataRow[] rows = ((DataTable)CityAreDataSet.Set_CityArea).Select("city like '" + EscapeLikeValue(str) + "%'");
+            DataRow[] rows = CityAreDataSet.Set_CityArea.Select("city like '" + EscapeLikeValue(str) + "%'");
             if (rows.Length > 0)
             {
                 return true;
@@ -132,7 +132,7 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public bool FindAreastr(string str)
         {
-            DataRow[] rows = ((DataTable)CityAreDataSet.Set_CityArea).Select("area like '" + EscapeLikeValue(str) + "%'");
+            DataRow[] rows = CityAreDataSet.Set_CityArea.Select("area like '" + EscapeLikeValue(str) + "%'");
             if (rows.Length > 0)
             {
                 return true;
@@ -156,11 +156,11 @@ namespace Client.Exp.ShareClass
             // province and city must match exactly, and only the district is a prefix match.
             if (area == "")
             {
-                rows = ((DataTable)CityAreDataSet.Set_CityArea).Select("Province = '" + EscapeValue(pro) + "' and city like '" + EscapeLikeValue(city) + "%'");
+                rows = CityAreDataSet.Set_CityArea.Select("Province = '" + EscapeValue(pro) + "' and city like '" + EscapeLikeValue(city) + "%'");
             }
             else
             {
-                rows = ((DataTable)CityAreDataSet.Set_CityArea).Select("Province = '" + EscapeValue(pro) + "'and city='" + EscapeValue(city) + "'  and  area like '" + EscapeLikeValue(area) + "%'");
+                rows = CityAreDataSet.Set_CityArea.Select("Province = '" + EscapeValue(pro) + "'and city='" + EscapeValue(city) + "'  and  area like '" + EscapeLikeValue(area) + "%'");
             }
             if (rows.Length > 0)
             {
@@ -179,7 +179,7 @@ namespace Client.Exp.ShareClass
 
             //设置表名
             dt.TableName = "Province";
-            DataView dv = new DataView((DataTable)CityAreDataSet.Set_CityArea);
+            DataView dv = new DataView(CityAreDataSet.Set_CityArea);
             // ToTable with distinct=true returns each province once, even though the source has
             // one row per district.
             dt = dv.ToTable(true, "province");
@@ -196,13 +196,13 @@ namespace Client.Exp.ShareClass
             Set_CityArea_DS da = new Set_CityArea_DS();
             // The rows are sorted by City, copied into a fresh typed table, and then reduced to
             // distinct city names.
-            DataRow[] rows = ((DataTable)CityAreDataSet.Set_CityArea).Select("Province = '" + EscapeValue(Province) + "'", " City ");
+            DataRow[] rows = CityAreDataSet.Set_CityArea.Select("Province = '" + EscapeValue(Province) + "'", " City ");
             for (int i = 0; i < rows.Length; i++)
             {
                 DataRow row = rows[i];
-                ((DataTable)da.Set_CityArea).ImportRow(row);
+                da.Set_CityArea.ImportRow(row);
             }
-            DataView dv = new DataView((DataTable)da.Set_CityArea);
+            DataView dv = new DataView(da.Set_CityArea);
             DataTable dt = dv.ToTable(true, "City");
             return dt;
         }
@@ -217,13 +217,13 @@ namespace Client.Exp.ShareClass
             Set_CityArea_DS da = new Set_CityArea_DS();
             // This filters by city alone, so a city name that appears under two provinces returns
             // districts from both.
-            DataRow[] rows = ((DataTable)CityAreDataSet.Set_CityArea).Select("City = '" + EscapeValue(city) + "'", " Area ");
+            DataRow[] rows = CityAreDataSet.Set_CityArea.Select("City = '" + EscapeValue(city) + "'", " Area ");
             for (int i = 0; i < rows.Length; i++)
             {
                 DataRow row = rows[i];
-                ((DataTable)da.Set_CityArea).ImportRow(row);
+                da.Set_CityArea.ImportRow(row);
             }
-            DataView dv = new DataView((DataTable)da.Set_CityArea);
+            DataView dv = new DataView(da.Set_CityArea);
             DataTable dt = dv.ToTable(true, "Area");
             return dt;
         }
