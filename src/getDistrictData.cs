@@ -148,8 +148,7 @@ namespace Client.Exp.ShareClass
            
             // A prefix match: typing "笔架" finds "笔架山". A null str leaves an empty literal, so the
             // filter becomes like '%' and every row matches.
-            DataRow[] dataTable = dataSet.Tables["province"].Select("Province like '" + EscapeFilterValue(str) + "%'");
-            return dataTable;
+            return dataSet.Tables["province"].Select("Province like '" + EscapeFilterValue(str) + "%'");
         }
         /// <summary>
         /// 城市输入匹配
@@ -162,8 +161,7 @@ namespace Client.Exp.ShareClass
         {
            
             // Only the city is matched by prefix; the province has to be equal.
-            DataRow[] dataTable = dataSet.Tables["City"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City like '" + EscapeFilterValue(str) + "%' ");
-            return dataTable;
+            return dataSet.Tables["City"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City like '" + EscapeFilterValue(str) + "%' ");
         }
         /// <summary>
         /// 区随输入匹配
@@ -178,8 +176,7 @@ namespace Client.Exp.ShareClass
           
             // The space before "and" can be missing because the parser reads a quoted literal as a
             // closed token.
-            DataRow[] dataTable = dataSet.Tables["District"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District like '" + EscapeFilterValue(str) + "%'");
-            return dataTable;
+            return dataSet.Tables["District"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District like '" + EscapeFilterValue(str) + "%'");
         }
         /// <summary>
         /// 匹配标志
@@ -193,8 +190,7 @@ namespace Client.Exp.ShareClass
         {
             // Rows with a null Mark are left out, so only marked areas come back for the exact
             // province, city and district.
-            DataRow[] dataTable = dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District ='" + EscapeFilterValue(district) + "' and Mark is not null   ");
-            return dataTable;
+            return dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District ='" + EscapeFilterValue(district) + "' and Mark is not null   ");
         }
         /// <summary>
         /// 匹配小区
@@ -206,8 +202,7 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public static DataRow[] FindareaMansion(DataSet dataSet, string provice, string city, string district)
         {
-            DataRow[] dataTable = dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District ='" + EscapeFilterValue(district) + "' and mansion is not null ");
-            return dataTable;
+            return dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District ='" + EscapeFilterValue(district) + "' and mansion is not null ");
         }
         /// <summary>
         /// pcd匹配
@@ -219,8 +214,7 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public static DataRow[] FindareaPcd(DataSet dataSet, string provice, string city, string district)
         {
-            DataRow[] dataTable = dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District ='" + EscapeFilterValue(district) + "'");
-            return dataTable;
+            return dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'and  District ='" + EscapeFilterValue(district) + "'");
         }
         /// <summary>
         /// pc匹配
@@ -231,8 +225,7 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public static DataRow[] FindareaPc(DataSet dataSet, string provice, string city)
         {
-            DataRow[] dataTable = dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'");
-            return dataTable;
+            return dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'  and City= '" + EscapeFilterValue(city) + "'");
         }
         /// <summary>
         /// p匹配
@@ -242,8 +235,7 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public static DataRow[] FindareaP(DataSet dataSet, string provice)
         {
-            DataRow[] dataTable = dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'");
-            return dataTable;
+            return dataSet.Tables["Set_CityArea"].Select("Province = '" + EscapeFilterValue(provice) + "'");
         }
         #endregion
 
