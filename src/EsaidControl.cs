@@ -113,14 +113,14 @@ namespace Client.Exp.ShareClass
         string baudrate = "";
 
         //三次比较
-        string[] str = new string[3];
+        string[] lastReadings = new string[3];
         /// <summary>
-        /// k is the next slot of str to write and cycles 0, 1, 2, so str holds the last three
-        /// non-"0" readings.
+        /// nextReading is the next slot of lastReadings to write and cycles 0, 1, 2, so
+        /// lastReadings holds the last three non-"0" readings.
         /// </summary>
-        int k = 0;
+        int nextReading = 0;
      
-        string weight1 = "";
+        string weight = "";
        
         //循环获得重量
         private void timer1_Tick(object sender, EventArgs e)
@@ -130,26 +130,26 @@ namespace Client.Exp.ShareClass
                 //判断电子秤打开类型
                 if (ElectronicsType == 0)
                 {
-                    weight1 = GetWeight();
+                    weight = GetWeight();
                 }
                 else
                 {
-                    weight1 = eClass.GetWeight();
+                    weight = eClass.GetWeight();
                 }
                 // GetWeight returns "0" when no frame has arrived. That value is never stored, so
                 // it does not break the run of equal readings.
-                if (weight1 !="0")
+                if (weight !="0")
                 {
-                    str[k] = weight1;
+                    lastReadings[nextReading] = weight;
                     // A weight is accepted only when the last three readings are equal and not
                     // empty. With a 50 ms timer this takes at least three ticks. For example,
                     // "1.25","1.25","1.25" shows 1.25, while "1.25","1.30","1.25" keeps the old
                     // value.
-                    if (str[0] != null && str[1] != null && str[2] != null)
+                    if (lastReadings[0] != null && lastReadings[1] != null && lastReadings[2] != null)
                     {
-                        if ((str[0] == str[1] && str[1] == str[2])&&str[1]!=string.Empty)
+                        if ((lastReadings[0] == lastReadings[1] && lastReadings[1] == lastReadings[2])&&lastReadings[1]!=string.Empty)
                         {
-                            string buf = weight1;
+                            string buf = weight;
 
                             if (buf.Length > 0)
                             {
@@ -167,10 +167,10 @@ namespace Client.Exp.ShareClass
                             }                          
                         }
                     }
-                    if (k == 2)
-                        k = 0;
+                    if (nextReading == 2)
+                        nextReading = 0;
                     else
-                        k++;
+                        nextReading++;
                 }                
             }
         }
@@ -227,17 +227,17 @@ namespace Client.Exp.ShareClass
         }
         
         string curWeight = "";
-        int n = 0;
+        int byteCount = 0;
         //接收数据方法
         private void comm_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // DataReceived runs on a worker thread. The bytes are read here, and the text handling
             // is posted to the UI thread through BeginInvoke, so closing the port on the UI thread
             // never waits for a thread that waits for the UI thread.
-            n = comm.BytesToRead;
-            buf = new byte[n];
-            received_count += n;
-            comm.Read(buf, 0, n);
+            byteCount = comm.BytesToRead;
+            buf = new byte[byteCount];
+            received_count += byteCount;
+            comm.Read(buf, 0, byteCount);
             string text = Encoding.ASCII.GetString(buf);
             this.BeginInvoke((EventHandler)(delegate
             {
