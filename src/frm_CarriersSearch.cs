@@ -39,26 +39,26 @@ namespace Client.Exp.ShareClass
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            D_Set_CarrierInfoObject dr = new D_Set_CarrierInfoObject();
-            dr.OperateTime = DateTime.Now;
+            D_Set_CarrierInfoObject query = new D_Set_CarrierInfoObject();
+            query.OperateTime = DateTime.Now;
             // Reads the picker's Text, not its Value, so the filter uses the minute-precision
             // "yyyy-MM-dd HH:mm" display, e.g. 23:59 rather than the stored seconds.
-            dr.BeginTime = Convert.ToDateTime(dtpBeginTime.Text);
-            dr.EndTime = Convert.ToDateTime(dtpEndTime.Text);
+            query.BeginTime = Convert.ToDateTime(dtpBeginTime.Text);
+            query.EndTime = Convert.ToDateTime(dtpEndTime.Text);
             // Index 2 is the third item, "全部" (all), so State stays null and no state filter is
             // sent; indexes 0 and 1 go through as the state value, matching the 0 and 1 labels set
             // below.
-            if (cmbState.SelectedIndex == 2) dr.State = null; else
-            dr.State = cmbState.SelectedIndex;
-            if (txtCarriersCode.Text.Trim() != "") dr.CarriersCode = txtCarriersCode.Text.Trim();
-            if (txtAbbreviation.Text.Trim() != "") dr.Abbreviation = txtAbbreviation.Text.Trim();
-            if (txtCarriersName.Text.Trim() != "") dr.CarriersName = txtCarriersName.Text.Trim();
+            if (cmbState.SelectedIndex == 2) query.State = null; else
+            query.State = cmbState.SelectedIndex;
+            if (txtCarriersCode.Text.Trim() != "") query.CarriersCode = txtCarriersCode.Text.Trim();
+            if (txtAbbreviation.Text.Trim() != "") query.Abbreviation = txtAbbreviation.Text.Trim();
+            if (txtCarriersName.Text.Trim() != "") query.CarriersName = txtCarriersName.Text.Trim();
             ISet_CarrierInfo server = SPF.Create<ISet_CarrierInfo>("Set_CarrierInfo_SRV");
             StateBar stateBar = new StateBar();
             stateBar.Show("");
             try
             {
-                ObjList = server.GetCarrierInfoObjList(dr);
+                ObjList = server.GetCarrierInfoObjList(query);
                 stateBar.Close();
             }
             catch (Exception ex)
@@ -77,35 +77,35 @@ namespace Client.Exp.ShareClass
                 return;
             }
             // Codes outside the listed values keep whatever label text the service returned.
-            foreach (var VARIABLE in ObjList)
+            foreach (var carrier in ObjList)
             {
-                if (VARIABLE.State != null && VARIABLE.State == 0)
+                if (carrier.State != null && carrier.State == 0)
                 {
-                    VARIABLE.StateStr = "正常";
+                    carrier.StateStr = "正常";
                 }
-                if (VARIABLE.State != null && VARIABLE.State == 1)
+                if (carrier.State != null && carrier.State == 1)
                 {
-                    VARIABLE.StateStr = "作废";
+                    carrier.StateStr = "作废";
                 }
-                if (VARIABLE.BillingType != null && VARIABLE.BillingType == 0)
+                if (carrier.BillingType != null && carrier.BillingType == 0)
                 {
-                    VARIABLE.BillingTypeStr = "自开发票";
+                    carrier.BillingTypeStr = "自开发票";
                 }
-                if (VARIABLE.BillingType != null && VARIABLE.BillingType == 1)
+                if (carrier.BillingType != null && carrier.BillingType == 1)
                 {
-                    VARIABLE.BillingTypeStr = "代开发票";
+                    carrier.BillingTypeStr = "代开发票";
                 }
-                if (VARIABLE.StandType != null && VARIABLE.StandType == 0)
+                if (carrier.StandType != null && carrier.StandType == 0)
                 {
-                    VARIABLE.StandTypeStr = "承运方";
+                    carrier.StandTypeStr = "承运方";
                 }
-                if (VARIABLE.StandType != null && VARIABLE.StandType == 1)
+                if (carrier.StandType != null && carrier.StandType == 1)
                 {
-                    VARIABLE.StandTypeStr = "快递公司";
+                    carrier.StandTypeStr = "快递公司";
                 }
-                if (VARIABLE.StandType != null && VARIABLE.StandType == 2)
+                if (carrier.StandType != null && carrier.StandType == 2)
                 {
-                    VARIABLE.StandTypeStr = "航空代理公司";
+                    carrier.StandTypeStr = "航空代理公司";
                 }
             }  
             dgvTra_CarrierInfo.DataSource = ObjList;
