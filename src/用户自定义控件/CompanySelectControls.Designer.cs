@@ -103,7 +103,7 @@ namespace Client.Exp.ShareClass.用户自定义控件
         public delegate void xLableChanged(object serder, EventArgs e);
 
 
-        private xLableChanged bi;
+        private xLableChanged scanChanged;
 
         [Description("单位名称")]
         [Category("自定义属性")]
@@ -139,12 +139,12 @@ namespace Client.Exp.ShareClass.用户自定义控件
         {
             add
             {
-                bi += value;
+                scanChanged += value;
             }
             remove
             {
 
-                bi -= value;
+                scanChanged -= value;
             }
         }
     }

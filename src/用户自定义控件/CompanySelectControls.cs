@@ -206,10 +206,10 @@ namespace Client.Exp.ShareClass.用户自定义控件
                     lb_UnitId.Text = drrow[0]["Id"].ToString();
                     // ScanChanged handlers get a null sender and null args, on a match and on a
                     // miss alike.
-                    if (this.bi != null)
+                    if (this.scanChanged != null)
 
                     {
-                        this.bi(null, null);
+                        this.scanChanged(null, null);
                     }
                 }
                 else
@@ -219,10 +219,10 @@ namespace Client.Exp.ShareClass.用户自定义控件
                     xTextBox1.Text = "未找到站点";
                     lb_UnitId.Text = "";
                     dgv.Visible = false;
-                    if (this.bi != null)
+                    if (this.scanChanged != null)
 
                     {
-                        this.bi(null, null);
+                        this.scanChanged(null, null);
                     }
                 }
             }
