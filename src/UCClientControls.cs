@@ -305,11 +305,11 @@ namespace Client.Exp.ShareClass
         {
             CrmBasicObject obj = new CrmBasicObject();
             obj.PersonCode = personcode;
-            ICrmBasic fc1 = ServiceProxyFactoryLib.SPF.Create<ICrmBasic>("CrmBasicSrv1");
-            ResultPageCrmBasic rmsg;
+            ICrmBasic service = ServiceProxyFactoryLib.SPF.Create<ICrmBasic>("CrmBasicSrv1");
+            ResultPageCrmBasic result;
             try
             {
-                rmsg = fc1.SelectClientInFo(obj);
+                result = service.SelectClientInFo(obj);
             }
             catch (Exception exp)
             {
@@ -322,7 +322,7 @@ namespace Client.Exp.ShareClass
             // The result table is copied so later filtering and tick edits do not alter the
             // service result. On a service failure the error is shown and the previously loaded
             // table stays in use.
-            dt = rmsg.DataSetDataInfo.Tables["CrmBasic"].Copy();
+            dt = result.DataSetDataInfo.Tables["CrmBasic"].Copy();
             this.gridClientInfo.DataSource = dt;
         }
 
@@ -340,8 +340,8 @@ namespace Client.Exp.ShareClass
         {
             CrmBasicObject crm = null;
             _crmBasicList = new List<CrmBasicObject>();
-            string efft = " CLIENT_NUM='" + EscapeFilterValue(clientNum) + "' or CLIENT_NAME='" + EscapeFilterValue(clientNum) + "' ";
-            foreach (DataRow dr in dt.Select(efft))
+            string filter = " CLIENT_NUM='" + EscapeFilterValue(clientNum) + "' or CLIENT_NAME='" + EscapeFilterValue(clientNum) + "' ";
+            foreach (DataRow dr in dt.Select(filter))
             {
                 crm = new CrmBasicObject();
                 // Convert.ToInt64 throws on a DBNull CLIENT_NUM or BELONG_UNIT, so both columns
@@ -427,17 +427,17 @@ namespace Client.Exp.ShareClass
                 // The leading 1=1 lets every clause be appended uniformly. AND binds tighter than
                 // OR, so the filter reduces to a match on any of the seven columns containing the
                 // typed text; empty text matches every row.
-                string efft = "1=1 ";
-                efft = efft + " and CLIENT_NUM like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
-                efft = efft + " or CLIENT_NAME like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
-                efft = efft + " or SHORT_NAME like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
-                efft = efft + " or ADDRESS like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
-                efft = efft + " or CONTACTS like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
-                efft = efft + " or MOBILE like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
-                efft = efft + " or PHONE like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
+                string filter = "1=1 ";
+                filter = filter + " and CLIENT_NUM like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
+                filter = filter + " or CLIENT_NAME like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
+                filter = filter + " or SHORT_NAME like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
+                filter = filter + " or ADDRESS like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
+                filter = filter + " or CONTACTS like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
+                filter = filter + " or MOBILE like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
+                filter = filter + " or PHONE like '%" + EscapeLikeValue(this.txtClientInfo.Text.Trim()) + "%' ";
                 // A view of the matching rows keeps the column fields that the grid binds, as the
                 // full table bound by GetClientData does.
-                this.gridClientInfo.DataSource = new DataView(dt, efft, "", DataViewRowState.CurrentRows);
+                this.gridClientInfo.DataSource = new DataView(dt, filter, "", DataViewRowState.CurrentRows);
                 if (this.dgvClientInfo.RowCount > 0)
                 {
                     this.dgvClientInfo.MoveFirst();
@@ -708,16 +708,16 @@ namespace Client.Exp.ShareClass
         private void TxtClientInfoEnter(object sender, EventArgs e)
         {
             this.gridClientInfo.Visible = true;
-            string efft = "1=1 ";
+            string filter = "1=1 ";
             if (!this.txtClientInfo.Text.Trim().Contains(","))
             {
-                efft = efft + " and CLIENT_NUM like '%" + this.txtClientInfo.Text.Trim() + "%' ";
-                efft = efft + " or CLIENT_NAME like '%" + this.txtClientInfo.Text.Trim() + "%' ";
-                efft = efft + " or SHORT_NAME like '%" + this.txtClientInfo.Text.Trim() + "%' ";
-                efft = efft + " or ADDRESS like '%" + this.txtClientInfo.Text.Trim() + "%' ";
-                efft = efft + " or CONTACTS like '%" + this.txtClientInfo.Text.Trim() + "%' ";
-                efft = efft + " or MOBILE like '%" + this.txtClientInfo.Text.Trim() + "%' ";
-                efft = efft + " or PHONE like '%" + this.txtClientInfo.Text.Trim() + "%' ";
+                filter = filter + " and CLIENT_NUM like '%" + this.txtClientInfo.Text.Trim() + "%' ";
+                filter = filter + " or CLIENT_NAME like '%" + this.txtClientInfo.Text.Trim() + "%' ";
+                filter = filter + " or SHORT_NAME like '%" + this.txtClientInfo.Text.Trim() + "%' ";
+                filter = filter + " or ADDRESS like '%" + this.txtClientInfo.Text.Trim() + "%' ";
+                filter = filter + " or CONTACTS like '%" + this.txtClientInfo.Text.Trim() + "%' ";
+                filter = filter + " or MOBILE like '%" + this.txtClientInfo.Text.Trim() + "%' ";
+                filter = filter + " or PHONE like '%" + this.txtClientInfo.Text.Trim() + "%' ";
             }
             else
             {
@@ -730,7 +730,7 @@ namespace Client.Exp.ShareClass
                 if (str.Length > 0)
                 {
                     str = str.Substring(0, str.Length - 1);
-                    efft = efft + " or CLIENT_NAME  in (" + str + ") ";
+                    filter = filter + " or CLIENT_NAME  in (" + str + ") ";
                 }
 
             }
