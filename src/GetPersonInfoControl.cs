@@ -133,7 +133,7 @@ namespace Client.Exp.ShareClass
             // ColumnAutoWidth is off, so the fixed column widths apply and the grid can scroll
             // sideways within its width of 500.
             this.gvGetPersonInfo.OptionsView.ColumnAutoWidth = false;
-            this.gvGetPersonInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvWorkCodeSet_KeyDown);
+            this.gvGetPersonInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvGetPersonInfo_KeyDown);
             // 
             // ID
             // 
@@ -403,7 +403,7 @@ namespace Client.Exp.ShareClass
                 }
             }
         }
-        private void gvWorkCodeSet_KeyDown(object sender, KeyEventArgs e)
+        private void gvGetPersonInfo_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
