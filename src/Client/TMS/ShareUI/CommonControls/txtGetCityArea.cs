@@ -475,9 +475,9 @@ namespace Client.TMS.ShareUI.CommonControls
         /// Height grows about 22 px per row for 1 to 10 rows, e.g. 4 rows gives 118; more than 10
         /// uses 253 by 360.
         /// </summary>
-        private void HeightSetup(int num)
+        private void HeightSetup(int rowCount)
         {
-            switch (num)
+            switch (rowCount)
             {
                 case 10:
                     _DataGrid.Height = 255;
@@ -602,7 +602,7 @@ namespace Client.TMS.ShareUI.CommonControls
 
         private void GetValue(int Index)
         {
-            bool needSetCity = false;
+            bool omitCity = false;
 
             // For these four the display text drops the city and shows province plus area; all
             // other rows show province, city and area.
@@ -611,7 +611,7 @@ namespace Client.TMS.ShareUI.CommonControls
                 || _DataGrid["province", Index].Value.ToString().Trim() == "天津市"
                 || _DataGrid["province", Index].Value.ToString().Trim() == "重庆市")
             {
-                needSetCity = true;
+                omitCity = true;
             }
 
             getCityStr = _DataGrid["city", Index].Value.ToString().Trim();
@@ -623,7 +623,7 @@ namespace Client.TMS.ShareUI.CommonControls
             // IID must hold integer text, otherwise Convert throws.
             cityAreaID = Convert.ToInt32(_DataGrid["IID", Index].Value.ToString().Trim());
 
-            this.Text = _DataGrid["province", Index].Value.ToString().Trim() + (needSetCity == true ? "" : _DataGrid["city", Index].Value.ToString().Trim()) + _DataGrid["area", Index].Value.ToString().Trim();
+            this.Text = _DataGrid["province", Index].Value.ToString().Trim() + (omitCity == true ? "" : _DataGrid["city", Index].Value.ToString().Trim()) + _DataGrid["area", Index].Value.ToString().Trim();
             _DataGrid.Visible = false;
             // SelectValue is raised only after every get value above is set, and before focus
             // returns to the box.
@@ -648,7 +648,7 @@ namespace Client.TMS.ShareUI.CommonControls
                         if (Dgc.Name.ToLower() == SColumn.ColumnName.ToLower())
                         {
                             // The header comes from the matching source column's Caption.
-                            Dgc.HeaderText = RowsName(SColumn.Caption);
+                            Dgc.HeaderText = ChineseCaption(SColumn.Caption);
                             break;
                         }
                     }
@@ -665,23 +665,23 @@ namespace Client.TMS.ShareUI.CommonControls
         /// 令名列名转中文名
         /// </summary>
         /// <returns></returns>
-        private string RowsName(string fountainRowName)
+        private string ChineseCaption(string caption)
         {
             // Only these exact captions are translated; any other caption is returned unchanged.
-            switch (fountainRowName)
+            switch (caption)
             {
                 case "Province":
-                    fountainRowName = "省份";
+                    caption = "省份";
                     break;
                 case "City":
-                    fountainRowName = "城市";
+                    caption = "城市";
                     break;
                 case "Area":
-                    fountainRowName = "区县";
+                    caption = "区县";
                     break;
 
             }
-            return fountainRowName;
+            return caption;
         }
         #endregion
 
