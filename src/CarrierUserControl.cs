@@ -83,7 +83,7 @@ namespace Client.Exp.ShareClass
 
         private void _DataGrid_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                
                 if (dgv.SelectedRows.Count > 0)
@@ -131,11 +131,11 @@ namespace Client.Exp.ShareClass
         protected void FindTextBox_KeyUp(object sender, KeyEventArgs e)
         {
 
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 dgv.Visible = false;
             }
-            else if (e.KeyValue == 38 || e.KeyValue == 40)
+            else if (e.KeyValue == (int)Keys.Up || e.KeyValue == (int)Keys.Down)
             {
                 dgv.Focus();
             }

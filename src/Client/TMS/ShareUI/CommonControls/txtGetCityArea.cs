@@ -282,16 +282,16 @@ namespace Client.TMS.ShareUI.CommonControls
         }
 
         /// <summary>
-        /// 27 is Esc and hides the list; 38 and 40 are Up and Down, which move focus into the grid
-        /// so the arrows move its selection.
+        /// Esc hides the list; Up and Down move focus into the grid so the arrows move its
+        /// selection.
         /// </summary>
         protected void FindTextBox_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 _DataGrid.Visible = false;
             }
-            else if (e.KeyValue == 38 || e.KeyValue == 40)
+            else if (e.KeyValue == (int)Keys.Up || e.KeyValue == (int)Keys.Down)
             {
                 _DataGrid.Focus();
             }
@@ -392,8 +392,8 @@ namespace Client.TMS.ShareUI.CommonControls
 
         private void _DataGrid_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is Enter; it picks the current row.
-            if (e.KeyValue == 13)
+            // Enter picks the current row.
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (_DataGrid.SelectedRows.Count > 0)
                 {
