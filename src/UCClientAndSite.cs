@@ -125,15 +125,15 @@ namespace Client.Exp.ShareClass
                     ID = Convert.ToInt64("0"),
                     Name = "全部"
                 };
-                var aldUserName = new List<ClientAndSiteObj> { allClientAndSite };//列表中加入一个新的选项 Text=全部  Value=0
-                aldUserName.AddRange(list);
+                var itemsWithAll = new List<ClientAndSiteObj> { allClientAndSite };//列表中加入一个新的选项 Text=全部  Value=0
+                itemsWithAll.AddRange(list);
 
                 cboClentAndSite.DisplayMember = "Name";
                 cboClentAndSite.ValueMember = "ID";
                 // Tag keeps the same list that is bound, and GetClientAndSiteInfo casts it back to
                 // List<ClientAndSiteObj> for lookup.
-                cboClentAndSite.Tag = aldUserName;//把列表的ID和NAME存储起来
-                cboClentAndSite.DataSource = aldUserName;
+                cboClentAndSite.Tag = itemsWithAll;//把列表的ID和NAME存储起来
+                cboClentAndSite.DataSource = itemsWithAll;
                 cboClentAndSite.Text = "全部";
             }
             else
@@ -159,12 +159,11 @@ namespace Client.Exp.ShareClass
             if ((cboClentAndSite.SelectedIndex != -1) && (cboClentAndSite.SelectedValue != null) && (cboClentAndSite.DataSource != null) && (cboClentAndSite.Text != "全部"))
             {
                 _clientAndSiteInfo = null;
-                var wList = ((List<ClientAndSiteObj>)cboClentAndSite.Tag);
-                foreach (ClientAndSiteObj item in wList)
+                var items = ((List<ClientAndSiteObj>)cboClentAndSite.Tag);
+                foreach (ClientAndSiteObj item in items)
                 {
-                    var tempid = item.ID;
-                    var wid = Convert.ToInt64(cboClentAndSite.SelectedValue);
-                    if ((tempid == wid) && (item.Name == cboClentAndSite.Text))
+                    var selectedId = Convert.ToInt64(cboClentAndSite.SelectedValue);
+                    if ((item.ID == selectedId) && (item.Name == cboClentAndSite.Text))
                     {
                         _clientAndSiteInfo = item;
                         break;
