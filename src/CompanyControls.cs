@@ -87,32 +87,32 @@ namespace Client.Exp.ShareClass
         /// 绑定节点文字 模式名称
         /// </summary>
         /// <param name="node"></param>
-        private void SetNodeText(TreeNode node, ResultPageNetDeliverychargesset dt)
+        private void SetNodeText(TreeNode node, ResultPageNetDeliverychargesset chargeSettings)
         {
             string modelID = "";
             foreach (TreeNode tn in node.Nodes)
             {
                 modelID = "";
-                tn.Text = tn.Text + GetModelNameString(dt, tn.Name, ref modelID);
+                tn.Text = tn.Text + GetModelNameString(chargeSettings, tn.Name, ref modelID);
                 // This replaces the Type tag set in CreatTree with the model name. A unit with no
                 // single matching charge row gets an empty tag.
                 tn.Tag = modelID;
-                SetNodeText(tn, dt);
+                SetNodeText(tn, chargeSettings);
             }
         }
 
         /// <summary>
         /// 获取 当前单位正在使用的 模式名称
         /// </summary>
-        /// <param name="dt"></param>
+        /// <param name="chargeSettings"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        private string GetModelNameString(ResultPageNetDeliverychargesset dt, string id, ref string costModelID)
+        private string GetModelNameString(ResultPageNetDeliverychargesset chargeSettings, string id, ref string costModelID)
         {
             string modelData = "";
-            if (dt != null && dt.DataSetData != null && dt.DataSetData.Tables["NetDeliverychargesset"].Rows.Count > 0)
+            if (chargeSettings != null && chargeSettings.DataSetData != null && chargeSettings.DataSetData.Tables["NetDeliverychargesset"].Rows.Count > 0)
             {
-                DataRow[] drs = dt.DataSetData.Tables["NetDeliverychargesset"].Select("COMPANY_ID = '" + id + "'");
+                DataRow[] drs = chargeSettings.DataSetData.Tables["NetDeliverychargesset"].Select("COMPANY_ID = '" + id + "'");
                 // A name is shown only when exactly one row matches. With no rows or duplicate
                 // rows the unit text stays unchanged.
                 if (drs.Length == 1)
@@ -135,7 +135,7 @@ namespace Client.Exp.ShareClass
         {
             NetDeliverychargessetObject netDeliverychargessetObject = new NetDeliverychargessetObject();
             netDeliverychargessetObject.Dstate = "0";
-            ResultPageNetDeliverychargesset dt = new ResultPageNetDeliverychargesset();
+            ResultPageNetDeliverychargesset chargeSettings = new ResultPageNetDeliverychargesset();
 
             StateBar waitFormTest = new StateBar();
             waitFormTest.Show("");
@@ -144,7 +144,7 @@ namespace Client.Exp.ShareClass
             {
                 INetDeliverychargesset service = ServiceProxyFactoryLib.SPF.Create<INetDeliverychargesset>("NetDeliverychargessetSrv");
 
-                dt = service.SelectInFoPage(netDeliverychargessetObject);
+                chargeSettings = service.SelectInFoPage(netDeliverychargessetObject);
 
                 waitFormTest.Close();
             }
@@ -157,7 +157,7 @@ namespace Client.Exp.ShareClass
                 // shows units, just without model names.
                 return null;
             }
-            return dt;
+            return chargeSettings;
         }
 
 
