@@ -49,7 +49,7 @@ namespace Client.Exp.ShareClass
             get
             {
 
-                return this.cboClentAndSite.Text.ToString();
+                return this.cboClentAndSite.Text;
             }
         }
 
@@ -122,7 +122,7 @@ namespace Client.Exp.ShareClass
             {
                 var allClientAndSite = new ClientAndSiteObj
                 {
-                    ID = Convert.ToInt64("0"),
+                    ID = 0,
                     Name = "全部"
                 };
                 var itemsWithAll = new List<ClientAndSiteObj> { allClientAndSite };//列表中加入一个新的选项 Text=全部  Value=0
