@@ -141,7 +141,7 @@ namespace Client.Exp.ShareClass
             // True sends the record to the service here; false hands it back to the caller.
             if(_stringPointFlag)
             {
-            int i;
+            int errCode;
             StateBar sb = new StateBar();
             sb.Show("");
             try
@@ -149,7 +149,7 @@ namespace Client.Exp.ShareClass
                 IMisCarscanout svr = SPF.Create<IMisCarscanout>("MisCarscanoutSrv");//3 配载发车
                 // A return of 0 is treated as success; any other value counts as a failed save,
                 // and the form keeps its data for another try.
-                i = svr.SaveSomInfo(scanOutInfo);
+                errCode = svr.SaveSomInfo(scanOutInfo);
                 sb.Close();
             }
             catch (Exception ex)
@@ -158,7 +158,7 @@ namespace Client.Exp.ShareClass
                 MessageBox.Show(string.Format("保存出错！{0} MisCarscanoutSrv", ex), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (i == 0)
+            if (errCode == 0)
             {
                 MessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The form is cleared only after a confirmed save, ready for the next truck.
@@ -182,13 +182,13 @@ namespace Client.Exp.ShareClass
         private void InItGVInfo()
         {
             // All columns are untyped strings; GetSaveData parses 配载单号 back to long.
-            DataTable _dt = new DataTable();
-            _dt.Columns.Add("配载单号");
-            _dt.Columns.Add("总票数");
-            _dt.Columns.Add("总件数");
-            _dt.Columns.Add("总重量");
-            _dt.Columns.Add("下一站");
-            gcMoveCarsScans.DataSource = _dt;
+            DataTable dt = new DataTable();
+            dt.Columns.Add("配载单号");
+            dt.Columns.Add("总票数");
+            dt.Columns.Add("总件数");
+            dt.Columns.Add("总重量");
+            dt.Columns.Add("下一站");
+            gcMoveCarsScans.DataSource = dt;
             gvMoveCarsScans.Columns["下一站"].Width = 100;
             // One row is always added, so RowCount starts at 1 with no manifest scanned;
             // CheckSaveData relies on this.
@@ -200,10 +200,10 @@ namespace Client.Exp.ShareClass
         private void ScanCarBarCode()
         {
             if (txtCarBarCode.Text.Trim() == "") return;
-            MisCarbarcodeObject _carPara = new MisCarbarcodeObject();
-            _carPara.Barcode = txtCarBarCode.Text.Trim();
+            MisCarbarcodeObject carBarCode = new MisCarbarcodeObject();
+            carBarCode.Barcode = txtCarBarCode.Text.Trim();
             // "0" marks a lookup before departure; GetSaveData sends "1" when the truck leaves.
-            _carPara.StartFlag = "0";
+            carBarCode.StartFlag = "0";
             CarsInfo carsInfo;
 
             StateBar sb = new StateBar();
@@ -211,7 +211,7 @@ namespace Client.Exp.ShareClass
             try
             {
                 IMisCarscanout svr = SPF.Create<IMisCarscanout>("MisCarscanoutSrv1");
-                carsInfo = svr.SearchCarInfo(_carPara);
+                carsInfo = svr.SearchCarInfo(carBarCode);
                 sb.Close();
             }
             catch (Exception ex)
@@ -274,7 +274,7 @@ namespace Client.Exp.ShareClass
             // Set even when the entered number is blank.
             _flag = true;
             if (txtSom.Text.Trim() == "") return;//配载单号不为空的判断
-            MisScanoutmasterObject _somObj1 = new MisScanoutmasterObject();
+            MisScanoutmasterObject somBarCode = new MisScanoutmasterObject();
             // The entered text must be a whole number within long range; other input is refused.
             long somId;
             if (!long.TryParse(txtSom.Text.Trim(), out somId))
@@ -282,13 +282,13 @@ namespace Client.Exp.ShareClass
                 MessageBox.Show("请输入正确的配载单号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            _somObj1.SomId = somId;
+            somBarCode.SomId = somId;
             StateBar sb = new StateBar();
             sb.Show("");
             try
             {
                 IMisCarscanout svr = SPF.Create<IMisCarscanout>("MisCarscanoutSrv2");
-                _somObj = svr.SearchSomInfo(_somObj1);
+                _somObj = svr.SearchSomInfo(somBarCode);
                 sb.Close();
             }
             catch (Exception ex)
@@ -342,40 +342,40 @@ namespace Client.Exp.ShareClass
         /// </summary>
         private CarScanOutInfo GetSaveData()
         {
-            CarScanOutInfo _info = new CarScanOutInfo();
-            _info.barCode = new MisCarbarcodeObject();
-            _info.barCode.CcId = _ccId;
-            _info.barCode.SealCode = txtSealCode.Text.Trim();
-            _info.barCode.StartFlag = "1";
-            _info.ScanMaster = new MisCarscanoutObject();
-            _info.ScanMaster.CdId = _cdId;
-            _info.ScanMaster.CcId = _ccId;
+            CarScanOutInfo insScanResult = new CarScanOutInfo();
+            insScanResult.barCode = new MisCarbarcodeObject();
+            insScanResult.barCode.CcId = _ccId;
+            insScanResult.barCode.SealCode = txtSealCode.Text.Trim();
+            insScanResult.barCode.StartFlag = "1";
+            insScanResult.ScanMaster = new MisCarscanoutObject();
+            insScanResult.ScanMaster.CdId = _cdId;
+            insScanResult.ScanMaster.CcId = _ccId;
             // The writer and unit are taken from the signed-in user, not from the form.
-            _info.ScanMaster.WriteCode = DockContent.userinfo.EmployeeCode;
-            _info.ScanMaster.WriteUnit = DockContent.userinfo.CompanyID;
-            _info.ScanMaster.Dstate = "0";
-            _info.ScanMaster.IsIn = "1";
-            _info.ScanMaster.Driver = txtDriverName.Text.Trim();
-            _info.ScanMaster.Contact = txtDriverPhone.Text.Trim();
+            insScanResult.ScanMaster.WriteCode = DockContent.userinfo.EmployeeCode;
+            insScanResult.ScanMaster.WriteUnit = DockContent.userinfo.CompanyID;
+            insScanResult.ScanMaster.Dstate = "0";
+            insScanResult.ScanMaster.IsIn = "1";
+            insScanResult.ScanMaster.Driver = txtDriverName.Text.Trim();
+            insScanResult.ScanMaster.Contact = txtDriverPhone.Text.Trim();
             // An empty remark is left unset instead of sent as an empty string.
             if (txtAbnormal.Text.Trim() != "")
             {
-                _info.ScanMaster.Remark = txtAbnormal.Text.Trim();
+                insScanResult.ScanMaster.Remark = txtAbnormal.Text.Trim();
             }
-            _info.ScanList = new List<MisCarscanlistObject>();
-            MisCarscanlistObject _child;
+            insScanResult.ScanList = new List<MisCarscanlistObject>();
+            MisCarscanlistObject scanInfoObject;
             for (int i = 0; i < gvMoveCarsScans.RowCount; i++)
             {
-                _child = new MisCarscanlistObject();
+                scanInfoObject = new MisCarscanlistObject();
                 // Rows without a manifest number, such as the placeholder row, are left out of the
                 // list.
                 if (gvMoveCarsScans.GetRowCellValue(i, "配载单号") != null && gvMoveCarsScans.GetRowCellValue(i, "配载单号").ToString() != "")
                 {
-                    _child.SomId = Convert.ToInt64(gvMoveCarsScans.GetRowCellValue(i, "配载单号").ToString());
-                    _info.ScanList.Add(_child);
+                    scanInfoObject.SomId = Convert.ToInt64(gvMoveCarsScans.GetRowCellValue(i, "配载单号").ToString());
+                    insScanResult.ScanList.Add(scanInfoObject);
                 }
             }
-            return _info;
+            return insScanResult;
         }
         /// <summary>
         /// 打印班车条码
