@@ -168,14 +168,14 @@ namespace Client.Exp.ShareClass
             if (_stringPointFlag)
             {
                 #region 保存操作
-                int num;
+                int errCode;
                 StateBar bar = new StateBar();
                 bar.Show(@"");
                 try
                 {
                     IMisCarscanout cs =
                         ServiceProxyFactoryLib.SPF.Create<IMisCarscanout>("MisCarscanoutSrv");
-                    num = cs.SaveSomInfo(scanOutInfo);
+                    errCode = cs.SaveSomInfo(scanOutInfo);
                     bar.Close();
                 }
                 catch (Exception ex)
@@ -186,7 +186,7 @@ namespace Client.Exp.ShareClass
                 }
                 // The service reports success with 0. Any other value keeps the form open with its
                 // data, so the user can retry.
-                if (num == 0)
+                if (errCode == 0)
                 {
                     MessageBox.Show("保存成功！可通过“班车轨迹监控”随时掌握班车运行状态。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ClearFormValue();
@@ -240,14 +240,14 @@ namespace Client.Exp.ShareClass
             // StartFlag "0" is used for the lookup, while GetSaveData sends "1" for the departure
             // itself.
             carBarCode.StartFlag = "0";
-            CarsInfo mco;
+            CarsInfo carsInfo;
             StateBar bar = new StateBar();
             bar.Show(@"");
             try
             {
                 IMisCarscanout cs =
                 ServiceProxyFactoryLib.SPF.Create<IMisCarscanout>("MisCarscanoutSrv1");
-                mco = cs.SearchCarInfo(carBarCode);
+                carsInfo = cs.SearchCarInfo(carBarCode);
                 bar.Close();
             }
             catch (Exception ex)
@@ -256,7 +256,7 @@ namespace Client.Exp.ShareClass
                 MessageBox.Show(string.Format("查询出错！{0} {1}", ex, "MisCarscanoutSrv1"), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if(mco == null || mco.CarBarCode == null)
+            if(carsInfo == null || carsInfo.CarBarCode == null)
             {
                 MessageBox.Show("班车条码在系统中不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtCarBarCode.Text = "";
@@ -264,7 +264,7 @@ namespace Client.Exp.ShareClass
             }
             else
             {
-                LoadCarInfo(mco);
+                LoadCarInfo(carsInfo);
             }
          }
 
@@ -522,15 +522,15 @@ namespace Client.Exp.ShareClass
         DataTable carRouteDt;
         private void LlbPrintBarCodeLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            frm_CarsBarcodePrint psw = new frm_CarsBarcodePrint();
-            psw.ShowDialog();
-            if (DialogResult.OK == psw.DialogResult)
+            frm_CarsBarcodePrint print = new frm_CarsBarcodePrint();
+            print.ShowDialog();
+            if (DialogResult.OK == print.DialogResult)
             {
                 // The route table and the barcode are both taken from this dialog, and the barcode
                 // box is read-only. The route used for checking and saving is therefore the one
                 // picked here.
-                carRouteDt = psw.CarsrouteDt;
-                _carcode = psw.CarCode;
+                carRouteDt = print.CarsrouteDt;
+                _carcode = print.CarCode;
                 txtCarBarCode.Text = _carcode;
                 ScanCarBarCode();
             }
