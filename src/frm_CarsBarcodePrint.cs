@@ -71,13 +71,13 @@ namespace Client.Exp.ShareClass
             }
             // Only one matching line row is expected; anything else leaves the detail fields
             // unchanged.
-            DataRow[] aradr = carsInfo.DataSetCarsM.Tables["SetCars"].Select("C_ID=" + Convert.ToInt32(cboCarLineName.SelectedValue));
-            if (aradr.Length != 1)
+            DataRow[] lineRows = carsInfo.DataSetCarsM.Tables["SetCars"].Select("C_ID=" + Convert.ToInt32(cboCarLineName.SelectedValue));
+            if (lineRows.Length != 1)
                 return;
-            txtLineName.Text = aradr[0]["CARS_NAME"].ToString();
-            txtStartCompany.Text = company.GetCompanyNameFromID(Convert.ToInt32(aradr[0]["DEPART_SITE_UNIT"]));//查询始发机构
-            txtEndCompany.Text = company.GetCompanyNameFromID(Convert.ToInt32(aradr[0]["ARRIVE_SITE_UNIT"]));//查询终到机构
-            txtCarNumbers.Text = aradr[0]["CARS_CODE"].ToString();
+            txtLineName.Text = lineRows[0]["CARS_NAME"].ToString();
+            txtStartCompany.Text = company.GetCompanyNameFromID(Convert.ToInt32(lineRows[0]["DEPART_SITE_UNIT"]));//查询始发机构
+            txtEndCompany.Text = company.GetCompanyNameFromID(Convert.ToInt32(lineRows[0]["ARRIVE_SITE_UNIT"]));//查询终到机构
+            txtCarNumbers.Text = lineRows[0]["CARS_CODE"].ToString();
 
             //加载途经机构
 
@@ -112,8 +112,8 @@ namespace Client.Exp.ShareClass
 
             try
             {
-                IMisCarbarcode Icoost = Client.Pub.ServiceProxyFactoryLib.SPF.Create<IMisCarbarcode>("MisCarbarcodeSrv1");
-                carsInfo = Icoost.SearchCarsInfo(carsObject);
+                IMisCarbarcode oMisCarbarcode = Client.Pub.ServiceProxyFactoryLib.SPF.Create<IMisCarbarcode>("MisCarbarcodeSrv1");
+                carsInfo = oMisCarbarcode.SearchCarsInfo(carsObject);
                 stateBar.Close();
             }
             catch (Exception ex)
@@ -155,13 +155,13 @@ namespace Client.Exp.ShareClass
             {
                 // C_ID is quoted here but not in the other filters; DataTable filter expressions
                 // convert the string to the column's type.
-                DataRow[] drr = carsInfo.DataSetDeiver.Tables["SetCarsDriver"].Select("C_ID='" + carID + "'");
+                DataRow[] driverRows = carsInfo.DataSetDeiver.Tables["SetCarsDriver"].Select("C_ID='" + carID + "'");
 
-                if (drr.Length > 0)
+                if (driverRows.Length > 0)
                 {
                     cboDrivers.DisplayMember = "DRIVER_NAME";
                     cboDrivers.ValueMember = "CD_ID";
-                    cboDrivers.DataSource = drr.CopyToDataTable();
+                    cboDrivers.DataSource = driverRows.CopyToDataTable();
                     cboDrivers.SelectedIndex = 0;
 
 
@@ -174,14 +174,14 @@ namespace Client.Exp.ShareClass
 
         private string GetAllCompanyFromCurLine(int carID)
         {
-            DataRow[] drAll = carsInfo.DataSetCarsM.Tables["SetCars"].Select("C_ID=" + carID);
+            DataRow[] lineRows = carsInfo.DataSetCarsM.Tables["SetCars"].Select("C_ID=" + carID);
 
-            if (drAll.Length == 0)
+            if (lineRows.Length == 0)
             {
                 return "";
             }
-            DataRow[] dr = carsInfo.DataSetCarsroute.Tables["SetCarsroute"].Select("C_ID = " + carID);
-            if (dr.Length == 0)
+            DataRow[] routeRows = carsInfo.DataSetCarsroute.Tables["SetCarsroute"].Select("C_ID = " + carID);
+            if (routeRows.Length == 0)
             {
                 // Stops are chained from the line's departure unit: each outer pass appends the
                 // route row whose DEPART_SITE_UNIT matches the current unit, then moves to its
@@ -190,16 +190,16 @@ namespace Client.Exp.ShareClass
                 // passes add nothing.
                 return "";
             }
-            string strCompay = company.GetCompanyNameFromID(Convert.ToInt32(drAll[0]["DEPART_SITE_UNIT"])) + "→";
-            int nDepart = Convert.ToInt32(drAll[0]["DEPART_SITE_UNIT"]);
-            for (int i = 0; i < dr.Length; i++)
+            string passCompany = company.GetCompanyNameFromID(Convert.ToInt32(lineRows[0]["DEPART_SITE_UNIT"])) + "→";
+            int nDepart = Convert.ToInt32(lineRows[0]["DEPART_SITE_UNIT"]);
+            for (int i = 0; i < routeRows.Length; i++)
             {
 
-                foreach (DataRow drIn in dr)
+                foreach (DataRow drIn in routeRows)
                 {
                     if (Convert.ToInt32(drIn["DEPART_SITE_UNIT"].ToString()) == nDepart)
                     {
-                        strCompay += company.GetCompanyNameFromID(Convert.ToInt32(drIn["ARRIVE_SITE_UNIT"].ToString()))
+                        passCompany += company.GetCompanyNameFromID(Convert.ToInt32(drIn["ARRIVE_SITE_UNIT"].ToString()))
                             + "→";
                         nDepart = Convert.ToInt32(drIn["ARRIVE_SITE_UNIT"].ToString());
                         break;
@@ -209,11 +209,11 @@ namespace Client.Exp.ShareClass
 
             // Drops the trailing "→" left by the last append; the string is never empty here
             // because the departure name and an arrow are always written first.
-            if (strCompay.Length > 0)
+            if (passCompany.Length > 0)
             {
-                strCompay = strCompay.Substring(0, strCompay.Length - 1);
+                passCompany = passCompany.Substring(0, passCompany.Length - 1);
             }
-            return strCompay;
+            return passCompany;
         }
 
         #endregion
@@ -242,7 +242,7 @@ namespace Client.Exp.ShareClass
         /// </summary>
         private MisCarbarcodeObject GetSaveData()
         {
-            MisCarbarcodeObject objgetdata = new MisCarbarcodeObject
+            MisCarbarcodeObject barcodeData = new MisCarbarcodeObject
                                                  {
                                                      CId = Convert.ToInt64(cboCarLineName.SelectedValue),
                                                      PrintCode = Client.Pub.WinFormsUI.Docking.DockContent.userinfo.EmployeeCode,
@@ -252,7 +252,7 @@ namespace Client.Exp.ShareClass
                                                      Barcode = _carCode,
                                                      CdId=Convert.ToInt64(cboDrivers.SelectedValue)
                                                  };
-            return objgetdata;
+            return barcodeData;
         }
         #endregion
 
@@ -261,7 +261,7 @@ namespace Client.Exp.ShareClass
         {
            // Prints from the current text fields and the form's barcode; it neither checks the
            // selection nor saves, so a label can be printed without a stored record.
-           frm_CarCodePrint pt = new frm_CarCodePrint
+           frm_CarCodePrint print = new frm_CarCodePrint
                                      {
                                          CarCode = _carCode,
                                          LineName = txtLineName.Text,
@@ -271,7 +271,7 @@ namespace Client.Exp.ShareClass
                                          CarNumbers = txtCarNumbers.Text,
                                          PassCompany = txtPassCompany.Text
                                      };
-            pt.ShowDialog();
+            print.ShowDialog();
         }
         #endregion
 
@@ -286,15 +286,15 @@ namespace Client.Exp.ShareClass
                 return;
             }
             //保存
-            MisCarbarcodeObject objgetdata = GetSaveData();
+            MisCarbarcodeObject barcodeData = GetSaveData();
             int ret;
             StateBar stateBar = new StateBar();
             stateBar.Show("");
 
             try
             {
-                IMisCarbarcode Icoost = Client.Pub.ServiceProxyFactoryLib.SPF.Create<IMisCarbarcode>("MisCarbarcodeSrv");
-                ret = Icoost.InsertMisCarbarcode(objgetdata);
+                IMisCarbarcode oMisCarbarcode = Client.Pub.ServiceProxyFactoryLib.SPF.Create<IMisCarbarcode>("MisCarbarcodeSrv");
+                ret = oMisCarbarcode.InsertMisCarbarcode(barcodeData);
                 stateBar.Close();
             }
             catch (Exception ex)
