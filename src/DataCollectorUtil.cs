@@ -88,7 +88,7 @@ namespace Client.Exp.ShareClass
             }
             // Counts the non-empty lines read so far. On failure it is appended to the message,
             // pointing at the line that broke.
-            int num = 0;//串号
+            int lineNumber = 0;//串号
             try
             {
                 using (StreamReader Reader = new StreamReader(FileName, System.Text.Encoding.UTF8))
@@ -103,7 +103,7 @@ namespace Client.Exp.ShareClass
                         line = line.Replace("\0\0", "");
                         if (line == string.Empty)
                         { continue; }
-                        num++;
+                        lineNumber++;
                         row = CollectorData.DJCollector.NewDJCollectorRow();
                         row.OperationType = line.Substring(0, 2).Trim();
                         // Parcel numbers are upper-cased here, as in the dispatch file, so they
@@ -122,7 +122,7 @@ namespace Client.Exp.ShareClass
             }
             catch (Exception ErrEx)
             {
-                MessageBox.Show("读取到件的采集器文件失败"+num, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("读取到件的采集器文件失败"+lineNumber, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return null;
             }
            
