@@ -18,14 +18,12 @@ namespace Client.Exp.ShareClass
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = " 2003excel文件，2010excel文件(*.xls;*.xlsx)|*.xls;*.xlsx";
-            string filepath = "";
             DataTable dt=null;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                filepath = dlg.FileName;
                 try
                 {
-                    dt = new ImportExportToExcel().ImportFromExcel_xls_xlsx(filepath);
+                    dt = new ImportExportToExcel().ImportFromExcel_xls_xlsx(dlg.FileName);
                 }
                 catch (Exception ex)
                 {
@@ -63,14 +61,12 @@ namespace Client.Exp.ShareClass
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = " 2003excel文件，2010excel文件(*.xls;*.xlsx)|*.xls;*.xlsx";
-            string filepath = "";
             DataTable dt = null;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                filepath = dlg.FileName;
                 try
                 {
-                    dt = new ImportExportToExcel().ImportFromExcel_xls_xlsx(filepath);
+                    dt = new ImportExportToExcel().ImportFromExcel_xls_xlsx(dlg.FileName);
                 }
                 catch (Exception ex)
                 {
@@ -106,14 +102,12 @@ namespace Client.Exp.ShareClass
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = " 2003excel文件，2010excel文件(*.xls;*.xlsx)|*.xls;*.xlsx";
-            string filepath = "";
             DataTable dt = null;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                filepath = dlg.FileName;
                 try
                 {
-                    dt = new ImportExportToExcel().ImportFromExcel_xls_xlsx(filepath);
+                    dt = new ImportExportToExcel().ImportFromExcel_xls_xlsx(dlg.FileName);
                 }
                 catch (Exception ex)
                 {
@@ -125,16 +119,16 @@ namespace Client.Exp.ShareClass
             {
                 return null;
             }
-            DataTable dt2 = new DataTable();
-            dt2.Columns.Add("运单号");
-            dt2.Columns.Add("订单编号");
-            dt2.Columns.Add("寄件人");
-            dt2.Columns.Add("收件人");
-            dt2.Columns.Add("收件详细地址");
-            dt2.Columns.Add("收件手机");
-            dt2.Columns.Add("代收款");
-            dt2.Columns.Add("配送要求");
-            dt2.Columns.Add("备注一");
+            DataTable orderTable = new DataTable();
+            orderTable.Columns.Add("运单号");
+            orderTable.Columns.Add("订单编号");
+            orderTable.Columns.Add("寄件人");
+            orderTable.Columns.Add("收件人");
+            orderTable.Columns.Add("收件详细地址");
+            orderTable.Columns.Add("收件手机");
+            orderTable.Columns.Add("代收款");
+            orderTable.Columns.Add("配送要求");
+            orderTable.Columns.Add("备注一");
             DataRow dr;
             // The first three rows (0-2) are the sheet's title and header rows. Data starts at row
             // 3.
@@ -144,7 +138,7 @@ namespace Client.Exp.ShareClass
                 // is ignored.
                 if (dt.Rows[i]["F1"].ToString() != "")
                 {
-                    dr = dt2.NewRow();
+                    dr = orderTable.NewRow();
                     // Single quotes are removed from every value, including any leading quote used
                     // to keep text such as long numbers.
                     dr["运单号"] = dt.Rows[i]["F2"].ToString().Replace("'", "");
@@ -167,14 +161,14 @@ namespace Client.Exp.ShareClass
                     if (dt.Rows[i]["F22"].ToString() != "") dr["配送要求"] = dr["配送要求"].ToString() + "小巴:" + dt.Rows[i]["F22"].ToString().Replace("'", "");
                     if (dt.Rows[i]["F23"].ToString() != "") dr["配送要求"] = dr["配送要求"].ToString() + "小有:" + dt.Rows[i]["F23"].ToString().Replace("'", "");
                     if (dt.Rows[i]["F72"].ToString() != "") dr["配送要求"] = dr["配送要求"].ToString() + "; " + dt.Rows[i]["F72"].ToString().Replace("'", "");
-                    dt2.Rows.Add(dr);
+                    orderTable.Rows.Add(dr);
                 }
                 else
                 {
                     break;
                 }
             }
-            return dt2;
+            return orderTable;
         }
     }
 }
