@@ -25,24 +25,24 @@ namespace Client.Exp.ShareClass
             { }
         }
         /// <summary>
-        /// flag 1, 2 and 3 select WHOOSH, ALARM and BUZZ from the WAV folder. Any other value
+        /// cue 1, 2 and 3 select WHOOSH, ALARM and BUZZ from the WAV folder. Any other value
         /// leaves the name empty, and Play_Sound is called with an empty string.
         /// </summary>
-        public static void PlayMedia(int flag)
+        public static void PlayMedia(int cue)
         {
             try
             {
                 string filePath = Application.StartupPath + @"\" + "WAV" + @"\";
                 string wavName = string.Empty;
-                if (flag == 1)
+                if (cue == 1)
                 {
                     wavName = filePath + "WHOOSH.wav";
                 }
-                else if (flag == 2)
+                else if (cue == 2)
                 {
                     wavName = filePath + "ALARM.wav";
                 }
-                else if (flag == 3)
+                else if (cue == 3)
                 {
                     wavName = filePath + "BUZZ.wav";
                 }
