@@ -54,12 +54,10 @@ namespace Client.Exp.ShareClass.CacheTable
             DataRow ddr = null;
             if (_setRouteInfo != null && _setRouteInfo.Rows.Count > 0)
             {
-                DataRow dr;
                 // The filter compares DEPARTURE as text against the unit id. CLIENT_NAME and
                 // CLIENT_NUM are always filled with "-1" rather than copied from the cache.
-                foreach (DataRow dr1 in _setRouteInfo.Select(" DEPARTURE='" + unit + "'"))
+                foreach (DataRow dr in _setRouteInfo.Select(" DEPARTURE='" + unit + "'"))
                 {
-                    dr=dr1;
                     ddr = tb.NewRow();
                     ddr["SR_ID"] = dr["SR_ID"];
                     ddr["ABBREVIATION"] = dr["ABBREVIATION"];
@@ -89,12 +87,10 @@ namespace Client.Exp.ShareClass.CacheTable
             DataRow ddr = null;
             if (_setRouteInfo != null && _setRouteInfo.Rows.Count > 0)
             {
-                DataRow dr;
                 // This mirrors GetRouteInfobyUnit, but it filters on DESTINATION instead of
                 // DEPARTURE.
-                foreach (DataRow dr1 in _setRouteInfo.Select(" DESTINATION='" + unit + "'"))
+                foreach (DataRow dr in _setRouteInfo.Select(" DESTINATION='" + unit + "'"))
                 {
-                    dr = dr1;
                     ddr = tb.NewRow();
                     ddr["SR_ID"] = dr["SR_ID"];
                     ddr["ABBREVIATION"] = dr["ABBREVIATION"];
@@ -547,16 +543,16 @@ namespace Client.Exp.ShareClass.CacheTable
                 return startunit;
             }
             List<SetRouteObject> lsto = GetRouteInfo(startunit, endunit);
-            int i = 0;
+            int nextUnit = 0;
             if (lsto.Count > 0)
             {
-                // If no leg departs from startunit, i stays 0, which is the same value returned
-                // for no route.
+                // If no leg departs from startunit, nextUnit stays 0, which is the same value
+                // returned for no route.
                 foreach (var item in lsto)
                 {
                     if (startunit == item.Departure)
                     {
-                        i = Convert.ToInt32(item.Destination);
+                        nextUnit = Convert.ToInt32(item.Destination);
                     }
                 }
             }
@@ -564,7 +560,7 @@ namespace Client.Exp.ShareClass.CacheTable
             {
                 return 0;
             }
-            return i;
+            return nextUnit;
         }
 
 
