@@ -127,13 +127,13 @@ namespace Client.Exp.ShareClass
                 }
                 foreach (string item in ItemS)
                 {
-                    string[] ss1 = item.Split(new char[] { ',' });
-                    if (ss1.Length == 2)
+                    string[] rangeAndFee = item.Split(new char[] { ',' });
+                    if (rangeAndFee.Length == 2)
                     {
-                        string[] ss = ss1[0].Split(new char[] { '-' });
-                        if (Convert.ToDecimal(cost) >= Convert.ToDecimal(ss[0]) && Convert.ToDecimal(cost) <= Convert.ToDecimal(ss[1]))
+                        string[] bounds = rangeAndFee[0].Split(new char[] { '-' });
+                        if (Convert.ToDecimal(cost) >= Convert.ToDecimal(bounds[0]) && Convert.ToDecimal(cost) <= Convert.ToDecimal(bounds[1]))
                         {
-                            return Convert.ToDecimal(ss1[1]);
+                            return Convert.ToDecimal(rangeAndFee[1]);
                         }
                     }
                     else
@@ -159,18 +159,18 @@ namespace Client.Exp.ShareClass
             if (!CheckWorkCode(workcode, WorkCodePrefix))
             {
                 string[] codes = workcode.Split(new char[] { '-' });
-                int Flag = 0;
+                int maxLength = 0;
                 //查找输入字符串中最长的单号
                 foreach (string code in codes)
                 {
-                    if (code.Length > Flag)//查找最长的快递单号
+                    if (code.Length > maxLength)//查找最长的快递单号
                     {
-                        Flag = code.Length;
+                        maxLength = code.Length;
                     }
                 }
                 foreach (string code in codes)
                 {
-                    if (code.Length == Flag)
+                    if (code.Length == maxLength)
                     {
                         return code;
                     }
@@ -280,11 +280,11 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public static bool CheckTime(DateTime dt1, DateTime dt2, int unit)
         {
-            Set_SystemLogicXml set_SystemResourceXml = new Set_SystemLogicXml();
+            Set_SystemLogicXml set_SystemLogicXml = new Set_SystemLogicXml();
             // A TimeLimit of "1" turns off every range limit. Otherwise, from 07:00 to before
             // 18:00 the limit is 31 days unless unit is 1, and at other hours the limit is 10 days
             // whatever the unit.
-            if (set_SystemResourceXml.SetSystemlogicObject.TimeLimit != "1")
+            if (set_SystemLogicXml.SetSystemlogicObject.TimeLimit != "1")
             {
                 if (DateTime.Now.Hour >= Convert.ToInt32(7) && DateTime.Now.Hour < Convert.ToInt32(18))
                 {
@@ -761,10 +761,10 @@ namespace Client.Exp.ShareClass
         {
             try
             {
-                string CalculationCost = ConfigurationManager.AppSettings["SettleWay"].ToString().Trim();
+                string settleWay = ConfigurationManager.AppSettings["SettleWay"].ToString().Trim();
                 // "0" means settle by packaging and returns false. Any other value returns true,
                 // but a missing setting also returns false.
-                if (CalculationCost == "0")
+                if (settleWay == "0")
                 {
                     return false;
                 }
