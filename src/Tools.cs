@@ -491,7 +491,7 @@ namespace Client.Exp.ShareClass
                 // the hierarchy. For any other company the starting value of 0 is returned.
                 if (getfatherId(Convert.ToInt32(companyId), 67467))
                 {
-                    dt = GetInfo1(Area);
+                    dt = GetYunnanUnder15KgPrices(Area);
                     if (dt.Rows.Count == 0)
                     {
                         return Decimal.Round(returnValue, 2);
@@ -550,7 +550,7 @@ namespace Client.Exp.ShareClass
                             #region 101kg以上
                             if (getfatherId(Convert.ToInt32(companyId), 67465))
                             {
-                                dt = GetInfo2(Area);
+                                dt = GetYunnanOver100KgPrices(Area);
                                 if (dt.Rows.Count == 0)
                                 {
                                     return Decimal.Round(returnValue, 2);
@@ -594,7 +594,7 @@ namespace Client.Exp.ShareClass
                             #region 101kg以上
                             if (getfatherId(Convert.ToInt32(companyId), 67468))
                             {
-                                dt = GetInfo3(Area);
+                                dt = GetGuizhouOver100KgPrices(Area);
                                 if (dt.Rows.Count == 0)
                                 {
                                     return Decimal.Round(returnValue, 2);
@@ -646,7 +646,7 @@ namespace Client.Exp.ShareClass
                     else
                     {
                         #region 100kg以内
-                        dt = GetInfo4(Area);
+                        dt = GetSmallParcel15To100KgPrices(Area);
                         if (dt.Rows.Count == 0)
                         {
                             return Decimal.Round(returnValue, 2);
@@ -688,7 +688,7 @@ namespace Client.Exp.ShareClass
 
 
 
-        public static DataTable GetInfo1(string Area)
+        public static DataTable GetYunnanUnder15KgPrices(string Area)
         {
             // The SQLite helper keeps a shared static connection string, so each query points it
             // back at the local price database before running.
@@ -699,7 +699,7 @@ namespace Client.Exp.ShareClass
             return ds.Tables[0];
         }
 
-        public static DataTable GetInfo2(string Area)
+        public static DataTable GetYunnanOver100KgPrices(string Area)
         {
             SqliteHelper.DbHelperSQLite.connectionString = connectionString;
             string str_sql = "select * from 云南标准快运101KG以上价格表" + " where 派送区域='" + EscapeQuote(Area) + "'";
@@ -707,7 +707,7 @@ namespace Client.Exp.ShareClass
 
             return ds.Tables[0];
         }
-        public static DataTable GetInfo3(string Area)
+        public static DataTable GetGuizhouOver100KgPrices(string Area)
         {
             SqliteHelper.DbHelperSQLite.connectionString = connectionString;
             string str_sql = "select * from 贵州标准快运101KG以上价格表" + " where 派送区域='" + EscapeQuote(Area) + "'";
@@ -716,7 +716,7 @@ namespace Client.Exp.ShareClass
             return ds.Tables[0];
         }
 
-        public static DataTable GetInfo4(string Area)
+        public static DataTable GetSmallParcel15To100KgPrices(string Area)
         {
             SqliteHelper.DbHelperSQLite.connectionString = connectionString;
             string str_sql = "select * from 云、贵小包15到100KG价格表" + " where 派送区域='" + EscapeQuote(Area) + "'";
