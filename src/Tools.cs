@@ -95,7 +95,7 @@ namespace Client.Exp.ShareClass
                         if (Convert.ToInt32(length) == input.ToString().Trim().Length)
                         {
                             isInputStateRight = true;
-                            break; ;
+                            break;
                         }
                     }
                 }
@@ -286,7 +286,7 @@ namespace Client.Exp.ShareClass
             // whatever the unit.
             if (set_SystemLogicXml.SetSystemlogicObject.TimeLimit != "1")
             {
-                if (DateTime.Now.Hour >= Convert.ToInt32(7) && DateTime.Now.Hour < Convert.ToInt32(18))
+                if (DateTime.Now.Hour >= 7 && DateTime.Now.Hour < 18)
                 {
                     if (unit != 1)
                     {
@@ -535,8 +535,7 @@ namespace Client.Exp.ShareClass
                     if (Convert.ToDecimal(weight) > 100)
                     {
                         string chengshi = "";
-                        List<string> companyInfo = new List<string>();
-                        companyInfo = GetCompanyInfo(Convert.ToInt32(companyId));
+                        List<string> companyInfo = GetCompanyInfo(Convert.ToInt32(companyId));
                         if (companyInfo.Count > 0)
                         {
                             // GetCompanyInfo returns either nothing or the list [CompanyID,
