@@ -404,7 +404,7 @@ namespace Client.Exp.ShareClass
             // so the order of entries in the XML file decides which one matches.
             foreach (CompanyDbInfoObject companyDb in companyDbs)
             {
-                if (getfatherId(company, Convert.ToInt32(companyDb.CompanyID)))
+                if (IsCompanyOrBelow(company, companyDb.CompanyID))
                 {
                     result.Add(companyDb.CompanyID.ToString());
                     result.Add(companyDb.DbName);
@@ -420,7 +420,7 @@ namespace Client.Exp.ShareClass
         /// <param name="company"></param>
         /// <param name="fatherId"></param>
         /// <returns></returns>
-        private static bool getfatherId(int company, int fatherId)
+        private static bool IsCompanyOrBelow(int company, int fatherId)
         {
             // This checks whether company equals fatherId or is one of its descendants. It walks
             // up FatherID links and stops at company 1, which is treated as the root. A company
@@ -441,7 +441,7 @@ namespace Client.Exp.ShareClass
                 }
                 else
                 {
-                    return getfatherId(Convert.ToInt32(_companyXml.GetCompanyObjectFromID(company).FatherID), fatherId);
+                    return IsCompanyOrBelow(Convert.ToInt32(_companyXml.GetCompanyObjectFromID(company).FatherID), fatherId);
                 }
             }
         }
@@ -489,7 +489,7 @@ namespace Client.Exp.ShareClass
             {
                 // Small-parcel pricing only applies when the company is 67467 or lies below it in
                 // the hierarchy. For any other company the starting value of 0 is returned.
-                if (getfatherId(Convert.ToInt32(companyId), 67467))
+                if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67467))
                 {
                     dt = GetYunnanUnder15KgPrices(Area);
                     if (dt.Rows.Count == 0)
@@ -547,7 +547,7 @@ namespace Client.Exp.ShareClass
                         if (chengshi == "云南标准快运101KG以上价格表")
                         {
                             #region 101kg以上
-                            if (getfatherId(Convert.ToInt32(companyId), 67465))
+                            if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67465))
                             {
                                 dt = GetYunnanOver100KgPrices(Area);
                                 if (dt.Rows.Count == 0)
@@ -591,7 +591,7 @@ namespace Client.Exp.ShareClass
                         else if (chengshi == "贵州标准快运101KG以上价格表")
                         {
                             #region 101kg以上
-                            if (getfatherId(Convert.ToInt32(companyId), 67468))
+                            if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67468))
                             {
                                 dt = GetGuizhouOver100KgPrices(Area);
                                 if (dt.Rows.Count == 0)
