@@ -11,7 +11,7 @@ namespace Client.Exp.ShareClass
     {
         public static void data_search(GridView DGV, string frmName, Pub_GridControlXML data_xml1)
         {
-            bool flag = false;
+            bool layoutUnreadable = false;
             // Rows are cleared first, so rows from an earlier form or grid do not carry over.
             data_xml1.set_colum.Clear();
             try
@@ -20,13 +20,13 @@ namespace Client.Exp.ShareClass
             }
             catch (Exception)
             {
-                // A missing or unreadable layout file sets the flag, and the grid keeps its
+                // A missing or unreadable layout file sets layoutUnreadable, and the grid keeps its
                 // default columns.
-                flag = true;
+                layoutUnreadable = true;
             }
             try
             {
-                if (flag)
+                if (layoutUnreadable)
                     return;
                 string parameterBool = "";
                 data_xml1.set_colum.Clear();
