@@ -185,8 +185,7 @@ namespace Client.Exp.ShareClass
         private void gvInfo_CustomDrawEmptyForeground(object sender, CustomDrawEventArgs e)
         {
             // Draws the empty-grid placeholder with the graphics of the grid's event arguments.
-            System.Drawing.Graphics g = e.Graphics;
-            GridStyle.LoadNullSource(sender, e, g);
+            GridStyle.LoadNullSource(sender, e, e.Graphics);
         }
     }
 }
