@@ -38,10 +38,10 @@ namespace Client.Exp.ShareClass.CacheTable
             {
                 // Returns the first match only. Returns an empty string when there is no match or
                 // no cache.
-                DataRow[] mend = _employeeInfo.Select("EmployeeCode='" + EscapeFilterValue(code) + "'");
-                if (mend.Length > 0)
+                DataRow[] matches = _employeeInfo.Select("EmployeeCode='" + EscapeFilterValue(code) + "'");
+                if (matches.Length > 0)
                 {
-                    return mend[0]["EmployeeName"].ToString();
+                    return matches[0]["EmployeeName"].ToString();
                 }
             }
             return string.Empty;
@@ -53,27 +53,27 @@ namespace Client.Exp.ShareClass.CacheTable
         /// </summary>
         public DataTable GetEmployeeDataTableByUnit(long unit)
         {
-            DataTable date = new DataTable();
-            date.Columns.Add("EmployeeCode");
-            date.Columns.Add("EmployeeName");
-            date.Columns.Add("PHONE");
+            DataTable employees = new DataTable();
+            employees.Columns.Add("EmployeeCode");
+            employees.Columns.Add("EmployeeName");
+            employees.Columns.Add("PHONE");
             DataRow dr = null;
             if (_employeeInfo != null && _employeeInfo.Rows.Count > 0)
             {
                 // STATE='0' limits results to one state, and the department id is compared as
                 // text.
-                DataRow[] mend = _employeeInfo.Select("STATE='0' and COMPANYID='" + unit + "'");
-                foreach (DataRow mrPerson in mend)
+                DataRow[] matches = _employeeInfo.Select("STATE='0' and COMPANYID='" + unit + "'");
+                foreach (DataRow mrPerson in matches)
                 {
-                    dr = date.NewRow();
+                    dr = employees.NewRow();
                     dr["EmployeeCode"] = mrPerson["EmployeeCode"];
                     dr["EmployeeName"] = mrPerson["EmployeeName"];
                     dr["PHONE"] = mrPerson["PHONE"];
-                    date.Rows.Add(dr);
+                    employees.Rows.Add(dr);
                 }
 
             }
-            return date;
+            return employees;
         }
 
         /// <summary>
@@ -81,25 +81,25 @@ namespace Client.Exp.ShareClass.CacheTable
         /// </summary>
         public DataTable GetEmployeeDataTableByEmployeeCode(long employeeCode)
         {
-            DataTable date = new DataTable();
-            date.Columns.Add("EmployeeCode");
-            date.Columns.Add("EmployeeName");
-            date.Columns.Add("PHONE");
+            DataTable employees = new DataTable();
+            employees.Columns.Add("EmployeeCode");
+            employees.Columns.Add("EmployeeName");
+            employees.Columns.Add("PHONE");
             DataRow dr = null;
             if (_employeeInfo != null && _employeeInfo.Rows.Count > 0)
             {
-                DataRow[] mend = _employeeInfo.Select("STATE='0' and EmployeeCode='" + employeeCode + "'");
-                foreach (DataRow mrPerson in mend)
+                DataRow[] matches = _employeeInfo.Select("STATE='0' and EmployeeCode='" + employeeCode + "'");
+                foreach (DataRow mrPerson in matches)
                 {
-                    dr = date.NewRow();
+                    dr = employees.NewRow();
                     dr["EmployeeCode"] = mrPerson["EmployeeCode"];
                     dr["EmployeeName"] = mrPerson["EmployeeName"];
                     dr["PHONE"] = mrPerson["MOBILE"];
-                    date.Rows.Add(dr);
+                    employees.Rows.Add(dr);
                 }
 
             }
-            return date;
+            return employees;
         }
 
         /// <summary>
@@ -107,25 +107,25 @@ namespace Client.Exp.ShareClass.CacheTable
         /// </summary>
         public DataTable GetEmployeeDataTableByUnit(long unit, string itemName)
         {
-            DataTable date = new DataTable();
-            date.Columns.Add("EmployeeCode");
-            date.Columns.Add("EmployeeName");
-            date.Columns.Add("PHONE");
+            DataTable employees = new DataTable();
+            employees.Columns.Add("EmployeeCode");
+            employees.Columns.Add("EmployeeName");
+            employees.Columns.Add("PHONE");
             DataRow dr = null;
             if (_employeeInfo != null && _employeeInfo.Rows.Count > 0)
             {
-                DataRow[] mend = _employeeInfo.Select("STATE='0' and COMPANYID='" + unit + "' and ITEMNAME='" + EscapeFilterValue(itemName) + "'");
-                foreach (DataRow mrPerson in mend)
+                DataRow[] matches = _employeeInfo.Select("STATE='0' and COMPANYID='" + unit + "' and ITEMNAME='" + EscapeFilterValue(itemName) + "'");
+                foreach (DataRow mrPerson in matches)
                 {
-                    dr = date.NewRow();
+                    dr = employees.NewRow();
                     dr["EmployeeCode"] = mrPerson["EmployeeCode"];
                     dr["EmployeeName"] = mrPerson["EmployeeName"];
                     dr["PHONE"] = mrPerson["PHONE"];
-                    date.Rows.Add(dr);
+                    employees.Rows.Add(dr);
                 }
 
             }
-            return date;
+            return employees;
         }
 
 
@@ -134,10 +134,10 @@ namespace Client.Exp.ShareClass.CacheTable
         /// </summary>
         public DataTable GetEmployeeDataTableByNuits(string units)
         {
-            DataTable date = new DataTable();
-            date.Columns.Add("EmployeeCode");
-            date.Columns.Add("EmployeeName");
-            date.Columns.Add("PHONE");
+            DataTable employees = new DataTable();
+            employees.Columns.Add("EmployeeCode");
+            employees.Columns.Add("EmployeeName");
+            employees.Columns.Add("PHONE");
             DataRow dr = null;
             if (_employeeInfo != null && _employeeInfo.Rows.Count > 0)
             {
@@ -155,19 +155,19 @@ namespace Client.Exp.ShareClass.CacheTable
                     string[] orgCode = units.Split(',');
                     foreach (string org in orgCode)
                     {
-                        DataRow[] mend = _employeeInfo.Select("STATE='0' and COMPANYID='" + EscapeFilterValue(org) + "'");
-                        foreach (DataRow mrPerson in mend)
+                        DataRow[] matches = _employeeInfo.Select("STATE='0' and COMPANYID='" + EscapeFilterValue(org) + "'");
+                        foreach (DataRow mrPerson in matches)
                         {
-                            dr = date.NewRow();
+                            dr = employees.NewRow();
                             dr["EmployeeCode"] = mrPerson["EmployeeCode"];
                             dr["EmployeeName"] = mrPerson["EmployeeName"];
                             dr["PHONE"] = mrPerson["PHONE"];
-                            date.Rows.Add(dr);
+                            employees.Rows.Add(dr);
                         }
                     }
                 }
             }
-            return date;
+            return employees;
         }
 
 
@@ -177,11 +177,11 @@ namespace Client.Exp.ShareClass.CacheTable
         /// <param name="EmployeeCodes">以#分隔的员工编号</param>
         public DataTable GetEmployeeDataTableByEmployeeCodes(string EmployeeCodes)
         {
-            DataTable date = new DataTable();
-            date.Columns.Add("EmployeeCode");
-            date.Columns.Add("EmployeeName");
-            date.Columns.Add("PHONE");
-            date.Columns.Add("CompanyName");
+            DataTable employees = new DataTable();
+            employees.Columns.Add("EmployeeCode");
+            employees.Columns.Add("EmployeeName");
+            employees.Columns.Add("PHONE");
+            employees.Columns.Add("CompanyName");
             DataRow dr = null;
             if (_employeeInfo != null && _employeeInfo.Rows.Count > 0)
             {
@@ -197,21 +197,21 @@ namespace Client.Exp.ShareClass.CacheTable
                     string[] orgCode = EmployeeCodes.Split('#');
                     foreach (string org in orgCode)
                     {
-                        DataRow[] mend = _employeeInfo.Select("STATE='0' and EmployeeCode='" + EscapeFilterValue(org) + "'");
-                        foreach (DataRow mrPerson in mend)
+                        DataRow[] matches = _employeeInfo.Select("STATE='0' and EmployeeCode='" + EscapeFilterValue(org) + "'");
+                        foreach (DataRow mrPerson in matches)
                         {
-                            dr = date.NewRow();
+                            dr = employees.NewRow();
                             dr["EmployeeCode"] = mrPerson["EmployeeCode"];
                             dr["EmployeeName"] = mrPerson["EmployeeName"];
                             dr["PHONE"] = mrPerson["PHONE"];
                             // CompanyName holds the COMPANYID value, not a resolved name.
                             dr["CompanyName"] = mrPerson["COMPANYID"];
-                            date.Rows.Add(dr);
+                            employees.Rows.Add(dr);
                         }
                     }
                 }
             }
-            return date;
+            return employees;
         }
 
         /// <summary>
@@ -219,25 +219,25 @@ namespace Client.Exp.ShareClass.CacheTable
         /// </summary>
         public DataTable GetEmployeeDataTableByUnit()
         {
-            DataTable date = new DataTable();
-            date.Columns.Add("EmployeeCode");
-            date.Columns.Add("EmployeeName");
-            date.Columns.Add("PHONE");
+            DataTable employees = new DataTable();
+            employees.Columns.Add("EmployeeCode");
+            employees.Columns.Add("EmployeeName");
+            employees.Columns.Add("PHONE");
             DataRow dr = null;
             if (_employeeInfo != null && _employeeInfo.Rows.Count > 0)
             {
-                DataRow[] mend = _employeeInfo.Select("STATE='0' and COMPANYID='1' and ITEMNAME='客服文员'");
-                foreach (DataRow mrPerson in mend)
+                DataRow[] matches = _employeeInfo.Select("STATE='0' and COMPANYID='1' and ITEMNAME='客服文员'");
+                foreach (DataRow mrPerson in matches)
                 {
-                    dr = date.NewRow();
+                    dr = employees.NewRow();
                     dr["EmployeeCode"] = mrPerson["EmployeeCode"];
                     dr["EmployeeName"] = mrPerson["EmployeeName"];
                     dr["PHONE"] = mrPerson["PHONE"];
-                    date.Rows.Add(dr);
+                    employees.Rows.Add(dr);
                 }
 
             }
-            return date;
+            return employees;
         }
     }
 }
