@@ -171,7 +171,7 @@ namespace Client.Exp.ShareClass
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show(string.Format("查询失败！\n{0}\n NetAccountsiteSrvSearchDetailsInfo", ex.Message), string.Format("提示"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format("查询失败！\n{0}\n NetAccountsiteSrvSearchDetailsInfo", ex.Message), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // On a failed query the grid keeps its previous source, which is empty on first
                 // load.
                 return;
