@@ -491,7 +491,7 @@ namespace Client.Exp.ShareClass
                 // the hierarchy. For any other company the starting value of 0 is returned.
                 if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67467))
                 {
-                    dt = GetYunnanUnder15KgPrices(Area);
+                    dt = GetInfo1(Area);
                     if (dt.Rows.Count == 0)
                     {
                         return Decimal.Round(returnValue, 2);
@@ -549,7 +549,7 @@ namespace Client.Exp.ShareClass
                             #region 101kg以上
                             if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67465))
                             {
-                                dt = GetYunnanOver100KgPrices(Area);
+                                dt = GetInfo2(Area);
                                 if (dt.Rows.Count == 0)
                                 {
                                     return Decimal.Round(returnValue, 2);
@@ -593,7 +593,7 @@ namespace Client.Exp.ShareClass
                             #region 101kg以上
                             if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67468))
                             {
-                                dt = GetGuizhouOver100KgPrices(Area);
+                                dt = GetInfo3(Area);
                                 if (dt.Rows.Count == 0)
                                 {
                                     return Decimal.Round(returnValue, 2);
@@ -645,7 +645,7 @@ namespace Client.Exp.ShareClass
                     else
                     {
                         #region 100kg以内
-                        dt = GetSmallParcel15To100KgPrices(Area);
+                        dt = GetInfo4(Area);
                         if (dt.Rows.Count == 0)
                         {
                             return Decimal.Round(returnValue, 2);
@@ -687,7 +687,7 @@ namespace Client.Exp.ShareClass
 
 
 
-        public static DataTable GetYunnanUnder15KgPrices(string Area)
+        public static DataTable GetInfo1(string Area)
         {
             // The SQLite helper keeps a shared static connection string, so each query points it
             // back at the local price database before running.
@@ -698,7 +698,7 @@ namespace Client.Exp.ShareClass
             return ds.Tables[0];
         }
 
-        public static DataTable GetYunnanOver100KgPrices(string Area)
+        public static DataTable GetInfo2(string Area)
         {
             SqliteHelper.DbHelperSQLite.connectionString = connectionString;
             string str_sql = "select * from 云南标准快运101KG以上价格表" + " where 派送区域='" + EscapeQuote(Area) + "'";
@@ -706,7 +706,7 @@ namespace Client.Exp.ShareClass
 
             return ds.Tables[0];
         }
-        public static DataTable GetGuizhouOver100KgPrices(string Area)
+        public static DataTable GetInfo3(string Area)
         {
             SqliteHelper.DbHelperSQLite.connectionString = connectionString;
             string str_sql = "select * from 贵州标准快运101KG以上价格表" + " where 派送区域='" + EscapeQuote(Area) + "'";
@@ -715,7 +715,7 @@ namespace Client.Exp.ShareClass
             return ds.Tables[0];
         }
 
-        public static DataTable GetSmallParcel15To100KgPrices(string Area)
+        public static DataTable GetInfo4(string Area)
         {
             SqliteHelper.DbHelperSQLite.connectionString = connectionString;
             string str_sql = "select * from 云、贵小包15到100KG价格表" + " where 派送区域='" + EscapeQuote(Area) + "'";
