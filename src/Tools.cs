@@ -95,7 +95,7 @@ namespace Client.Exp.ShareClass
                         if (Convert.ToInt32(length) == input.ToString().Trim().Length)
                         {
                             isInputStateRight = true;
-                            break; ;
+                            break;
                         }
                     }
                 }
@@ -127,13 +127,13 @@ namespace Client.Exp.ShareClass
                 }
                 foreach (string item in ItemS)
                 {
-                    string[] ss1 = item.Split(new char[] { ',' });
-                    if (ss1.Length == 2)
+                    string[] rangeAndFee = item.Split(new char[] { ',' });
+                    if (rangeAndFee.Length == 2)
                     {
-                        string[] ss = ss1[0].Split(new char[] { '-' });
-                        if (Convert.ToDecimal(cost) >= Convert.ToDecimal(ss[0]) && Convert.ToDecimal(cost) <= Convert.ToDecimal(ss[1]))
+                        string[] bounds = rangeAndFee[0].Split(new char[] { '-' });
+                        if (Convert.ToDecimal(cost) >= Convert.ToDecimal(bounds[0]) && Convert.ToDecimal(cost) <= Convert.ToDecimal(bounds[1]))
                         {
-                            return Convert.ToDecimal(ss1[1]);
+                            return Convert.ToDecimal(rangeAndFee[1]);
                         }
                     }
                     else
@@ -159,18 +159,18 @@ namespace Client.Exp.ShareClass
             if (!CheckWorkCode(workcode, WorkCodePrefix))
             {
                 string[] codes = workcode.Split(new char[] { '-' });
-                int Flag = 0;
+                int maxLength = 0;
                 //查找输入字符串中最长的单号
                 foreach (string code in codes)
                 {
-                    if (code.Length > Flag)//查找最长的快递单号
+                    if (code.Length > maxLength)//查找最长的快递单号
                     {
-                        Flag = code.Length;
+                        maxLength = code.Length;
                     }
                 }
                 foreach (string code in codes)
                 {
-                    if (code.Length == Flag)
+                    if (code.Length == maxLength)
                     {
                         return code;
                     }
@@ -280,13 +280,13 @@ namespace Client.Exp.ShareClass
         /// <returns></returns>
         public static bool CheckTime(DateTime dt1, DateTime dt2, int unit)
         {
-            Set_SystemLogicXml set_SystemResourceXml = new Set_SystemLogicXml();
+            Set_SystemLogicXml set_SystemLogicXml = new Set_SystemLogicXml();
             // A TimeLimit of "1" turns off every range limit. Otherwise, from 07:00 to before
             // 18:00 the limit is 31 days unless unit is 1, and at other hours the limit is 10 days
             // whatever the unit.
-            if (set_SystemResourceXml.SetSystemlogicObject.TimeLimit != "1")
+            if (set_SystemLogicXml.SetSystemlogicObject.TimeLimit != "1")
             {
-                if (DateTime.Now.Hour >= Convert.ToInt32(7) && DateTime.Now.Hour < Convert.ToInt32(18))
+                if (DateTime.Now.Hour >= 7 && DateTime.Now.Hour < 18)
                 {
                     if (unit != 1)
                     {
@@ -404,7 +404,7 @@ namespace Client.Exp.ShareClass
             // so the order of entries in the XML file decides which one matches.
             foreach (CompanyDbInfoObject companyDb in companyDbs)
             {
-                if (getfatherId(company, Convert.ToInt32(companyDb.CompanyID)))
+                if (IsCompanyOrBelow(company, companyDb.CompanyID))
                 {
                     result.Add(companyDb.CompanyID.ToString());
                     result.Add(companyDb.DbName);
@@ -420,7 +420,7 @@ namespace Client.Exp.ShareClass
         /// <param name="company"></param>
         /// <param name="fatherId"></param>
         /// <returns></returns>
-        private static bool getfatherId(int company, int fatherId)
+        private static bool IsCompanyOrBelow(int company, int fatherId)
         {
             // This checks whether company equals fatherId or is one of its descendants. It walks
             // up FatherID links and stops at company 1, which is treated as the root. A company
@@ -441,7 +441,7 @@ namespace Client.Exp.ShareClass
                 }
                 else
                 {
-                    return getfatherId(Convert.ToInt32(_companyXml.GetCompanyObjectFromID(company).FatherID), fatherId);
+                    return IsCompanyOrBelow(Convert.ToInt32(_companyXml.GetCompanyObjectFromID(company).FatherID), fatherId);
                 }
             }
         }
@@ -489,7 +489,7 @@ namespace Client.Exp.ShareClass
             {
                 // Small-parcel pricing only applies when the company is 67467 or lies below it in
                 // the hierarchy. For any other company the starting value of 0 is returned.
-                if (getfatherId(Convert.ToInt32(companyId), 67467))
+                if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67467))
                 {
                     dt = GetInfo1(Area);
                     if (dt.Rows.Count == 0)
@@ -535,8 +535,7 @@ namespace Client.Exp.ShareClass
                     if (Convert.ToDecimal(weight) > 100)
                     {
                         string chengshi = "";
-                        List<string> companyInfo = new List<string>();
-                        companyInfo = GetCompanyInfo(Convert.ToInt32(companyId));
+                        List<string> companyInfo = GetCompanyInfo(Convert.ToInt32(companyId));
                         if (companyInfo.Count > 0)
                         {
                             // GetCompanyInfo returns either nothing or the list [CompanyID,
@@ -548,7 +547,7 @@ namespace Client.Exp.ShareClass
                         if (chengshi == "云南标准快运101KG以上价格表")
                         {
                             #region 101kg以上
-                            if (getfatherId(Convert.ToInt32(companyId), 67465))
+                            if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67465))
                             {
                                 dt = GetInfo2(Area);
                                 if (dt.Rows.Count == 0)
@@ -592,7 +591,7 @@ namespace Client.Exp.ShareClass
                         else if (chengshi == "贵州标准快运101KG以上价格表")
                         {
                             #region 101kg以上
-                            if (getfatherId(Convert.ToInt32(companyId), 67468))
+                            if (IsCompanyOrBelow(Convert.ToInt32(companyId), 67468))
                             {
                                 dt = GetInfo3(Area);
                                 if (dt.Rows.Count == 0)
@@ -761,10 +760,10 @@ namespace Client.Exp.ShareClass
         {
             try
             {
-                string CalculationCost = ConfigurationManager.AppSettings["SettleWay"].ToString().Trim();
+                string settleWay = ConfigurationManager.AppSettings["SettleWay"].ToString().Trim();
                 // "0" means settle by packaging and returns false. Any other value returns true,
                 // but a missing setting also returns false.
-                if (CalculationCost == "0")
+                if (settleWay == "0")
                 {
                     return false;
                 }

@@ -171,7 +171,7 @@ namespace Client.Exp.ShareClass
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show(string.Format("查询失败！\n{0}\n NetAccountsiteSrvSearchDetailsInfo", ex.Message), string.Format("提示"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format("查询失败！\n{0}\n NetAccountsiteSrvSearchDetailsInfo", ex.Message), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // On a failed query the grid keeps its previous source, which is empty on first
                 // load.
                 return;
@@ -185,8 +185,7 @@ namespace Client.Exp.ShareClass
         private void gvInfo_CustomDrawEmptyForeground(object sender, CustomDrawEventArgs e)
         {
             // Draws the empty-grid placeholder with the graphics of the grid's event arguments.
-            System.Drawing.Graphics g = e.Graphics;
-            GridStyle.LoadNullSource(sender, e, g);
+            GridStyle.LoadNullSource(sender, e, e.Graphics);
         }
     }
 }
